@@ -1,0 +1,10 @@
+namespace WettbewerbPortable.Core.Model.Entity
+{
+    public enum BearbeitungsModus
+    {
+        Neu,
+        Aktualisieren,
+        Loeschen,
+        Ansehen
+    }
+}

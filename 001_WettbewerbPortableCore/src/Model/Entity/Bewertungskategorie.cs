@@ -1,0 +1,11 @@
+namespace WettbewerbPortable.Core.Model.Entity
+{
+    public enum Bewertungskategorie
+    {
+        Milchtyp,
+        Koerper,
+        Fundament,
+        Euter,
+        Gesamt
+    }
+}

@@ -1,0 +1,8 @@
+namespace WettbewerbPortable.Core.Model.Entity
+{
+    public enum CSVBewertungenVergleichsbewerterErstellen
+    {
+        CSVBewertungenVergleichsbewerterWurdeErstellt,
+        CSVBewertungenVergleichsbewerterWurdeNichtErstellt
+    }
+}

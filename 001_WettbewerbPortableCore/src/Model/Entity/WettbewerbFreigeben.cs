@@ -1,0 +1,9 @@
+namespace WettbewerbPortable.Core.Model.Entity
+{
+    public enum WettbewerbFreigeben
+    {
+        Freigegeben,
+        BereitsFreigegeben,
+        Fehler
+    }
+}

@@ -1,0 +1,230 @@
+using System;
+using WettbewerbPortable.Core.Views;
+using WettbewerbPortable.Core.Model.Entity;
+using WettbewerbPortable.Core.Model.Repository.Interfaces;
+using WettbewerbPortable.Core.Model.Repository.Sqlite;
+using WettbewerbPortable.Core.Webservice;
+
+namespace WettbewerbPortable.Core.Presenter
+{
+    /// <summary>
+    /// Lets an administrator mark the active region's server as central or regional and send its
+    /// service URL and file folder to the server.
+    /// </summary>
+    public class PresenterWettbewerbsserverAdministrieren : PresenterBase
+    {
+        private Region _aktiveRegion;
+        private readonly IViewWettbewerbsserverAdministrieren _fragmentWerbsserverAdministrieren;
+
+        private readonly IRegionRepository _repositoryRegion;
+        private readonly WebServiceManager _webServiceManager;
+
+        public PresenterWettbewerbsserverAdministrieren(IViewWettbewerbsserverAdministrieren view) : base("PresenterWettbewerbsserverAdministrieren")
+        {
+            _fragmentWerbsserverAdministrieren = view;
+            _repositoryRegion = new RegionRepositorySqlite();
+            _webServiceManager = new WebServiceManager();
+
+            _fragmentWerbsserverAdministrieren.FragmentInitialisiert += DefaultWerteSetzen;
+            _fragmentWerbsserverAdministrieren.ZentralserverGesetzt += ZentralserverWurdeGesetzt;
+            _fragmentWerbsserverAdministrieren.RegionalserverGesetzt += RegionalserverWurdeGesetzt;
+            _fragmentWerbsserverAdministrieren.UebernehmeWettbewerbsserverDatenAngefordert += UebernehmeWettbewerbsserverdaten;
+            _fragmentWerbsserverAdministrieren.FragmentAdministratorAngefordert += FragmentAdministratorAnzeigen;
+
+            WebServiceErreignisseRegistrieren();
+        }
+
+        private void WebServiceErreignisseRegistrieren()
+        {
+           
+            // Whatever the server returns replaces the locally read region, so the later update
+            // sends the server's version of the region.
+            _webServiceManager.RegionGeholt += region =>
+            {
+                RegionAnzeigen(region);
+
+            };
+
+            _webServiceManager.FehlerBeiRegionGeholt += fehlerMeldung =>
+            {
+                _fragmentWerbsserverAdministrieren.ProgressBarVerstecken();
+                _fragmentWerbsserverAdministrieren.NachrichtAnzeigen("Fehler", "Beim Abruf der Region ist ein Fehler aufgetreten!");
+                _logger?.LogError($"Beim Abruf der Region ist ein Fehler aufgetreten: {fehlerMeldung}...");
+
+            };
+
+            _webServiceManager.RegionAktualisiert += ErgebnisDerRegionAktualisierung;
+
+            _webServiceManager.FehlerBeiRegionAktualisiert += errrorString =>
+            {
+                _fragmentWerbsserverAdministrieren.ProgressBarVerstecken();
+                _fragmentWerbsserverAdministrieren.NachrichtAnzeigen("Fehler", "Die Aktualisierung der Servereinstellungen ist fehlgeschlagen");
+                _logger.LogDebug($"Fehler bei Aktualisierung der Wettbewerbservereinstellungen exception:{errrorString}");
+
+            };
+        }
+
+        public event Action FragmentAdministratorAngefordert;
+
+        private void AktiviereRegionalserverTexte()
+        {
+            _fragmentWerbsserverAdministrieren.AktiviereTextURL();
+            _fragmentWerbsserverAdministrieren.AktiviereTextVerzeichnis();
+        }
+
+        private void DeaktiviereRegionalserverTexte()
+        {
+            _fragmentWerbsserverAdministrieren.DeaktiviereTextURL();
+            _fragmentWerbsserverAdministrieren.DeaktiviereTextVerzeichnis();
+        }
+
+        private void DefaultWerteSetzen()
+        {
+            _aktiveRegion = _repositoryRegion.AktiveRegionHolen();
+           
+            //Keine aktive Region vorhanden
+            if (_aktiveRegion == null)
+            {
+                return;
+            }
+
+            _fragmentWerbsserverAdministrieren.ZeigeRegion(_aktiveRegion.Name);
+            _fragmentWerbsserverAdministrieren.ProgressBarAnzeigen("Region wird geladen...");
+
+            _webServiceManager.RegionHolen(_aktiveRegion.Nummer);
+        }
+
+        private void FragmentAdministratorAnzeigen()
+        {
+            FragmentAdministratorAngefordert?.Invoke();
+        }
+
+        /// <summary>
+        /// A null region leaves the view without server settings; only the progress bar is hidden.
+        /// </summary>
+        private void RegionAnzeigen(Region region)
+        {
+            _fragmentWerbsserverAdministrieren.ProgressBarVerstecken();
+            if (region == null) return;
+
+            _aktiveRegion = region;
+
+            //Zentralserver wurde gesetzt
+            if (_aktiveRegion.ZentralServer )
+            {
+                SetzeZentralserverEigenschaften();
+            }
+            else //Regionalserver wurde gesetzt
+            {
+                SetzeRegionalserverEigenschaften();
+            }
+        }
+
+        private void SetzeRegionalserverEigenschaften()
+        {
+            _fragmentWerbsserverAdministrieren.AktiviereRegionalServer();
+            AktiviereRegionalserverTexte();
+            SetzeRegionalserverTexte();
+        }
+
+        private void SetzeRegionalserverTexte()
+        {
+            if (_aktiveRegion == null)
+            {
+                return;
+            }
+            _fragmentWerbsserverAdministrieren.SetzeWebserviceURL(_aktiveRegion.WebServiceURL);
+            _fragmentWerbsserverAdministrieren.SetzeFTPVerzeichnis(_aktiveRegion.FTPFilesDirectory);
+        }
+
+        private void SetzeZentralserverEigenschaften()
+        {
+            _fragmentWerbsserverAdministrieren.AktiviereZentralServer();
+            DeaktiviereRegionalserverTexte();
+        }
+
+        /// <summary>
+        /// Server codes: 0 means updated, 1 not updated, 2 region not found; any other value shows
+        /// nothing.
+        /// </summary>
+        private void ErgebnisDerRegionAktualisierung(int serverAntowrt)
+        {
+            _fragmentWerbsserverAdministrieren.ProgressBarVerstecken();
+
+            switch (serverAntowrt)
+            {
+                case 0:
+                    // Confirming the success dialog raises FragmentAdministratorAngefordert to
+                    // return to the administrator view.
+                    _fragmentWerbsserverAdministrieren.DialogMitOkAnzeigen("Meldung", "Region wurde erfolgreich aktualisiert !",FragmentAdministratorAngefordert);
+                    break;
+                case 1:
+                    _fragmentWerbsserverAdministrieren.NachrichtAnzeigen("Meldung", "Region konnte nicht aktualisiert werden !");
+                    break;
+                case 2:
+                    _fragmentWerbsserverAdministrieren.NachrichtAnzeigen("Meldung", "Region konnte nicht gefunden werden !");
+                    break;
+                default:
+                    return;
+            }
+        }
+
+        private void RegionalserverWurdeGesetzt()
+        {
+            SetzeRegionalserverEigenschaften();
+        }
+
+        /// <summary>
+        /// The view's current inputs are copied into the region object only after validation, then
+        /// the whole region is sent to the server.
+        /// </summary>
+        private void UebernehmeWettbewerbsserverdaten()
+        {
+            if (_aktiveRegion == null)
+            {
+                _fragmentWerbsserverAdministrieren.NachrichtAnzeigen("Meldung", "Keine gültige Region !");
+                return;
+            }
+
+            if (SindEingabewerteGueltig() == false) return;
+
+            _aktiveRegion.ZentralServer = _fragmentWerbsserverAdministrieren.GebeAngabeServer();
+            _aktiveRegion.WebServiceURL = _fragmentWerbsserverAdministrieren.GebeAngabeURL();
+            _aktiveRegion.FTPFilesDirectory = _fragmentWerbsserverAdministrieren.GebeAngabeFTPVerzeichnis();
+            _fragmentWerbsserverAdministrieren.ProgressBarAnzeigen("Daten werden aktualisiert...");
+            _webServiceManager.RegionAktualisieren(_aktiveRegion);
+        }
+
+        private void ZentralserverWurdeGesetzt()
+        {
+            SetzeZentralserverEigenschaften();
+        }
+
+        /// <summary>
+        /// A central server passes without checks; a regional server needs a non-empty URL and
+        /// folder, checked in that order so only the first missing one is reported.
+        /// </summary>
+        private bool SindEingabewerteGueltig()
+        {
+            //Bei Zentralserver können bestimmte Angaben leer gelassen werden, bei Regionalserver müssen URL und Verzeichnis angegeben werden
+            if (_fragmentWerbsserverAdministrieren.GebeAngabeServer())
+            {
+                return true;
+            }
+
+            if (_fragmentWerbsserverAdministrieren.GebeAngabeURL().Length < 1)
+            {
+                _fragmentWerbsserverAdministrieren.NachrichtAnzeigen("Hinweis", "Bitte eine gültige URL für den Regionalserver eintragen !");
+                return false;
+            }
+
+            if (_fragmentWerbsserverAdministrieren.GebeAngabeFTPVerzeichnis().Length < 1)
+            {
+                _fragmentWerbsserverAdministrieren.NachrichtAnzeigen("Hinweis", "Bitte ein gültiges Verzeichnis eintragen !");
+                return false;
+            }
+
+            return true;
+        }
+    }
+}
