@@ -52,12 +52,12 @@ namespace WettbewerbPortable.Core.Helper
                 {
 
                     //nur Teilnehmer ohne Vergleich bewerten auswerten
-                    if (wettbewerber.TeilnehmerArt == (int)Teilnehmer.TeilnehmerArten.Standard)
+                    if (wettbewerber.TeilnehmerArt == (int)TeilnehmerArt.Wettbewerber)
                     {
 
                         //nur teilnehmer, deren bewertung fertiggestellt oder bereits ausgewertet wurde, werden ausgewertet
-                        if (wettbewerber.Bewertungsstatus == (int)Teilnehmer.BewertungsStatus.Completed ||
-                           wettbewerber.Bewertungsstatus == (int)Teilnehmer.BewertungsStatus.Analyzed)
+                        if (wettbewerber.Bewertungsstatus == (int)Bewertungsstatus.Versendet ||
+                           wettbewerber.Bewertungsstatus == (int)Bewertungsstatus.ErgebnisLiegtVor)
                         {
                             var summeAllerAbweichungen = 0;
                             var wettbewerberBewertungenMitErgebnisse = AbweichungenAusrechnen(wettbewerber,
@@ -90,7 +90,7 @@ namespace WettbewerbPortable.Core.Helper
 
                             // The status changes only after the ratings were saved. A failed
                             // participant update is only logged and does not stop the loop.
-                            wettbewerber.Bewertungsstatus = (int)Teilnehmer.BewertungsStatus.Analyzed;
+                            wettbewerber.Bewertungsstatus = (int)Bewertungsstatus.ErgebnisLiegtVor;
                             if (!_teilnehmerRepository.Aktualisieren(wettbewerber))
                             {
                                 _logger.LogDebug(string.Format(
@@ -122,7 +122,7 @@ namespace WettbewerbPortable.Core.Helper
                 foreach (var wettbewerber in _alleWettbewerber)
                 {
                     //nur Teilnehmer ohne Vergleich bewerten auswerten
-                    if (wettbewerber.TeilnehmerArt == (int)Teilnehmer.TeilnehmerArten.Standard)
+                    if (wettbewerber.TeilnehmerArt == (int)TeilnehmerArt.Wettbewerber)
                     {
                         _logger.LogDebug("Starte die Auswertungen für Teilnehmer: " + wettbewerber.Nachname);
                         var summeAllerAbweichungen = 0;

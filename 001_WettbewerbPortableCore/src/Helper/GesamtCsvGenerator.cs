@@ -65,8 +65,8 @@ namespace WettbewerbPortable.Core.Helper
 
             foreach (var t in _teilnehmerDesWettbewerbes)
             {
-                // Juror and Admin entries are in the participant list but get no row.
-                if ((t.TeilnehmerArt != TeilnehmerArt.Juror) && (t.TeilnehmerArt != TeilnehmerArt.Admin))
+                // The reference judge (the contest's juror) is in the participant list but gets no row.
+                if (t.TeilnehmerArt != (int)TeilnehmerArt.Vergleichsbewerter)
                 {
                     _logger.LogDebug("Inhalt für Teilnehmer:" + t.Nachname);
 

@@ -366,7 +366,7 @@ namespace WettbewerbPortable.Core.Presenter
             // which relies on the entity already having a stored identity.
             switch (_aktuellerBearbeitungsModus)
             {
-                case BearbeitungsModus.Erfassen:
+                case BearbeitungsModus.Neu:
                     {
                         // On success the keyboard is closed and the caller is sent back to the
                         // animal view before true is returned, so callers must not navigate again

@@ -2,10 +2,8 @@ using System;
 using WettbewerbPortable.Core.Model.Entity;
 using WettbewerbPortable.Core.Model.Repository.Interfaces;
 using WettbewerbPortable.Core.Model.Repository.Sqlite;
-using WettbewerbPortable.Core.Services;
 using WettbewerbPortable.Core.Views;
 using WettbewerbPortable.Core.Webservice;
-using static WettbewerbPortable.Core.Services.LogService;
 
 namespace WettbewerbPortable.Core.Presenter
 {

@@ -6,7 +6,6 @@ using WettbewerbPortable.Core.Model.Repository.Interfaces;
 using WettbewerbPortable.Core.Model.Repository.Sqlite;
 using WettbewerbPortable.Core.Views;
 using WettbewerbPortable.Core.Webservice;
-using static WettbewerbPortable.Core.Services.LogService;
 
 namespace WettbewerbPortable.Core.Presenter
 {

@@ -73,7 +73,7 @@ namespace WettbewerbPortable.Core.Presenter
 
             _fragmentTeilnehmerErfassen = view;
 
-            _bearbeitungsModus = neueTeilnehmer ? BearbeitungsModus.Erstellen : BearbeitungsModus.Aktualisieren;
+            _bearbeitungsModus = neueTeilnehmer ? BearbeitungsModus.Neu : BearbeitungsModus.Aktualisieren;
             
             _fragmentTeilnehmerErfassen.AnmeldenTeilnehmerAngefordert += TeilnehmerAnmelden;
             _fragmentTeilnehmerErfassen.FragmentInitialisiert += DefaultWerteSetzen;
@@ -280,7 +280,7 @@ namespace WettbewerbPortable.Core.Presenter
             {
                 var t = new Teilnehmer
                 {
-                    Id = _bearbeitungsModus == BearbeitungsModus.Erstellen ? Guid.NewGuid().ToString() : Teilnehmer?.Id,
+                    Id = _bearbeitungsModus == BearbeitungsModus.Neu ? Guid.NewGuid().ToString() : Teilnehmer?.Id,
                     Nachname = _fragmentTeilnehmerErfassen.Name,
                     Vorname = _fragmentTeilnehmerErfassen.Vorname,
                     Geburtsdatum = _fragmentTeilnehmerErfassen.Geburtsdatum,
@@ -440,7 +440,7 @@ namespace WettbewerbPortable.Core.Presenter
         /// </summary>
         private void TeilnehmerSpeichernOderAktualisieren(Teilnehmer teilnehmer)
         {
-            if (_bearbeitungsModus == BearbeitungsModus.Erstellen)
+            if (_bearbeitungsModus == BearbeitungsModus.Neu)
             {
                 _fragmentTeilnehmerErfassen.ProgressBarAnzeigen("Teilnehmer wird gespeichert...");
                 TeilnehmerErstellen(teilnehmer);
@@ -481,10 +481,10 @@ namespace WettbewerbPortable.Core.Presenter
                 _fragmentTeilnehmerErfassen.ProgressBarVerstecken();
                 switch (result)
                 {
-                    case (int) TeilnehmerWurdeAktualisiertEnum.Aktualisiert: 
+                    case (int)Model.Entity.TeilnehmerAktualisieren.TeilnehmerWurdeAktualisiert: 
                         TeilnehmerInDerLokalenDatenbankAktualisieren();
                         break;
-                    case (int) TeilnehmerWurdeAktualisiertEnum.TeilnehmerNichtGefunden:
+                    case (int)Model.Entity.TeilnehmerAktualisieren.TeilnehmerWurdeNichtGefunden:
                         // When the entry is gone on the server, the user may register the same
                         // data as a new entry. The reply comes back through
                         // TeilnehmerWurdeErstellt, and its Erstellt case inserts locally. That
@@ -505,7 +505,7 @@ namespace WettbewerbPortable.Core.Presenter
                             );
 
                         break;
-                    case (int) TeilnehmerWurdeAktualisiertEnum.NichtAktualisiert:
+                    case (int)Model.Entity.TeilnehmerAktualisieren.TeilnehmerKonnteNichtAktualisiertWerden:
                         _fragmentTeilnehmerErfassen.NachrichtAnzeigen("Fehler",
                             "Ihre Anmeldung konnte nicht aktualisiert werden. Bitte melden Sie sich bei der Organisationsleitung.");
                         break;
@@ -528,21 +528,21 @@ namespace WettbewerbPortable.Core.Presenter
                 // progress bar and shows nothing.
                 switch (result)
                 {
-                    case (int)TeilnehmerWurdeErstelltEnum.Erstellt:
+                    case (int)Model.Entity.TeilnehmerErstellen.TeilnehmerWurdeErstellt:
                         _logger.LogDebug("TeilnehmerWurdeErstellt");
                         TeilnehmerInDerLokalenDatenbankErstellen();
                         break;
-                    case (int)TeilnehmerWurdeErstelltEnum.TeilnehmerExisitiertBereits:
+                    case (int)Model.Entity.TeilnehmerErstellen.TeilnehmerExisitiertBereits:
                         _fragmentTeilnehmerErfassen.NachrichtAnzeigen("Fehler",
                             "Ihre Anmeldung konnte nicht entgegen genommen werden, da eine Anmeldung mit aktuellen Anmeldedaten bereits exisitiert. Bitte melden Sie sich bei der Organisationsleitung.");
                         _logger.LogDebug("TeilnehmerExisitiertBereits");
                         break;
-                    case (int)TeilnehmerWurdeErstelltEnum.AnmeldeDateiKonnteNichtErstelltWerden:
+                    case (int)Model.Entity.TeilnehmerErstellen.AnmeldeDateiKonnteNichtErstelltWerden:
                         _fragmentTeilnehmerErfassen.NachrichtAnzeigen("Fehler",
                             "Ihre Anmeldung konnte nicht entgegen genommen werden. Bitte melden Sie sich bei der Organisationsleitung.");
                         _logger.LogDebug("AnmeldeDateiKonnteNichtErstelltWerden");
                         break;
-                    case (int) TeilnehmerWurdeErstelltEnum.TeilnehmerKonnteNichtGespeichertWerden:
+                    case (int)Model.Entity.TeilnehmerErstellen.TeilnehmerKonnteNichtGespeichertWerden:
                         _fragmentTeilnehmerErfassen.NachrichtAnzeigen("Fehler",
                             "Ihre Anmeldung konnte nicht entgegen genommen werden. Bitte melden Sie sich bei der Organisationsleitung.");
                         _logger.LogDebug("TeilnehmerKonnteNichtGespeichertWerden");
@@ -565,21 +565,21 @@ namespace WettbewerbPortable.Core.Presenter
 
                 switch (result)
                 {
-                    case (int) VergleichsbewerterWurdeErstelltEnum.Erstellt:
+                    case (int)Model.Entity.TeilnehmerErstellen.VergleichsbewerteWurdeErstellt:
                         _logger.LogDebug("TeilnehmerWurdeErstellt");
                         TeilnehmerInDerLokalenDatenbankErstellen();
                         break;
-                    case (int) VergleichsbewerterWurdeErstelltEnum.TeilnehmerExisitiertBereits:
+                    case (int)Model.Entity.TeilnehmerErstellen.TeilnehmerExisitiertBereits:
                         _fragmentTeilnehmerErfassen.NachrichtAnzeigen("Fehler",
                             "Ihre Anmeldung konnte nicht entgegen genommen werden, da eine Anmeldung mit aktuellen Anmeldedaten bereits exisitiert. Bitte melden Sie sich bei der Organisationsleitung.");
                         _logger.LogDebug("TeilnehmerExisitiertBereits");
                         break;
-                    case (int) VergleichsbewerterWurdeErstelltEnum.AnmeldeDateiKonnteNichtErstelltWerden:
+                    case (int)Model.Entity.TeilnehmerErstellen.AnmeldeDateiKonnteNichtErstelltWerden:
                         _fragmentTeilnehmerErfassen.NachrichtAnzeigen("Fehler",
                             "Ihre Anmeldung konnte nicht entgegen genommen werden. Bitte melden Sie sich bei der Organisationsleitung.");
                         _logger.LogDebug("AnmeldeDateiKonnteNichtErstelltWerden");
                         break;
-                    case (int)VergleichsbewerterWurdeErstelltEnum.VergleichbewerterKonnteNichtGespeichertWerden:
+                    case (int)Model.Entity.TeilnehmerErstellen.VergleichbewerterKonnteNichtGespeichertWerden:
                         _fragmentTeilnehmerErfassen.NachrichtAnzeigen("Fehler",
                             "Ihre Anmeldung konnte nicht entgegen genommen werden. Bitte melden Sie sich bei der Organisationsleitung.");
                         _logger.LogDebug("VergleichbewerterKonnteNichtGespeichertWerden");
@@ -599,10 +599,10 @@ namespace WettbewerbPortable.Core.Presenter
                 _fragmentTeilnehmerErfassen.ProgressBarVerstecken();
                 switch (result)
                 {
-                    case (int)VergleichsbewerterWurdeAktualisiertEnum.Aktualisiert:
+                    case (int)Model.Entity.TeilnehmerAktualisieren.VergleichsbewerterWurdeAktualisiert:
                         TeilnehmerInDerLokalenDatenbankAktualisieren();
                         break;
-                    case (int)VergleichsbewerterWurdeAktualisiertEnum.NichtGefunden:
+                    case (int)Model.Entity.TeilnehmerAktualisieren.VergleichsbewerterWurdeNichtGefunden:
                         // This is the same recovery as for participants, but it recreates the
                         // entry as a comparison judge.
                         _fragmentTeilnehmerErfassen.DialogMitEingabefeldOkAbbruchAnzeigen("Aktualisieren",
@@ -617,7 +617,7 @@ namespace WettbewerbPortable.Core.Presenter
                             }
                             );
                         break;
-                    case (int)VergleichsbewerterWurdeAktualisiertEnum.NichtAktualisiert:
+                    case (int)Model.Entity.TeilnehmerAktualisieren.VergleichsbewerterKonnteNichtAktualisiertWerden:
                         _fragmentTeilnehmerErfassen.NachrichtAnzeigen("Fehler",
                             "Ihre Anmeldung konnte nicht aktualisiert werden. Bitte melden Sie sich bei der Organisationsleitung.");
                         break;

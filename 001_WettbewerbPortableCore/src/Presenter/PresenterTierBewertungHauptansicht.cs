@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using WettbewerbPortable.Core.Model.Entity;
 using WettbewerbPortable.Core.Model.Repository.Interfaces;
 using WettbewerbPortable.Core.Model.Repository.Sqlite;
-using WettbewerbPortable.Core.Webservice.Entity;
 using WettbewerbPortable.Core.Webservice;
 using WettbewerbPortable.Core.Ansichten;
 
@@ -226,28 +225,28 @@ namespace WettbewerbPortable.Core.Presenter
             // TiereBewertungenFuerTeilnhemerAnzeigen. On the first visit it is therefore always
             // false.
             var alleBewertungenFuerTeilnehmerVorhanden = SindBewertungenVollstaendig();
-            if (_aktiverTeilnehmer.TeilnehmerArt == (int)TeilnehmerArtEnum.DEMO)
+            if (_aktiverTeilnehmer.TeilnehmerArt == (int)TeilnehmerArt.Demo)
             {
                 _fragmentTierBewertungHauptansicht.DemoBewertungAnsichtAktivieren();
                 return;
             }
-            if (_aktiverTeilnehmer.TeilnehmerArt == (int)TeilnehmerArtEnum.Vergleichsbewerter)
+            if (_aktiverTeilnehmer.TeilnehmerArt == (int)TeilnehmerArt.Vergleichsbewerter)
             {
                 // The start control's visibility flag is set once the reference judge has finished
                 // or has already released results.
-                var startVisibility = _aktiverTeilnehmer.Bewertungsstatus == (int)BewertungsstatusEnum.Abgeschlossen
-                    || _aktiverTeilnehmer.Bewertungsstatus == (int)BewertungsstatusEnum.Freigegeben;
+                var startVisibility = _aktiverTeilnehmer.Bewertungsstatus == (int)Bewertungsstatus.Versendet
+                    || _aktiverTeilnehmer.Bewertungsstatus == (int)Bewertungsstatus.Freigegeben;
                 _fragmentTierBewertungHauptansicht.VergleichsbewerterAnsichtAktivieren(
                     alleBewertungenFuerTeilnehmerVorhanden,
                     startVisibility);
                 return;
             }
-            if (_aktiverTeilnehmer.TeilnehmerArt == (int)TeilnehmerArtEnum.Wettbewerfer)
+            if (_aktiverTeilnehmer.TeilnehmerArt == (int)TeilnehmerArt.Wettbewerber)
             {
                 // Ending is offered only when every sheet is complete and the participant has not
                 // already finished.
                 var endeBewertungActive = alleBewertungenFuerTeilnehmerVorhanden
-                                          && _aktiverTeilnehmer.Bewertungsstatus != (int)BewertungsstatusEnum.Abgeschlossen;
+                                          && _aktiverTeilnehmer.Bewertungsstatus != (int)Bewertungsstatus.Versendet;
                 _fragmentTierBewertungHauptansicht.WettbewerberAnsichtAktivieren(
                     endeBewertungActive);
             }
@@ -376,7 +375,7 @@ namespace WettbewerbPortable.Core.Presenter
 
             switch (_aktiverTeilnehmer.TeilnehmerArt)
             {
-                case (int)TeilnehmerArtEnum.DEMO:
+                case (int)TeilnehmerArt.Demo:
                     // Sheets are generated only when none are stored for this participant and
                     // contest. Reopening the screen therefore shows the saved scores instead of
                     // creating duplicate sheets with new ids.
@@ -387,13 +386,13 @@ namespace WettbewerbPortable.Core.Presenter
                         BewertungenAnzahlTiere(savedBewertungen, 3);
                     }
                     break;
-                case (int)TeilnehmerArtEnum.Vergleichsbewerter:
+                case (int)TeilnehmerArt.Vergleichsbewerter:
                     if (!SindBewertungenVorhanden(ref savedBewertungen))
                     {
                         TierbewertungenFuerVergleichbewerter(savedBewertungen);
                     }
                     break;
-                case (int)TeilnehmerArtEnum.Wettbewerfer:
+                case (int)TeilnehmerArt.Wettbewerber:
                     if (!SindBewertungenVorhanden(ref savedBewertungen))
                     {
                         TierbewertungenFuerWettbewerber(savedBewertungen);
@@ -461,7 +460,7 @@ namespace WettbewerbPortable.Core.Presenter
                 _fragmentTierBewertungHauptansicht.ProgressBarVerstecken();
                 if (result)
                 {
-                    if (_aktiverTeilnehmer.TeilnehmerArt == (int)TeilnehmerArtEnum.Wettbewerfer)
+                    if (_aktiverTeilnehmer.TeilnehmerArt == (int)TeilnehmerArt.Wettbewerber)
                     {
                         _fragmentTierBewertungHauptansicht.NachrichtAnzeigen(
                           "Übertragung abgeschlossen",
@@ -477,7 +476,7 @@ namespace WettbewerbPortable.Core.Presenter
                     // The participant is marked finished only after the server confirms the
                     // upload. Device registration follows, and it is that handler, not this one,
                     // that navigates back.
-                    _aktiverTeilnehmer.Bewertungsstatus = (int)BewertungsstatusEnum.Abgeschlossen;
+                    _aktiverTeilnehmer.Bewertungsstatus = (int)Bewertungsstatus.Versendet;
                     _teilnehmerRepository.Aktualisieren(_aktiverTeilnehmer);
 
                     MobilesGeraetAnmelden();
@@ -511,7 +510,7 @@ namespace WettbewerbPortable.Core.Presenter
                             "Freigabe",
                             "Die Ergebnisse des Vergleichsbewerters erfolgreich freigegeben!");
 
-                        _aktiverTeilnehmer.Bewertungsstatus = (int)BewertungsstatusEnum.Freigegeben;
+                        _aktiverTeilnehmer.Bewertungsstatus = (int)Bewertungsstatus.Freigegeben;
                         _teilnehmerRepository.Aktualisieren(_aktiverTeilnehmer);
 
                         // A successful release closes the contest locally as well as marking the

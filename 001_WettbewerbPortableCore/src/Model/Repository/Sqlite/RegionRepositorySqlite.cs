@@ -28,15 +28,15 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
             var vorhandenerAthlet = ConnectionSqlite.Table<Region>().Where(r => r.Nummer == entity.Nummer).FirstOrDefault();
             if (vorhandenerAthlet == null)
             {
-                return (int)Fehlercode.ErhobeneEntityIstNichtVorhanden;
+                return (int)ObjektAktualisieren.WurdeNichtGefunden;
             }
 
             if (ConnectionSqlite.Update(entity) != 1)
             {
-                return (int)Fehlercode.FehlerInDenDatenBankOperation;
+                return (int)ObjektAktualisieren.KonnteNichtAktualisiertWerden;
             }
 
-            return (int)Fehlercode.OperationErfolgreichAusgefuehrt;
+            return (int)ObjektAktualisieren.WurdeAktualisiert;
         }
 
         public bool AnmeldungFuerRegionAusfuehren(int regionNummer, string passwort)

@@ -56,13 +56,13 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
                 Ort = "ort",
                 MannschaftKurz = "",
                 MannschaftLang = "",
-                TeilnehmerArt = (int)TeilnehmerArt.DEMO,
-                Bewertungsstatus = (int)Bewertungsstatus.AngemeldetFuerWettbewerb,
+                TeilnehmerArt = (int)TeilnehmerArt.Demo,
+                Bewertungsstatus = (int)Bewertungsstatus.ImWettbewerb,
                 RegionNummer = _aktiverWettbewerb.RegionNummer
             };
 
             // The existence check uses the same filter as GebeDemoTeilnehmerFuerWettbewerb.
-            var teilnehmer = ConnectionSqlite.Table<Teilnehmer>().Where(t => t.WettbewerbId == _aktiverWettbewerb.Id && t.RegionNummer == _aktiverWettbewerb.RegionNummer && t.TeilnehmerArt == (int)TeilnehmerArt.DEMO).FirstOrDefault();
+            var teilnehmer = ConnectionSqlite.Table<Teilnehmer>().Where(t => t.WettbewerbId == _aktiverWettbewerb.Id && t.RegionNummer == _aktiverWettbewerb.RegionNummer && t.TeilnehmerArt == (int)TeilnehmerArt.Demo).FirstOrDefault();
 
             if (teilnehmer == null)
             {
@@ -138,7 +138,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         /// </summary>
         public bool IstVergleichsBewerterFuerWettbewerbVorhanden(Wettbewerb wettbewerb)
         {
-            return ConnectionSqlite.Table<Teilnehmer>().Where(t => t.WettbewerbId == wettbewerb.Id && t.TeilnehmerArt == (int)TeilnehmerArt.VERGLEICHSBEWERTER).FirstOrDefault() != null;
+            return ConnectionSqlite.Table<Teilnehmer>().Where(t => t.WettbewerbId == wettbewerb.Id && t.TeilnehmerArt == (int)TeilnehmerArt.Vergleichsbewerter).FirstOrDefault() != null;
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
 
         public Teilnehmer GebeDemoTeilnehmerFuerWettbewerb(Wettbewerb _aktiverWettbewerb)
         {
-            return ConnectionSqlite.Table<Teilnehmer>().Where(t => t.WettbewerbId == _aktiverWettbewerb.Id && t.RegionNummer == _aktiverWettbewerb.RegionNummer && t.TeilnehmerArt == (int)TeilnehmerArt.DEMO).FirstOrDefault();
+            return ConnectionSqlite.Table<Teilnehmer>().Where(t => t.WettbewerbId == _aktiverWettbewerb.Id && t.RegionNummer == _aktiverWettbewerb.RegionNummer && t.TeilnehmerArt == (int)TeilnehmerArt.Demo).FirstOrDefault();
         }
 
         public List<Teilnehmer> AlleTeilnehmerAktuellesWettbewerbes(Wettbewerb wettbewerb)
@@ -182,7 +182,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         /// </summary>
         public Teilnehmer GebeVergleichbewerter(Wettbewerb wettbewerb)
         {
-            return ConnectionSqlite.Table<Teilnehmer>().Where(t => t.WettbewerbId == wettbewerb.Id && t.RegionNummer == wettbewerb.RegionNummer && t.TeilnehmerArt == (int)TeilnehmerArt.VERGLEICHSBEWERTER).FirstOrDefault();
+            return ConnectionSqlite.Table<Teilnehmer>().Where(t => t.WettbewerbId == wettbewerb.Id && t.RegionNummer == wettbewerb.RegionNummer && t.TeilnehmerArt == (int)TeilnehmerArt.Vergleichsbewerter).FirstOrDefault();
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
                     foreach (var teilnehmer in teilnehmerListe)
                     {
                         // Practice entries keep their own status and are never changed here.
-                        if (teilnehmer.TeilnehmerArt != (int)TeilnehmerArt.DEMO)
+                        if (teilnehmer.TeilnehmerArt != (int)TeilnehmerArt.Demo)
                         {
                             teilnehmer.Bewertungsstatus = (int)bewertungsStatus;
                             if (ConnectionSqlite.Update(teilnehmer) != 1)

@@ -25,7 +25,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         /// <returns>den momentan aktivem Wettbewerb zurueck, </returns>
         public Entity.Wettbewerb AktiverWettbewerbFuerRegion(int regionNummer)
         {
-            _logger.LogDebug("Aktiviere Wettbewerbe fuer Region {0} holen".LogFormat(regionNummer));
+            _logger.LogDebug(string.Format("Aktiviere Wettbewerbe fuer Region {0} holen", regionNummer));
 
             // If several competitions of a region are active, the first one the database returns
             // is used.
@@ -161,7 +161,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
                 else
                 {
                     // The log names the competition by Name, although the lookup used Id.
-                    _logger.LogError("Wettbewerb {0} wurde nicht gefunden".LogFormat(wettbewerbNeu.Name));
+                    _logger.LogError(string.Format("Wettbewerb {0} wurde nicht gefunden", wettbewerbNeu.Name));
                     return false;
                 }
             }
@@ -181,7 +181,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         /// <returns>alle Verfuegbare Wettbewerbe fuer eine Region</returns>
         public List<Wettbewerb> AlleVerfuegbareWettbewerbeFuerRegion(int regionNummer)
         {
-            _logger.LogDebug("Alle Verfuegbare Wettbewerbe Fuer Region {0} holen".LogFormat(regionNummer));
+            _logger.LogDebug(string.Format("Alle Verfuegbare Wettbewerbe Fuer Region {0} holen", regionNummer));
             var alleWettbewerbe = new List<Wettbewerb>();
             // Only competitions not yet closed (Abgeschlossen false) are returned; the list is
             // empty when the region has none.
@@ -212,7 +212,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         /// <returns>alle Wettbewerbe einer bestimmte Region zurueck</returns>
         public List<Wettbewerb> AlleWettbewerbeFuerRegion(int regionNummer)
         {
-            _logger.LogDebug("Alle Wettbewerbe Fuer Region {0} holen".LogFormat(regionNummer));
+            _logger.LogDebug(string.Format("Alle Wettbewerbe Fuer Region {0} holen", regionNummer));
             var alleWettbewerbe = new List<Wettbewerb>();
             // Unlike AlleVerfuegbareWettbewerbeFuerRegion, closed competitions are included.
             foreach (var wettbewerb in ConnectionSqlite.Table<Wettbewerb>().Where(wettbewerb => wettbewerb.RegionNummer == regionNummer).ToList())
@@ -260,7 +260,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
             {
                 _logger.LogInfo(
                     "Wettbewerb kann nicht erstellt werden, da ein Wettbewerb mit eingegebenen Feldern: \n " +
-                    "{0},{1},{2} bereits existiert".LogFormat(entity.Datum, entity.Ort, entity.Rasse));
+                    string.Format("{0},{1},{2} bereits existiert", entity.Datum, entity.Ort, entity.Rasse));
                 return false;
             }
             else
@@ -372,7 +372,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
 
                 wettbewerb.WettbewerbTiereJung = wettTierJung;
                 wettbewerb.WettbewerbTiereAlt = wettTiereAlt;
-                _logger.LogInfo("Wettbewerb mit Id:{0}".LogFormat(wettbewerbId));
+                _logger.LogInfo(string.Format("Wettbewerb mit Id:{0}", wettbewerbId));
             }
 
             return wettbewerb;
@@ -405,7 +405,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
                 wettbewerb.WettbewerbTiereAlt = wettTiereAlt;
                 // Datum is written in day.month.year form; the logged values come from the passed
                 // competition, not from the one found.
-                _logger.LogInfo("Wettbewerb mit datum:{0} ort{1} und rasse{2} wurde gefunden:{3}".LogFormat(wettbewerbZumUeberpruefen.Datum.ToString("dd.MM.yyyy"),
+                _logger.LogInfo(string.Format("Wettbewerb mit datum:{0} ort{1} und rasse{2} wurde gefunden:{3}", wettbewerbZumUeberpruefen.Datum.ToString("dd.MM.yyyy"),
                     wettbewerbZumUeberpruefen.Ort,
                     wettbewerbZumUeberpruefen.Rasse,
                     wettbewerbZumUeberpruefen.Name));
@@ -422,7 +422,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         /// </summary>
         public int Loeschen(Wettbewerb entity)
         {
-            _logger.LogDebug("Wettbewerb {0} mit WettbewerbID={1} loeschen".LogFormat(entity.Name, entity.Id));
+            _logger.LogDebug(string.Format("Wettbewerb {0} mit WettbewerbID={1} loeschen", entity.Name, entity.Id));
             // The row to delete is found by Datum, Ort and Rasse, not by the passed Id; the found
             // Id is then copied onto entity so Delete hits that row.
             var catToDelete =
@@ -435,7 +435,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
             {
                 entity.Id = catToDelete.Id;
                 ConnectionSqlite.Commit();
-                _logger.LogDebug("Wettbewerb {0} wurde geloescht".LogFormat(catToDelete.Name));
+                _logger.LogDebug(string.Format("Wettbewerb {0} wurde geloescht", catToDelete.Name));
                 // Return codes: 0 deleted, 1 found but the delete did not change exactly one row,
                 // 2 not found.
                 if (ConnectionSqlite.Delete(entity) != 1) { return 1; }
@@ -444,7 +444,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
             else
             {
                 ConnectionSqlite.Rollback();
-                _logger.LogDebug("Wettbewerb {0} konnte nicht gefunden werden".LogFormat(entity.Name));
+                _logger.LogDebug(string.Format("Wettbewerb {0} konnte nicht gefunden werden", entity.Name));
                 return 2;  // der zu löschende Datensatz wurde nicht in der Datenbank gefunden
             }
         }
@@ -462,11 +462,11 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
             wettbewerb.Angefangen = angefangen;
             if (ConnectionSqlite.Update(wettbewerb) == 1)
             {
-                _logger.LogDebug("Wettbewerb {0} wurde auf angefangen gesetzt".LogFormat(wettbewerb.Name));
+                _logger.LogDebug(string.Format("Wettbewerb {0} wurde auf angefangen gesetzt", wettbewerb.Name));
             }
             else
             {
-                _logger.LogDebug("Wettbewerb {0} konnte nicht auf angefangen gesetzt werden".LogFormat(wettbewerb.Name));
+                _logger.LogDebug(string.Format("Wettbewerb {0} konnte nicht auf angefangen gesetzt werden", wettbewerb.Name));
             }
         }
 
