@@ -11,7 +11,6 @@ using Android.Net;
 
 using WettbewerbPortable.Core.Views;
 using WettbewerbPortable.Core.CoreInterfaces;
-using WettbewerbPortable.Core.Exceptions;
 using WettbewerbPortable.Core.Helper;
 
 namespace WettbewerbPortable.Droid

@@ -43,9 +43,9 @@ namespace WettbewerbPortable.Core.Presenter
             _fragmentWettbewerbAuswahl = view;
 
             _fragmentWettbewerbAuswahl.FragmentInitialisiert += DefaultWerteSetzen;
-            // Forwards the view's login request straight to this presenter's own event; whoever
-            // subscribes to AnmeldungsAnsichtZeigen receives it.
-            _fragmentWettbewerbAuswahl.FragmentAnmeldungAngefordert += AnmeldungsAnsichtZeigen;
+            // Forwards the view's login request to this presenter's own event; whoever
+            // subscribes to AnmeldungsAnsichtZeigen later receives it.
+            _fragmentWettbewerbAuswahl.FragmentAnmeldungAngefordert += () => AnmeldungsAnsichtZeigen?.Invoke();
             _fragmentWettbewerbAuswahl.WettbewerbAuswahlAngefordert += WettbewerbAusgewaehlt;
 
             WebServiceMethodenRegistrieren();

@@ -25,8 +25,8 @@ namespace WettbewerbPortable.Core.Webservice
 
         public WebServiceManager()
         {
-            webReference.InnerChannel.OperationTimeout = new TimeSpan(0, 5, 0);
             GueltigeWebServiceURLSetzen();
+            webReference.InnerChannel.OperationTimeout = new TimeSpan(0, 5, 0);
             WebServiceErreignisseRegistrieren();
         }
 

@@ -4,7 +4,6 @@ using Android.Text;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
-using WettbewerbPortable.Core.PresentationModels;
 using WettbewerbPortable.Core.Views;
 using WettbewerbPortable.Core.Ansichten;
 using Android.App;

@@ -127,7 +127,7 @@ namespace WettbewerbPortable.Droid.Views {
                         _textViewTeilnehmerArt.Text = "WB";
                         break;
 
-                    case TeilnehmerArt.VergleichWettbewerber:
+                    case TeilnehmerArt.Vergleichsbewerter:
                         _textViewTeilnehmerArt.Text = "VB";
                         break;
                 }
@@ -280,7 +280,7 @@ namespace WettbewerbPortable.Droid.Views {
                 // The password dialog is offered only while not already a reference judge.
                 // Checking the password is left to the subscriber of
                 // VergleichswettbewerberAnmeldungAngefordert.
-                if(TeilnehmerArt != TeilnehmerArt.VergleichWettbewerber)
+                if(TeilnehmerArt != TeilnehmerArt.Vergleichsbewerter)
                     DialogMitEingabefeldOkAbbruchAnzeigen("TeilnehmerArt", "Um sich als Vergleichsbewerter anzumelden, geben Sie bitte das Password ein:",
                         (password) => {
                             if(VergleichswettbewerberAnmeldungAngefordert != null)

@@ -99,9 +99,9 @@ namespace WettbewerbPortable.Droid.Views.Adapters
 
             // The options button stays visible for Ordner entries and for entries still to be
             // judged while the contest is open; every other row hides it.
-            if (teilnehmerItem?.TeilnehmerArt != (int)TeilnehmerArten.Ordner)
+            if (teilnehmerItem?.TeilnehmerArt != (int)TeilnehmerArt.Demo)
             {
-                if ((teilnehmerItem?.Bewertungsstatus != (int)Bewertung.ZuBewerten) || (teilnehmerItem?.Bewertungsstatus == (int)Bewertung.ZuBewerten && _wettbewerbAbgeschlossen))
+                if ((teilnehmerItem?.Bewertungsstatus != (int)Bewertungsstatus.ImWettbewerb) || (teilnehmerItem?.Bewertungsstatus == (int)Bewertungsstatus.ImWettbewerb && _wettbewerbAbgeschlossen))
                 {
                     // Invisible rather than Gone, so the row layout keeps its width.
                     imageButtonOptions.Visibility = ViewStates.Invisible;
@@ -119,7 +119,7 @@ namespace WettbewerbPortable.Droid.Views.Adapters
 
                     // Classifying and removing are offered only for entries still to be judged in
                     // an open contest.
-                    if ((teilnehmerItem?.Bewertungsstatus == (int)Bewertung.ZuBewerten) && (!_wettbewerbAbgeschlossen))
+                    if ((teilnehmerItem?.Bewertungsstatus == (int)Bewertungsstatus.ImWettbewerb) && (!_wettbewerbAbgeschlossen))
                     {
                         menuItemClassifizieren.SetVisible(true);
                         menuItemEntfernen.SetVisible(true);
@@ -131,7 +131,7 @@ namespace WettbewerbPortable.Droid.Views.Adapters
                     }
                     // For an Ordner, only delete is shown, overriding the visibility set above.
                     // Delete is never shown for any other type.
-                    if (teilnehmerItem?.TeilnehmerArt == (int)TeilnehmerArten.Ordner)
+                    if (teilnehmerItem?.TeilnehmerArt == (int)TeilnehmerArt.Demo)
                     {
                         menuItemLoeschen.SetVisible(true);
                         menuItemClassifizieren.SetVisible(false);

@@ -95,10 +95,10 @@ namespace WettbewerbPortable.Droid.Views.Adapters
 
                     popUp.MenuInflater.Inflate(Resource.Menu.popupmenu_wettbewerb, popUp.Menu);
 
-                    var menuItemWettbewerbAuswerten = popUp.Menu.FindItem(Resource.Id.wettbewerbAuswerten);
-                    var menuItemWettbewerbAendern = popUp.Menu.FindItem(Resource.Id.wettbewerbAendern);
-                    var menuItemWettbewerbLoeschen = popUp.Menu.FindItem(Resource.Id.wettbewerbLoeschen);
-                    var menuItemWettbewerbKopieren = popUp.Menu.FindItem(Resource.Id.wettbewerbKopieren);
+                    var menuItemWettbewerbAuswerten = popUp.Menu.FindItem(Resource.Id.action_wettbewerb_ansehen);
+                    var menuItemWettbewerbAendern = popUp.Menu.FindItem(Resource.Id.action_wettbewerb_aktualisieren);
+                    var menuItemWettbewerbLoeschen = popUp.Menu.FindItem(Resource.Id.action_wettbewerb_loeschen);
+                    var menuItemWettbewerbKopieren = popUp.Menu.FindItem(Resource.Id.action_wettbewerb_server_freigabe_aufheben);
 
                     // A contest that is running (started but not finished) can only be evaluated;
                     // changing, deleting and copying are hidden.

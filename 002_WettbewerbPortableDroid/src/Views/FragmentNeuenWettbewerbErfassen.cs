@@ -1,0 +1,585 @@
+using Android.App;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using System;
+using WettbewerbPortable.Core.Views;
+
+namespace WettbewerbPortable.Droid.Views
+{
+    /// <summary>
+    /// Formular fuer einen Wettbewerb: neu erfassen, bearbeiten (SetEditModeView) oder nur ansehen
+    /// (AnzeigeModusAktivieren). Die Getter und Setter lesen und schreiben die Widgets direkt, sie
+    /// sind also erst nach OnCreateView nutzbar; der Presenter setzt die Werte erst im Handler von
+    /// FragmentInitialisiert, das am Ende von OnCreateView ausgeloest wird.
+    /// </summary>
+    public class FragmentNeuenWettbewerbErfassen : StandardFragment, IViewNeuenWettbewerbErfassen
+    {
+        public FragmentNeuenWettbewerbErfassen() : base(typeof(FragmentNeuenWettbewerbErfassen).Name)
+        {
+        }
+
+        //Variablen
+        Button _buttonDatum;
+        Button _buttonSpeichern;
+        Button _buttonZeit;
+        CheckBox _checkBoxAltTiere1;
+        CheckBox _checkBoxAltTiere2;
+        CheckBox _checkBoxAltTiere3;
+        CheckBox _checkBoxAltTiere4;
+        CheckBox _checkBoxAltTiere5;
+        CheckBox _checkBoxJungTiere1;
+        CheckBox _checkBoxJungTiere2;
+        CheckBox _checkBoxJungTiere3;
+        CheckBox _checkBoxJungTiere4;
+        CheckBox _checkBoxJungTiere5;
+        CheckBox _checkBoxMannschaftswertung;
+        CheckBox _checkBoxNotenVorschlag;
+        EditText _editTextAltersgrenze;
+        EditText _editTextAnzahlKuehe;
+        EditText _editTextOrt;
+        EditText _editTextPasswort;
+        EditText _editTextWettbewerbName;
+        RadioButton _radioButtonAltersgruppeJungAlt;
+        RadioButton _radioButtonAltersgruppeOhne;
+        TextView _textViewDatumFehler;
+        TextView _textViewRasse;
+        TextView _textViewRasseFehler;
+        TextView _textViewUeberschrift;
+        TextView _textViewZeitFehler;
+        View _view;
+
+        // Im Anzeigemodus duerfen die Aktiviere...-Methoden, die der Presenter nach
+        // AnzeigeModusAktivieren noch aufruft, keine Felder wieder freigeben.
+        bool _anzeigeModus = false;
+
+        // Gewaehlte Altersgruppe; die RadioButtons zeigen sie nur an.
+        bool _altersgruppeOhne = true;
+
+        // DateTime.MinValue steht fuer "kein Datum gesetzt", das meldet der Presenter als ungueltig.
+        DateTime _datum = DateTime.MinValue;
+        DateTime _zeit = DateTime.MinValue;
+        bool _zeitWurdeGesetzt = false;
+
+        //Ereignisse
+        public event Action AltersgruppeJungAltGesetzt;
+        public event Action AltersgruppeOhneGesetzt;
+        public event Action FragmentAdministratorAngefordert;
+        public event Action FragmentInitialisiert;
+        public event Action<String> WettebewerbsOrtWurdeGeandert;
+        public event Action<String> WettebwerbsNameWurdeGeandert;
+        public event Action WettbewerbSpeichernAngefordert;
+
+        //Eigenschaften
+
+        public String Name
+        {
+            get { return _editTextWettbewerbName.Text ?? String.Empty; }
+            set { _editTextWettbewerbName.Text = value ?? String.Empty; }
+        }
+
+        public String Ort
+        {
+            get { return _editTextOrt.Text ?? String.Empty; }
+            set { _editTextOrt.Text = value ?? String.Empty; }
+        }
+
+        public DateTime Datum
+        {
+            set
+            {
+                _datum = value;
+                _buttonDatum.Text = value.ToString("dd.MM.yyyy");
+                _textViewDatumFehler.Visibility = ViewStates.Gone;
+            }
+        }
+
+        public DateTime Zeit
+        {
+            set
+            {
+                _zeit = value;
+                _zeitWurdeGesetzt = true;
+                _buttonZeit.Text = value.ToString("HH:mm");
+                _textViewZeitFehler.Visibility = ViewStates.Gone;
+            }
+        }
+
+        public Boolean ZeitWurdeGesetzt
+        {
+            get { return _zeitWurdeGesetzt; }
+        }
+
+        /// <summary>
+        /// Tag aus Datum, Uhrzeit aus Zeit. Ohne Datum wird DateTime.MinValue geliefert, das der
+        /// Presenter als fehlendes Datum meldet; ohne Zeit zaehlt 00:00.
+        /// </summary>
+        public DateTime WettbewerbsDatumUndUhrzeit
+        {
+            get
+            {
+                if (_datum <= DateTime.MinValue)
+                    return DateTime.MinValue;
+
+                if (!_zeitWurdeGesetzt)
+                    return _datum.Date;
+
+                return _datum.Date.Add(_zeit.TimeOfDay);
+            }
+        }
+
+        /// <summary>
+        /// Der Presenter speichert die Rasse aus seinem eigenen Wert (neu: HOL, bearbeiten: die
+        /// gespeicherte Rasse) und liest hier nur die Laenge. Deshalb wird der Name nur angezeigt
+        /// und kann nicht gewaehlt werden.
+        /// </summary>
+        public String Rasse
+        {
+            get { return _textViewRasse.Text ?? String.Empty; }
+            set
+            {
+                _textViewRasse.Text = value ?? String.Empty;
+                _textViewRasseFehler.Visibility = ViewStates.Gone;
+            }
+        }
+
+        public String Passwort
+        {
+            get { return _editTextPasswort.Text ?? String.Empty; }
+            set { _editTextPasswort.Text = value ?? String.Empty; }
+        }
+
+        /// <summary>
+        /// Ein leeres oder ungueltiges Feld liefert 0, das der Presenter als fehlende Anzahl meldet.
+        /// </summary>
+        public int AnzahlKuehe
+        {
+            get
+            {
+                int anzahl;
+                if (Int32.TryParse(_editTextAnzahlKuehe.Text, out anzahl))
+                    return anzahl;
+                return 0;
+            }
+            set { _editTextAnzahlKuehe.Text = value > 0 ? value.ToString() : String.Empty; }
+        }
+
+        /// <summary>
+        /// Ein leeres oder ungueltiges Feld liefert -1, das der Presenter als fehlende Altersgrenze
+        /// meldet.
+        /// </summary>
+        public int Altersgrenze
+        {
+            get
+            {
+                int altersgrenze;
+                if (Int32.TryParse(_editTextAltersgrenze.Text, out altersgrenze))
+                    return altersgrenze;
+                return -1;
+            }
+            set { _editTextAltersgrenze.Text = value >= 0 ? value.ToString() : String.Empty; }
+        }
+
+        public Boolean NotenVorschlag
+        {
+            get { return _checkBoxNotenVorschlag.Checked; }
+            set { _checkBoxNotenVorschlag.Checked = value; }
+        }
+
+        public Boolean Mannschaftswertung
+        {
+            get { return _checkBoxMannschaftswertung.Checked; }
+            set { _checkBoxMannschaftswertung.Checked = value; }
+        }
+
+        public Boolean JungTiere1
+        {
+            get { return _checkBoxJungTiere1.Checked; }
+            set { _checkBoxJungTiere1.Checked = value; }
+        }
+
+        public Boolean JungTiere2
+        {
+            get { return _checkBoxJungTiere2.Checked; }
+            set { _checkBoxJungTiere2.Checked = value; }
+        }
+
+        public Boolean JungTiere3
+        {
+            get { return _checkBoxJungTiere3.Checked; }
+            set { _checkBoxJungTiere3.Checked = value; }
+        }
+
+        public Boolean JungTiere4
+        {
+            get { return _checkBoxJungTiere4.Checked; }
+            set { _checkBoxJungTiere4.Checked = value; }
+        }
+
+        public Boolean JungTiere5
+        {
+            get { return _checkBoxJungTiere5.Checked; }
+            set { _checkBoxJungTiere5.Checked = value; }
+        }
+
+        public Boolean AltTiere1
+        {
+            get { return _checkBoxAltTiere1.Checked; }
+            set { _checkBoxAltTiere1.Checked = value; }
+        }
+
+        public Boolean AltTiere2
+        {
+            get { return _checkBoxAltTiere2.Checked; }
+            set { _checkBoxAltTiere2.Checked = value; }
+        }
+
+        public Boolean AltTiere3
+        {
+            get { return _checkBoxAltTiere3.Checked; }
+            set { _checkBoxAltTiere3.Checked = value; }
+        }
+
+        public Boolean AltTiere4
+        {
+            get { return _checkBoxAltTiere4.Checked; }
+            set { _checkBoxAltTiere4.Checked = value; }
+        }
+
+        public Boolean AltTiere5
+        {
+            get { return _checkBoxAltTiere5.Checked; }
+            set { _checkBoxAltTiere5.Checked = value; }
+        }
+
+        /// <summary>
+        /// true: ohne Altersgruppe (Anzahl Kuehe), false: Altersgruppe Jung/Alt.
+        /// </summary>
+        public Boolean AltersgruppeOhne
+        {
+            get { return _altersgruppeOhne; }
+            set
+            {
+                _altersgruppeOhne = value;
+                _radioButtonAltersgruppeOhne.Checked = value;
+                _radioButtonAltersgruppeJungAlt.Checked = !value;
+            }
+        }
+
+        //Standart-Methoden
+
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetHasOptionsMenu(true);
+        }
+
+        public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
+        {
+            inflater.Inflate(Resource.Menu.menu, menu);
+            // Fuer das Beenden gibt es in dieser Ansicht kein Ereignis.
+            menu.FindItem(Resource.Id.menu_exit).SetVisible(false);
+            base.OnCreateOptionsMenu(menu, inflater);
+        }
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            _view = inflater.Inflate(Resource.Layout.fragment_neuen_wettbewerb_erfassen, container, false);
+
+            _textViewUeberschrift = _view.FindViewById<TextView>(Resource.Id.textViewUeberschrift);
+
+            _editTextWettbewerbName = _view.FindViewById<EditText>(Resource.Id.editTextWettbewerbName);
+            // Auch Text, den der Presenter selbst setzt, loest das Ereignis aus; der Presenter
+            // prueft erst nach dem Laden der Werte.
+            _editTextWettbewerbName.AfterTextChanged += (s, e) => WettebwerbsNameWurdeGeandert?.Invoke(Name);
+
+            _editTextOrt = _view.FindViewById<EditText>(Resource.Id.editTextOrt);
+            _editTextOrt.AfterTextChanged += (s, e) => WettebewerbsOrtWurdeGeandert?.Invoke(Ort);
+
+            _buttonDatum = _view.FindViewById<Button>(Resource.Id.buttonDatum);
+            _buttonDatum.Click += DatumsauswahldialogZeigen;
+            _textViewDatumFehler = _view.FindViewById<TextView>(Resource.Id.textViewDatumFehler);
+
+            _buttonZeit = _view.FindViewById<Button>(Resource.Id.buttonZeit);
+            _buttonZeit.Click += ZeitauswahldialogZeigen;
+            _textViewZeitFehler = _view.FindViewById<TextView>(Resource.Id.textViewZeitFehler);
+
+            _textViewRasse = _view.FindViewById<TextView>(Resource.Id.textViewRasse);
+            _textViewRasseFehler = _view.FindViewById<TextView>(Resource.Id.textViewRasseFehler);
+
+            _editTextPasswort = _view.FindViewById<EditText>(Resource.Id.editTextPasswort);
+            _editTextAnzahlKuehe = _view.FindViewById<EditText>(Resource.Id.editTextAnzahlKuehe);
+            _editTextAltersgrenze = _view.FindViewById<EditText>(Resource.Id.editTextAltersgrenze);
+
+            // Click statt CheckedChange: nur die Auswahl durch den Benutzer meldet die Altersgruppe,
+            // nicht das Setzen durch die Aktiviere...-Methoden.
+            _radioButtonAltersgruppeOhne = _view.FindViewById<RadioButton>(Resource.Id.radioButtonAltersgruppeOhne);
+            _radioButtonAltersgruppeOhne.Click += (s, e) => AltersgruppeGewaehlt(true);
+            _radioButtonAltersgruppeJungAlt = _view.FindViewById<RadioButton>(Resource.Id.radioButtonAltersgruppeJungAlt);
+            _radioButtonAltersgruppeJungAlt.Click += (s, e) => AltersgruppeGewaehlt(false);
+
+            _checkBoxJungTiere1 = _view.FindViewById<CheckBox>(Resource.Id.checkBoxJungTiere1);
+            _checkBoxJungTiere2 = _view.FindViewById<CheckBox>(Resource.Id.checkBoxJungTiere2);
+            _checkBoxJungTiere3 = _view.FindViewById<CheckBox>(Resource.Id.checkBoxJungTiere3);
+            _checkBoxJungTiere4 = _view.FindViewById<CheckBox>(Resource.Id.checkBoxJungTiere4);
+            _checkBoxJungTiere5 = _view.FindViewById<CheckBox>(Resource.Id.checkBoxJungTiere5);
+            _checkBoxAltTiere1 = _view.FindViewById<CheckBox>(Resource.Id.checkBoxAltTiere1);
+            _checkBoxAltTiere2 = _view.FindViewById<CheckBox>(Resource.Id.checkBoxAltTiere2);
+            _checkBoxAltTiere3 = _view.FindViewById<CheckBox>(Resource.Id.checkBoxAltTiere3);
+            _checkBoxAltTiere4 = _view.FindViewById<CheckBox>(Resource.Id.checkBoxAltTiere4);
+            _checkBoxAltTiere5 = _view.FindViewById<CheckBox>(Resource.Id.checkBoxAltTiere5);
+
+            _checkBoxNotenVorschlag = _view.FindViewById<CheckBox>(Resource.Id.checkBoxNotenVorschlag);
+            _checkBoxMannschaftswertung = _view.FindViewById<CheckBox>(Resource.Id.checkBoxMannschaftswertung);
+
+            _buttonSpeichern = _view.FindViewById<Button>(Resource.Id.buttonSpeichern);
+            _buttonSpeichern.Click += (s, e) =>
+            {
+                if (_anzeigeModus || !_buttonSpeichern.Enabled)
+                    return;
+
+                // Der Presenter meldet nur den ersten Fehler; alte Meldungen anderer Felder werden
+                // vorher entfernt.
+                FehlermeldungenZuruecksetzen();
+                WettbewerbSpeichernAngefordert?.Invoke();
+            };
+
+            // Zuletzt, damit der Presenter im Handler alle Felder setzen kann.
+            FragmentInitialisiert?.Invoke();
+
+            return _view;
+        }
+
+        public override bool OnOptionsItemSelected(IMenuItem item)
+        {
+            base.OnOptionsItemSelected(item);
+            switch (item.ItemId)
+            {
+                case Resource.Id.menu_return:
+                    TastaturFuerFokusiertesEditTextSchliessen();
+                    FragmentAdministratorAngefordert?.Invoke();
+                    break;
+
+                case Resource.Id.menu_info:
+                    DialogInfoAnzeigen();
+                    break;
+            }
+            return true;
+        }
+
+        //public methods
+
+        /// <summary>
+        /// Bearbeiten eines gespeicherten Wettbewerbs. Die Altersgruppe kann nicht mehr gewechselt
+        /// werden: der Presenter uebernimmt beim Speichern die Ids der gespeicherten Jung/Alt-Tiere
+        /// und setzt voraus, dass diese vorhanden sind.
+        /// </summary>
+        public void SetEditModeView()
+        {
+            Activity.RunOnUiThread(() =>
+            {
+                _textViewUeberschrift.Text = "Wettbewerb bearbeiten";
+                _buttonSpeichern.Text = "Aktualisieren";
+                _radioButtonAltersgruppeOhne.Enabled = false;
+                _radioButtonAltersgruppeJungAlt.Enabled = false;
+            });
+        }
+
+        /// <summary>
+        /// Nur ansehen: alle Eingaben gesperrt, kein Speichern. Zurueck geht weiter ueber das Menue.
+        /// </summary>
+        public void AnzeigeModusAktivieren()
+        {
+            _anzeigeModus = true;
+            Activity.RunOnUiThread(() =>
+            {
+                _textViewUeberschrift.Text = "Wettbewerb ansehen";
+
+                _editTextWettbewerbName.Enabled = false;
+                _editTextOrt.Enabled = false;
+                _buttonDatum.Enabled = false;
+                _buttonZeit.Enabled = false;
+                _editTextPasswort.Enabled = false;
+                _radioButtonAltersgruppeOhne.Enabled = false;
+                _radioButtonAltersgruppeJungAlt.Enabled = false;
+                _checkBoxNotenVorschlag.Enabled = false;
+                _checkBoxMannschaftswertung.Enabled = false;
+
+                EigenschaftenAltersgruppeOhneFreigeben(false);
+                EigenschaftenAltersgruppeJungAltFreigeben(false);
+
+                _buttonSpeichern.Enabled = false;
+                _buttonSpeichern.Visibility = ViewStates.Gone;
+            });
+        }
+
+        public void AktiviereEigenschaftenAltersgruppeOhne()
+        {
+            Activity.RunOnUiThread(() =>
+            {
+                AltersgruppeOhne = true;
+                if (_anzeigeModus)
+                    return;
+
+                EigenschaftenAltersgruppeOhneFreigeben(true);
+                EigenschaftenAltersgruppeJungAltFreigeben(false);
+            });
+        }
+
+        public void AktiviereEigenschaftenAltersgruppeJungAlt()
+        {
+            Activity.RunOnUiThread(() =>
+            {
+                AltersgruppeOhne = false;
+                if (_anzeigeModus)
+                    return;
+
+                EigenschaftenAltersgruppeOhneFreigeben(false);
+                EigenschaftenAltersgruppeJungAltFreigeben(true);
+            });
+        }
+
+        public void AnzahlKueheUngueltig(string fehlerMeldung)
+        {
+            FehlerAmFeldAnzeigen(_editTextAnzahlKuehe, fehlerMeldung);
+        }
+
+        public void PasswordUngueltig(string fehlerMeldung)
+        {
+            FehlerAmFeldAnzeigen(_editTextPasswort, fehlerMeldung);
+        }
+
+        public void WettbewerbsnameUngueltig(String fehlerMeldung)
+        {
+            FehlerAmFeldAnzeigen(_editTextWettbewerbName, fehlerMeldung);
+        }
+
+        public void AltersgrenzeUngueltig(String fehlerMeldung)
+        {
+            FehlerAmFeldAnzeigen(_editTextAltersgrenze, fehlerMeldung);
+        }
+
+        public void OrtUngueltig(String fehlerMeldung)
+        {
+            FehlerAmFeldAnzeigen(_editTextOrt, fehlerMeldung);
+        }
+
+        public void RasseUngueltig(String fehlerMeldung)
+        {
+            FehlerTextAnzeigen(_textViewRasseFehler, fehlerMeldung);
+        }
+
+        public void DatumUngueltig(String fehlerMeldung)
+        {
+            FehlerTextAnzeigen(_textViewDatumFehler, fehlerMeldung);
+        }
+
+        public void ZeitUngueltig(String fehlerMeldung)
+        {
+            FehlerTextAnzeigen(_textViewZeitFehler, fehlerMeldung);
+        }
+
+        //private methods
+
+        private void EigenschaftenAltersgruppeOhneFreigeben(bool freigeben)
+        {
+            _editTextAnzahlKuehe.Enabled = freigeben;
+        }
+
+        private void EigenschaftenAltersgruppeJungAltFreigeben(bool freigeben)
+        {
+            _editTextAltersgrenze.Enabled = freigeben;
+            _checkBoxJungTiere1.Enabled = freigeben;
+            _checkBoxJungTiere2.Enabled = freigeben;
+            _checkBoxJungTiere3.Enabled = freigeben;
+            _checkBoxJungTiere4.Enabled = freigeben;
+            _checkBoxJungTiere5.Enabled = freigeben;
+            _checkBoxAltTiere1.Enabled = freigeben;
+            _checkBoxAltTiere2.Enabled = freigeben;
+            _checkBoxAltTiere3.Enabled = freigeben;
+            _checkBoxAltTiere4.Enabled = freigeben;
+            _checkBoxAltTiere5.Enabled = freigeben;
+        }
+
+        private void FehlerAmFeldAnzeigen(EditText editText, String fehlerMeldung)
+        {
+            Activity.RunOnUiThread(() =>
+            {
+                // Mit dem Fokus zeigt Android die Meldung direkt am Feld an.
+                editText.RequestFocus();
+                editText.Error = fehlerMeldung;
+            });
+        }
+
+        private void FehlerTextAnzeigen(TextView textView, String fehlerMeldung)
+        {
+            Activity.RunOnUiThread(() =>
+            {
+                textView.Text = fehlerMeldung;
+                textView.Visibility = ViewStates.Visible;
+            });
+        }
+
+        private void FehlermeldungenZuruecksetzen()
+        {
+            _editTextWettbewerbName.Error = null;
+            _editTextOrt.Error = null;
+            _editTextPasswort.Error = null;
+            _editTextAnzahlKuehe.Error = null;
+            _editTextAltersgrenze.Error = null;
+            _textViewDatumFehler.Visibility = ViewStates.Gone;
+            _textViewZeitFehler.Visibility = ViewStates.Gone;
+            _textViewRasseFehler.Visibility = ViewStates.Gone;
+        }
+
+        //Ereignisverarbeiter
+
+        private void AltersgruppeGewaehlt(bool ohne)
+        {
+            // Gesperrte Auswahl (bearbeiten, ansehen): die bisherige Altersgruppe bleibt.
+            if (!_radioButtonAltersgruppeOhne.Enabled || !_radioButtonAltersgruppeJungAlt.Enabled)
+            {
+                AltersgruppeOhne = _altersgruppeOhne;
+                return;
+            }
+
+            AltersgruppeOhne = ohne;
+            if (ohne)
+                AltersgruppeOhneGesetzt?.Invoke();
+            else
+                AltersgruppeJungAltGesetzt?.Invoke();
+        }
+
+        private void DatumsauswahldialogZeigen(object sender, EventArgs e)
+        {
+            if (!_buttonDatum.Enabled)
+                return;
+
+            DateTime vorbelegung = _datum > DateTime.MinValue ? _datum : DateTime.Today;
+            // Monate zaehlen im DatePickerDialog ab 0, daher Month - 1.
+            var datePickerDialog = new DatePickerDialog(Activity, DatumGewaehlt, vorbelegung.Year, vorbelegung.Month - 1, vorbelegung.Day);
+            datePickerDialog.Show();
+        }
+
+        private void DatumGewaehlt(object sender, DatePickerDialog.DateSetEventArgs e)
+        {
+            Datum = e.Date.Date;
+        }
+
+        private void ZeitauswahldialogZeigen(object sender, EventArgs e)
+        {
+            if (!_buttonZeit.Enabled)
+                return;
+
+            DateTime vorbelegung = _zeitWurdeGesetzt ? _zeit : DateTime.Now;
+            var timePickerDialog = new TimePickerDialog(Activity, ZeitGewaehlt, vorbelegung.Hour, vorbelegung.Minute, true);
+            timePickerDialog.Show();
+        }
+
+        private void ZeitGewaehlt(object sender, TimePickerDialog.TimeSetEventArgs e)
+        {
+            // Nur die Uhrzeit zaehlt, der Tag kommt aus Datum.
+            Zeit = DateTime.Today.AddHours(e.HourOfDay).AddMinutes(e.Minute);
+        }
+    }
+}
