@@ -266,403 +266,400 @@ namespace WettbewerbPortable.Droid
 			public const int buttonDatum = 2131361834;
 			
 			// aapt resource value: 0x7F0A002B
-			public const int buttonDemoZuruecksetzen = 2131361835;
+			public const int buttonErgebnisseAnfordern = 2131361835;
 			
 			// aapt resource value: 0x7F0A002C
-			public const int buttonErgebnisseAnfordern = 2131361836;
+			public const int buttonOK = 2131361836;
 			
 			// aapt resource value: 0x7F0A002D
-			public const int buttonOK = 2131361837;
+			public const int buttonSpeichern = 2131361837;
 			
 			// aapt resource value: 0x7F0A002E
-			public const int buttonSpeichern = 2131361838;
+			public const int buttonVor = 2131361838;
 			
 			// aapt resource value: 0x7F0A002F
-			public const int buttonVor = 2131361839;
+			public const int buttonWettbewerbe = 2131361839;
 			
 			// aapt resource value: 0x7F0A0030
-			public const int buttonWettbewerbe = 2131361840;
+			public const int buttonZeit = 2131361840;
 			
 			// aapt resource value: 0x7F0A0031
-			public const int buttonZeit = 2131361841;
+			public const int buttonZurueck = 2131361841;
 			
 			// aapt resource value: 0x7F0A0032
-			public const int buttonZurueck = 2131361842;
+			public const int checkBoxAltTiere1 = 2131361842;
 			
 			// aapt resource value: 0x7F0A0033
-			public const int checkBoxAltTiere1 = 2131361843;
+			public const int checkBoxAltTiere2 = 2131361843;
 			
 			// aapt resource value: 0x7F0A0034
-			public const int checkBoxAltTiere2 = 2131361844;
+			public const int checkBoxAltTiere3 = 2131361844;
 			
 			// aapt resource value: 0x7F0A0035
-			public const int checkBoxAltTiere3 = 2131361845;
+			public const int checkBoxAltTiere4 = 2131361845;
 			
 			// aapt resource value: 0x7F0A0036
-			public const int checkBoxAltTiere4 = 2131361846;
+			public const int checkBoxAltTiere5 = 2131361846;
 			
 			// aapt resource value: 0x7F0A0037
-			public const int checkBoxAltTiere5 = 2131361847;
+			public const int checkBoxDuenneStriche = 2131361847;
 			
 			// aapt resource value: 0x7F0A0038
-			public const int checkBoxDuenneStriche = 2131361848;
+			public const int checkBoxEuterGestuft = 2131361848;
 			
 			// aapt resource value: 0x7F0A0039
-			public const int checkBoxEuterGestuft = 2131361849;
+			public const int checkBoxHiStrNSenkr = 2131361849;
 			
 			// aapt resource value: 0x7F0A003A
-			public const int checkBoxHiStrNSenkr = 2131361850;
+			public const int checkBoxHiStrWeitHint = 2131361850;
 			
 			// aapt resource value: 0x7F0A003B
-			public const int checkBoxHiStrWeitHint = 2131361851;
+			public const int checkBoxJungTiere1 = 2131361851;
 			
 			// aapt resource value: 0x7F0A003C
-			public const int checkBoxJungTiere1 = 2131361852;
+			public const int checkBoxJungTiere2 = 2131361852;
 			
 			// aapt resource value: 0x7F0A003D
-			public const int checkBoxJungTiere2 = 2131361853;
+			public const int checkBoxJungTiere3 = 2131361853;
 			
 			// aapt resource value: 0x7F0A003E
-			public const int checkBoxJungTiere3 = 2131361854;
+			public const int checkBoxJungTiere4 = 2131361854;
 			
 			// aapt resource value: 0x7F0A003F
-			public const int checkBoxJungTiere4 = 2131361855;
+			public const int checkBoxJungTiere5 = 2131361855;
 			
 			// aapt resource value: 0x7F0A0040
-			public const int checkBoxJungTiere5 = 2131361856;
+			public const int checkBoxKurzeStrHinte = 2131361856;
 			
 			// aapt resource value: 0x7F0A0041
-			public const int checkBoxKurzeStrHinte = 2131361857;
+			public const int checkBoxLimax = 2131361857;
 			
 			// aapt resource value: 0x7F0A0042
-			public const int checkBoxLimax = 2131361858;
+			public const int checkBoxLoseSchulter = 2131361858;
 			
 			// aapt resource value: 0x7F0A0043
-			public const int checkBoxLoseSchulter = 2131361859;
+			public const int checkBoxMannschaftswertung = 2131361859;
 			
 			// aapt resource value: 0x7F0A0044
-			public const int checkBoxMannschaftswertung = 2131361860;
+			public const int checkBoxNiedrTrachtH = 2131361860;
 			
 			// aapt resource value: 0x7F0A0045
-			public const int checkBoxNiedrTrachtH = 2131361861;
+			public const int checkBoxNotenVorschlag = 2131361861;
 			
 			// aapt resource value: 0x7F0A0046
-			public const int checkBoxNotenVorschlag = 2131361862;
+			public const int checkBoxSenkscheide = 2131361862;
 			
 			// aapt resource value: 0x7F0A0047
-			public const int checkBoxSenkscheide = 2131361863;
+			public const int checkBoxSpastParese = 2131361863;
 			
 			// aapt resource value: 0x7F0A0048
-			public const int checkBoxSpastParese = 2131361864;
+			public const int checkBoxSpeizklaue = 2131361864;
 			
 			// aapt resource value: 0x7F0A0049
-			public const int checkBoxSpeizklaue = 2131361865;
+			public const int checkBoxStrichfistel = 2131361865;
 			
 			// aapt resource value: 0x7F0A004A
-			public const int checkBoxStrichfistel = 2131361866;
+			public const int checkBoxTieflSchwanz = 2131361866;
 			
 			// aapt resource value: 0x7F0A004B
-			public const int checkBoxTieflSchwanz = 2131361867;
+			public const int checkBoxUmdreherpos = 2131361867;
 			
 			// aapt resource value: 0x7F0A004C
-			public const int checkBoxUmdreherpos = 2131361868;
+			public const int checkBoxVerstVoBeine = 2131361868;
 			
 			// aapt resource value: 0x7F0A004D
-			public const int checkBoxVerstVoBeine = 2131361869;
+			public const int checkBoxVoEuterlastig = 2131361869;
 			
 			// aapt resource value: 0x7F0A004E
-			public const int checkBoxVoEuterlastig = 2131361870;
+			public const int checkBoxVoStrNSenkr = 2131361870;
 			
 			// aapt resource value: 0x7F0A004F
-			public const int checkBoxVoStrNSenkr = 2131361871;
+			public const int checkBoxWeicheFessel = 2131361871;
 			
 			// aapt resource value: 0x7F0A0050
-			public const int checkBoxWeicheFessel = 2131361872;
+			public const int checkBoxWeicheNiere = 2131361872;
 			
 			// aapt resource value: 0x7F0A0051
-			public const int checkBoxWeicheNiere = 2131361873;
+			public const int checkBoxWeicherRuecken = 2131361873;
 			
 			// aapt resource value: 0x7F0A0052
-			public const int checkBoxWeicherRuecken = 2131361874;
+			public const int checkBoxWenigHerztiefe = 2131361874;
 			
 			// aapt resource value: 0x7F0A0053
-			public const int checkBoxWenigHerztiefe = 2131361875;
+			public const int classifyAnimal = 2131361875;
 			
 			// aapt resource value: 0x7F0A0054
-			public const int classifyAnimal = 2131361876;
+			public const int deleteTeilnehmer = 2131361876;
 			
 			// aapt resource value: 0x7F0A0055
-			public const int deleteTeilnehmer = 2131361877;
+			public const int editTextAltersgrenze = 2131361877;
 			
 			// aapt resource value: 0x7F0A0056
-			public const int editTextAltersgrenze = 2131361878;
+			public const int editTextAnzahlKuehe = 2131361878;
 			
 			// aapt resource value: 0x7F0A0057
-			public const int editTextAnzahlKuehe = 2131361879;
+			public const int editTextBeckenbreite = 2131361879;
 			
 			// aapt resource value: 0x7F0A0058
-			public const int editTextBeckenbreite = 2131361880;
+			public const int editTextBeckenneigung = 2131361880;
 			
 			// aapt resource value: 0x7F0A0059
-			public const int editTextBeckenneigung = 2131361881;
+			public const int editTextBewegung = 2131361881;
 			
 			// aapt resource value: 0x7F0A005A
-			public const int editTextBewegung = 2131361882;
+			public const int editTextBodyConScore = 2131361882;
 			
 			// aapt resource value: 0x7F0A005B
-			public const int editTextBodyConScore = 2131361883;
+			public const int editTextEuter = 2131361883;
 			
 			// aapt resource value: 0x7F0A005C
-			public const int editTextEuter = 2131361884;
+			public const int editTextEutertextur = 2131361884;
 			
 			// aapt resource value: 0x7F0A005D
-			public const int editTextEutertextur = 2131361885;
+			public const int editTextEutertiefe = 2131361885;
 			
 			// aapt resource value: 0x7F0A005E
-			public const int editTextEutertiefe = 2131361886;
+			public const int editTextFTPVerzeichnis = 2131361886;
 			
 			// aapt resource value: 0x7F0A005F
-			public const int editTextFTPVerzeichnis = 2131361887;
+			public const int editTextFundament = 2131361887;
 			
 			// aapt resource value: 0x7F0A0060
-			public const int editTextFundament = 2131361888;
+			public const int editTextGroesse = 2131361888;
 			
 			// aapt resource value: 0x7F0A0061
-			public const int editTextGroesse = 2131361889;
+			public const int editTextHarmonie = 2131361889;
 			
 			// aapt resource value: 0x7F0A0062
-			public const int editTextHarmonie = 2131361890;
+			public const int editTextHintBeinstellung = 2131361890;
 			
 			// aapt resource value: 0x7F0A0063
-			public const int editTextHintBeinstellung = 2131361891;
+			public const int editTextHintEuterhoehe = 2131361891;
 			
 			// aapt resource value: 0x7F0A0064
-			public const int editTextHintEuterhoehe = 2131361892;
+			public const int editTextHinterbeinwinkel = 2131361892;
 			
 			// aapt resource value: 0x7F0A0065
-			public const int editTextHinterbeinwinkel = 2131361893;
+			public const int editTextKlauenwinkel = 2131361893;
 			
 			// aapt resource value: 0x7F0A0066
-			public const int editTextKlauenwinkel = 2131361894;
+			public const int editTextKoerper = 2131361894;
 			
 			// aapt resource value: 0x7F0A0067
-			public const int editTextKoerper = 2131361895;
+			public const int editTextKoerpertiefe = 2131361895;
 			
 			// aapt resource value: 0x7F0A0068
-			public const int editTextKoerpertiefe = 2131361896;
+			public const int editTextMilchcharakter = 2131361896;
 			
 			// aapt resource value: 0x7F0A0069
-			public const int editTextMilchcharakter = 2131361897;
+			public const int editTextMilchtyp = 2131361897;
 			
 			// aapt resource value: 0x7F0A006A
-			public const int editTextMilchtyp = 2131361898;
+			public const int editTextOrt = 2131361898;
 			
 			// aapt resource value: 0x7F0A006B
-			public const int editTextOrt = 2131361899;
+			public const int editTextPasswort = 2131361899;
 			
 			// aapt resource value: 0x7F0A006C
-			public const int editTextPasswort = 2131361900;
+			public const int editTextRippenauspraegung = 2131361900;
 			
 			// aapt resource value: 0x7F0A006D
-			public const int editTextRippenauspraegung = 2131361901;
+			public const int editTextSkelett = 2131361901;
 			
 			// aapt resource value: 0x7F0A006E
-			public const int editTextSkelett = 2131361902;
+			public const int editTextSprunggelenk = 2131361902;
 			
 			// aapt resource value: 0x7F0A006F
-			public const int editTextSprunggelenk = 2131361903;
+			public const int editTextStaerke = 2131361903;
 			
 			// aapt resource value: 0x7F0A0070
-			public const int editTextStaerke = 2131361904;
+			public const int editTextStriPlatzHinten = 2131361904;
 			
 			// aapt resource value: 0x7F0A0071
-			public const int editTextStriPlatzHinten = 2131361905;
+			public const int editTextStriPlatzVorne = 2131361905;
 			
 			// aapt resource value: 0x7F0A0072
-			public const int editTextStriPlatzVorne = 2131361906;
+			public const int editTextStrichlaenge = 2131361906;
 			
 			// aapt resource value: 0x7F0A0073
-			public const int editTextStrichlaenge = 2131361907;
+			public const int editTextVorEutAufhaeng = 2131361907;
 			
 			// aapt resource value: 0x7F0A0074
-			public const int editTextVorEutAufhaeng = 2131361908;
+			public const int editTextWebserviceURL = 2131361908;
 			
 			// aapt resource value: 0x7F0A0075
-			public const int editTextWebserviceURL = 2131361909;
+			public const int editTextWettbewerbName = 2131361909;
 			
 			// aapt resource value: 0x7F0A0076
-			public const int editTextWettbewerbName = 2131361910;
+			public const int editTextZentralband = 2131361910;
 			
 			// aapt resource value: 0x7F0A0077
-			public const int editTextZentralband = 2131361911;
+			public const int fab = 2131361911;
 			
 			// aapt resource value: 0x7F0A0078
-			public const int fab = 2131361912;
+			public const int fragment_container = 2131361912;
 			
 			// aapt resource value: 0x7F0A0079
-			public const int fragment_container = 2131361913;
+			public const int imageButtonOptions = 2131361913;
 			
 			// aapt resource value: 0x7F0A007A
-			public const int imageButtonOptions = 2131361914;
+			public const int imageButton_admin_wettbewerbsserver = 2131361914;
 			
 			// aapt resource value: 0x7F0A007B
-			public const int imageButton_admin_wettbewerbsserver = 2131361915;
+			public const int listViewRegionen = 2131361915;
 			
 			// aapt resource value: 0x7F0A007C
-			public const int listViewRegionen = 2131361916;
+			public const int listViewTeilnehmer = 2131361916;
 			
 			// aapt resource value: 0x7F0A007D
-			public const int listViewTeilnehmer = 2131361917;
+			public const int listViewWettbewerbe = 2131361917;
 			
 			// aapt resource value: 0x7F0A007E
-			public const int listViewWettbewerbe = 2131361918;
+			public const int mainmenu_action_exit = 2131361918;
 			
 			// aapt resource value: 0x7F0A007F
-			public const int mainmenu_action_exit = 2131361919;
+			public const int mainmenu_action_info = 2131361919;
 			
 			// aapt resource value: 0x7F0A0080
-			public const int mainmenu_action_info = 2131361920;
+			public const int mainmenu_action_zurueck = 2131361920;
 			
 			// aapt resource value: 0x7F0A0081
-			public const int mainmenu_action_zurueck = 2131361921;
+			public const int menu_exit = 2131361921;
 			
 			// aapt resource value: 0x7F0A0082
-			public const int menu_exit = 2131361922;
+			public const int menu_info = 2131361922;
 			
 			// aapt resource value: 0x7F0A0083
-			public const int menu_info = 2131361923;
+			public const int menu_return = 2131361923;
 			
 			// aapt resource value: 0x7F0A0084
-			public const int menu_return = 2131361924;
+			public const int radioButtonAltersgruppeJungAlt = 2131361924;
 			
 			// aapt resource value: 0x7F0A0085
-			public const int radioButtonAltersgruppeJungAlt = 2131361925;
+			public const int radioButtonAltersgruppeOhne = 2131361925;
 			
 			// aapt resource value: 0x7F0A0086
-			public const int radioButtonAltersgruppeOhne = 2131361926;
+			public const int radioButtonRegionalServer = 2131361926;
 			
 			// aapt resource value: 0x7F0A0087
-			public const int radioButtonRegionalServer = 2131361927;
+			public const int radioButtonZentralServer = 2131361927;
 			
 			// aapt resource value: 0x7F0A0088
-			public const int radioButtonZentralServer = 2131361928;
+			public const int radioGroupAltersgruppe = 2131361928;
 			
 			// aapt resource value: 0x7F0A0089
-			public const int radioGroupAltersgruppe = 2131361929;
+			public const int radioGroupServer = 2131361929;
 			
 			// aapt resource value: 0x7F0A008A
-			public const int radioGroupServer = 2131361930;
+			public const int removeTeilnehmer = 2131361930;
 			
 			// aapt resource value: 0x7F0A008B
-			public const int removeTeilnehmer = 2131361931;
+			public const int scrollViewBewertung = 2131361931;
 			
 			// aapt resource value: 0x7F0A008C
-			public const int scrollViewBewertung = 2131361932;
+			public const int tableLayoutMaengelEuter = 2131361932;
 			
 			// aapt resource value: 0x7F0A008D
-			public const int tableLayoutMaengelEuter = 2131361933;
+			public const int tableLayoutMaengelFundament = 2131361933;
 			
 			// aapt resource value: 0x7F0A008E
-			public const int tableLayoutMaengelFundament = 2131361934;
+			public const int tableLayoutMaengelKoerper = 2131361934;
 			
 			// aapt resource value: 0x7F0A008F
-			public const int tableLayoutMaengelKoerper = 2131361935;
+			public const int tableLayoutMaengelMilchtyp = 2131361935;
 			
 			// aapt resource value: 0x7F0A0090
-			public const int tableLayoutMaengelMilchtyp = 2131361936;
+			public const int tableLayoutMerkmaleEuter = 2131361936;
 			
 			// aapt resource value: 0x7F0A0091
-			public const int tableLayoutMerkmaleEuter = 2131361937;
+			public const int tableLayoutMerkmaleFundament = 2131361937;
 			
 			// aapt resource value: 0x7F0A0092
-			public const int tableLayoutMerkmaleFundament = 2131361938;
+			public const int tableLayoutMerkmaleGesamt = 2131361938;
 			
 			// aapt resource value: 0x7F0A0093
-			public const int tableLayoutMerkmaleGesamt = 2131361939;
+			public const int tableLayoutMerkmaleKoerper = 2131361939;
 			
 			// aapt resource value: 0x7F0A0094
-			public const int tableLayoutMerkmaleKoerper = 2131361940;
+			public const int tableLayoutMerkmaleMilchtyp = 2131361940;
 			
 			// aapt resource value: 0x7F0A0095
-			public const int tableLayoutMerkmaleMilchtyp = 2131361941;
+			public const int textViewDate = 2131361941;
 			
 			// aapt resource value: 0x7F0A0096
-			public const int textViewDate = 2131361942;
+			public const int textViewDatumFehler = 2131361942;
 			
 			// aapt resource value: 0x7F0A0097
-			public const int textViewDatumFehler = 2131361943;
+			public const int textViewGesamtEuterWert = 2131361943;
 			
 			// aapt resource value: 0x7F0A0098
-			public const int textViewGesamtEuterWert = 2131361944;
+			public const int textViewGesamtFundamentWert = 2131361944;
 			
 			// aapt resource value: 0x7F0A0099
-			public const int textViewGesamtFundamentWert = 2131361945;
+			public const int textViewGesamtGesamtnoteWert = 2131361945;
 			
 			// aapt resource value: 0x7F0A009A
-			public const int textViewGesamtGesamtnoteWert = 2131361946;
+			public const int textViewGesamtKoerperWert = 2131361946;
 			
 			// aapt resource value: 0x7F0A009B
-			public const int textViewGesamtKoerperWert = 2131361947;
+			public const int textViewGesamtMilchtypWert = 2131361947;
 			
 			// aapt resource value: 0x7F0A009C
-			public const int textViewGesamtMilchtypWert = 2131361948;
+			public const int textViewNameTeilnehmer = 2131361948;
 			
 			// aapt resource value: 0x7F0A009D
-			public const int textViewNameTeilnehmer = 2131361949;
+			public const int textViewNummer = 2131361949;
 			
 			// aapt resource value: 0x7F0A009E
-			public const int textViewNummer = 2131361950;
+			public const int textViewRasse = 2131361950;
 			
 			// aapt resource value: 0x7F0A009F
-			public const int textViewRasse = 2131361951;
+			public const int textViewRasseFehler = 2131361951;
 			
 			// aapt resource value: 0x7F0A00A0
-			public const int textViewRasseFehler = 2131361952;
+			public const int textViewRegion = 2131361952;
 			
 			// aapt resource value: 0x7F0A00A1
-			public const int textViewRegion = 2131361953;
+			public const int textViewText = 2131361953;
 			
 			// aapt resource value: 0x7F0A00A2
-			public const int textViewText = 2131361954;
+			public const int textViewTier = 2131361954;
 			
 			// aapt resource value: 0x7F0A00A3
-			public const int textViewTier = 2131361955;
+			public const int textViewUeberschrift = 2131361955;
 			
 			// aapt resource value: 0x7F0A00A4
-			public const int textViewUeberschrift = 2131361956;
+			public const int textViewWettbewerb = 2131361956;
 			
 			// aapt resource value: 0x7F0A00A5
-			public const int textViewWettbewerb = 2131361957;
+			public const int textViewWettbewerbDatum = 2131361957;
 			
 			// aapt resource value: 0x7F0A00A6
-			public const int textViewWettbewerbDatum = 2131361958;
+			public const int textViewWettbewerbOrt = 2131361958;
 			
 			// aapt resource value: 0x7F0A00A7
-			public const int textViewWettbewerbOrt = 2131361959;
+			public const int textViewWettbewerbRasse = 2131361959;
 			
 			// aapt resource value: 0x7F0A00A8
-			public const int textViewWettbewerbRasse = 2131361960;
+			public const int textViewZeitFehler = 2131361960;
 			
 			// aapt resource value: 0x7F0A00A9
-			public const int textViewZeitFehler = 2131361961;
+			public const int textView_region = 2131361961;
 			
 			// aapt resource value: 0x7F0A00AA
-			public const int textView_region = 2131361962;
+			public const int toggleButtonEuter = 2131361962;
 			
 			// aapt resource value: 0x7F0A00AB
-			public const int toggleButtonEuter = 2131361963;
+			public const int toggleButtonFundament = 2131361963;
 			
 			// aapt resource value: 0x7F0A00AC
-			public const int toggleButtonFundament = 2131361964;
+			public const int toggleButtonGesamt = 2131361964;
 			
 			// aapt resource value: 0x7F0A00AD
-			public const int toggleButtonGesamt = 2131361965;
+			public const int toggleButtonKoerper = 2131361965;
 			
 			// aapt resource value: 0x7F0A00AE
-			public const int toggleButtonKoerper = 2131361966;
-			
-			// aapt resource value: 0x7F0A00AF
-			public const int toggleButtonMilchtyp = 2131361967;
+			public const int toggleButtonMilchtyp = 2131361966;
 			
 			private Id()
 			{

@@ -6,6 +6,7 @@ using Android.OS;
 
 using WettbewerbPortable.Core.Helper;
 using WettbewerbPortable.Core.Model.Database;
+using WettbewerbPortable.Core.Model.Entity;
 using WettbewerbPortable.Core.Presenter;
 using WettbewerbPortable.Core.Views;
 using WettbewerbPortable.Droid.DroidCoreHelpers;
@@ -81,6 +82,7 @@ namespace WettbewerbPortable.Droid
             var presenter = new PresenterAnmeldung(fragment);
             presenter.FragmentRegionenAngefordert += RegionenAuswahlAnzeigen;
             presenter.FragmentAdministratorAngefordert += AdministratorHauptansichtAnzeigen;
+            presenter.FragmentWettbewerbeAuswahlAngefordert += WettbewerbeAuswahlAnzeigen;
             fragment.AnwendungBeendenAngefordert += AnwendungBeenden;
             FragmentAnzeigen(fragment);
         }
@@ -90,7 +92,78 @@ namespace WettbewerbPortable.Droid
             var fragment = new FragmentAdministratorHauptansicht(this);
             var presenter = new PresenterAdministratorHauptansicht(fragment);
             presenter.RegionenAuswahlAnsichtAngefordert += RegionenAuswahlAnzeigen;
+            presenter.FragmentNeuenWettbewerbErfassenAngefordert += () => WettbewerbFormularAnzeigen(BearbeitungsModus.Neu, null);
+            presenter.FragmentNeuenWettbewerbAendernAngefordert += w => WettbewerbFormularAnzeigen(BearbeitungsModus.Aktualisieren, w);
+            presenter.FragmentNeuenWettbewerbAnzeigenAngefordert += w => WettbewerbFormularAnzeigen(BearbeitungsModus.Ansehen, w);
+            presenter.FragmentWettbewerbsserverAdministrierenAngefordert += WettbewerbsserverAdministrierenAnzeigen;
             fragment.AnwendungBeendenAngefordert += AnwendungBeenden;
+            FragmentAnzeigen(fragment);
+        }
+
+        private void WettbewerbFormularAnzeigen(BearbeitungsModus modus, Wettbewerb wettbewerb)
+        {
+            var fragment = new FragmentNeuenWettbewerbErfassen();
+            var presenter = new PresenterNeuenWettbewerbErfassen(fragment, modus) { Wettbewerb = wettbewerb };
+            fragment.FragmentAdministratorAngefordert += AdministratorHauptansichtAnzeigen;
+            presenter.FragmentAdministratorAngefordert += AdministratorHauptansichtAnzeigen;
+            FragmentAnzeigen(fragment);
+        }
+
+        private void WettbewerbsserverAdministrierenAnzeigen()
+        {
+            var fragment = new FragmentWettbewerbsserverAdministrieren();
+            var presenter = new PresenterWettbewerbsserverAdministrieren(fragment);
+            presenter.FragmentAdministratorAngefordert += AdministratorHauptansichtAnzeigen;
+            FragmentAnzeigen(fragment);
+        }
+
+        private void WettbewerbeAuswahlAnzeigen()
+        {
+            var fragment = new FragmentWettbewerbeAuswahl();
+            var presenter = new PresenterWettbewerbeAuswahl(fragment);
+            presenter.AnmeldungsAnsichtZeigen += AnmeldungAnzeigen;
+            presenter.FragmentTeilnehmerHauptansichtAngefordert += TeilnehmerHauptansichtAnzeigen;
+            fragment.AnwendungBeendenAngefordert += AnwendungBeenden;
+            FragmentAnzeigen(fragment);
+        }
+
+        private void TeilnehmerHauptansichtAnzeigen(Wettbewerb wettbewerb)
+        {
+            var fragment = new FragmentTeilnehmerHauptansicht();
+            var presenter = new PresenterTeilnehmerHauptansicht(fragment, wettbewerb);
+            presenter.WechselZurTeilnehmerErfassenAngefordert += () => TeilnehmerErfassenAnzeigen(null);
+            presenter.WechselZurTeilnehmerAendernAngefordert += TeilnehmerErfassenAnzeigen;
+            presenter.WechselZurTierbewertungenAngefordert += TierBewertungHauptansichtAnzeigen;
+            fragment.FragmentWettbewerbeAuswahlAngefordert += WettbewerbeAuswahlAnzeigen;
+            fragment.AnwendungBeendenAngefordert += AnwendungBeenden;
+            FragmentAnzeigen(fragment);
+        }
+
+        /// <summary>
+        /// Ohne Teilnehmer wird ein neuer erfasst, sonst der uebergebene geaendert.
+        /// </summary>
+        private void TeilnehmerErfassenAnzeigen(Teilnehmer teilnehmer)
+        {
+            var fragment = new FragmentTeilnehmerErfassen();
+            var presenter = new PresenterTeilnehmerErfassen(fragment, teilnehmer == null) { Teilnehmer = teilnehmer };
+            presenter.FragmentTeilnehmerHaupansichtAnzeigen += TeilnehmerHauptansichtAnzeigen;
+            FragmentAnzeigen(fragment);
+        }
+
+        private void TierBewertungHauptansichtAnzeigen(Teilnehmer teilnehmer)
+        {
+            var fragment = new FragmentTierBewertungHauptansicht();
+            var presenter = new PresenterTierBewertungHauptansicht(fragment, teilnehmer);
+            presenter.BewertungFuerTierStartenAngefordert += BewertungAnzeigen;
+            presenter.HauptTeilnehmerAnsichtAngefordert += TeilnehmerHauptansichtAnzeigen;
+            FragmentAnzeigen(fragment);
+        }
+
+        private void BewertungAnzeigen(Tierbewertung tierbewertung, Teilnehmer teilnehmer)
+        {
+            var fragment = new FragmentBewertungContainer();
+            var presenter = new PresenterBewertungContainer(fragment, Bewertungskategorie.Milchtyp, tierbewertung, teilnehmer);
+            presenter.ZuruckZurTierbewertungAnsicht += () => TierBewertungHauptansichtAnzeigen(teilnehmer);
             FragmentAnzeigen(fragment);
         }
         #endregion

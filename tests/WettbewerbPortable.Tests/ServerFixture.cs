@@ -69,12 +69,15 @@ namespace WettbewerbPortable.Tests
         }
 
         /// <summary>The server's build output beside this assembly's: bin/&lt;configuration&gt;/&lt;tfm&gt;.</summary>
-        private static string ServerDll()
+        private static string ServerDll() => GebauteDll("stubs/WettbewerbService", "WettbewerbService.dll");
+
+        /// <summary>A program of the repository built beside this assembly: bin/&lt;configuration&gt;/&lt;tfm&gt;.</summary>
+        public static string GebauteDll(string projektOrdner, string dllName)
         {
             var ausgabe = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
             var wurzel = ausgabe.Parent.Parent.Parent.Parent.Parent;
-            var dll = Path.Combine(wurzel.FullName, "stubs", "WettbewerbService", "bin", ausgabe.Parent.Name, ausgabe.Name, "WettbewerbService.dll");
-            if (!File.Exists(dll)) throw new FileNotFoundException("WettbewerbService ist nicht gebaut", dll);
+            var dll = Path.Combine(wurzel.FullName, projektOrdner, "bin", ausgabe.Parent.Name, ausgabe.Name, dllName);
+            if (!File.Exists(dll)) throw new FileNotFoundException(dllName + " ist nicht gebaut", dll);
             return dll;
         }
 

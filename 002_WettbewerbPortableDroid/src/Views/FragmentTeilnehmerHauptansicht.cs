@@ -23,7 +23,6 @@ namespace WettbewerbPortable.Droid.Views
         }
 
         //Variablen
-        Button _buttonDemoZuruecksetzen;
         Button _buttonErgebnisseAnfordern;
         FloatingActionButton _buttonNeuerTeilnehmer;
         ListAdapterFuerTeilnehmerListe _listAdapter;
@@ -112,8 +111,6 @@ namespace WettbewerbPortable.Droid.Views
             _buttonErgebnisseAnfordern.Enabled = false;
             _buttonErgebnisseAnfordern.Click += (s, e) => WettbewerbsErgebnisseAnfordern?.Invoke();
 
-            _buttonDemoZuruecksetzen = _view.FindViewById<Button>(Resource.Id.buttonDemoZuruecksetzen);
-            _buttonDemoZuruecksetzen.Click += (s, e) => DemoteilnehmerZurueckSetzenAngefordert?.Invoke();
 
             //Das FloatingActionButton ist Bestandteil des Activity-Layouts. Muss also von dort geholt werden.
             // Versteckt, bis der Presenter ueber NeueButtonZuruecksetzen entscheidet (nur offene Wettbewerbe).
@@ -253,34 +250,18 @@ namespace WettbewerbPortable.Droid.Views
             switch (item)
             {
                 case Resource.Id.classifyAnimal:
-                    // Tiere bewerten: wie ein Tipp auf die Zeile, der Presenter oeffnet die Bewertung.
-                    TeilnehmerAusgewaehlt?.Invoke(teilnehmer);
+                    TeilnehmerAendernAngefordert?.Invoke(teilnehmer);
                     break;
 
                 case Resource.Id.removeTeilnehmer:
-                    TeilnehmerLoeschenAnfragen(teilnehmer);
+                    TeilnehmerLoeschenAngefordert?.Invoke(teilnehmer);
                     break;
 
                 case Resource.Id.deleteTeilnehmer:
-                    // Vom Adapter nur beim Demoteilnehmer angeboten: der Demoteilnehmer wird nicht
-                    // auf dem Server geloescht, sondern seine Bewertungen werden zurueckgesetzt.
-                    if (teilnehmer?.TeilnehmerArt == (int)TeilnehmerArt.Demo)
-                        DemoteilnehmerZurueckSetzenAngefordert?.Invoke();
-                    else
-                        TeilnehmerLoeschenAnfragen(teilnehmer);
+                    // Vom Adapter nur beim Demoteilnehmer angeboten: seine Bewertungen werden zurueckgesetzt.
+                    DemoteilnehmerZurueckSetzenAngefordert?.Invoke();
                     break;
             }
-        }
-
-        private void TeilnehmerLoeschenAnfragen(Teilnehmer teilnehmer)
-        {
-            if (teilnehmer == null)
-                return;
-
-            // Der Presenter loescht sofort auf dem Server, deshalb vorher nachfragen.
-            DialogJaNeinAnzeigen("Teilnehmer löschen",
-                $"Soll der Teilnehmer {teilnehmer.Vorname} {teilnehmer.Nachname} wirklich gelöscht werden?",
-                () => TeilnehmerLoeschenAngefordert?.Invoke(teilnehmer), () => { });
         }
     }
 }
