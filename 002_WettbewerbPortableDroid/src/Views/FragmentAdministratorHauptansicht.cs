@@ -77,7 +77,7 @@ namespace WettbewerbPortable.Droid.Views
             //Das FloatingActionButton ist Bestandteil der AktorenLayout. Muss also von dort geholt werden.
             _buttonNeuerWettbewerb = _mainActivity.FindViewById<FloatingActionButton>(Resource.Id.fab);
             _buttonNeuerWettbewerb.Visibility = ViewStates.Visible;
-            _buttonNeuerWettbewerb.Click += (s, e) => NeuenWettbewerbErfassenAngefordert?.Invoke();
+            _buttonNeuerWettbewerb.Click += _buttonNeuerWettbewerb_Click;
 
             _listViewWettbewewerbe = _view.FindViewById<ListView>(Resource.Id.ListView_wettbewerbe);
 
@@ -86,6 +86,14 @@ namespace WettbewerbPortable.Droid.Views
             FragmentInitialisiert?.Invoke();
 
             return _view;
+        }
+
+        public override void OnDestroyView()
+        {
+            // The button belongs to the activity and outlives this fragment: the next view must not
+            // request a new competition through it.
+            _buttonNeuerWettbewerb.Click -= _buttonNeuerWettbewerb_Click;
+            base.OnDestroyView();
         }
 
         public override bool OnOptionsItemSelected(IMenuItem item)
@@ -173,6 +181,11 @@ namespace WettbewerbPortable.Droid.Views
             // administration screen.
             NeueButtonZuruecksetzen(true);
             WettbewerbsserverAdministrierenAngefordert?.Invoke();
+        }
+
+        private void _buttonNeuerWettbewerb_Click(object sender, EventArgs e)
+        {
+            NeuenWettbewerbErfassenAngefordert?.Invoke();
         }
 
         private void _listAdapter_OnPopupActionSelected(Wettbewerb wettbewerb, int item)
