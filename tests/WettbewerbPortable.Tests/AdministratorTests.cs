@@ -28,7 +28,7 @@ namespace WettbewerbPortable.Tests
         /// <summary>Befehle: in der Administrator-Ansicht einen Wettbewerb ohne Altersgruppe anlegen.</summary>
         public static string[] WettbewerbAnlegen(string name, string datum, int kuehe = 2) => new[]
         {
-            "tap fab", $"type editTextWettbewerbName {name}", "type editTextOrt Ort", "tap buttonDatum", $"date {datum}",
+            "tap fab", $"type editTextWettbewerbName {name}", $"type editTextOrt {name}", "tap buttonDatum", $"date {datum}",
             "tap buttonZeit", "time 09:00", "type editTextPasswort geheim123", $"type editTextAnzahlKuehe {kuehe}",
             "tick checkBoxNotenVorschlag", "tap buttonSpeichern"
         };

@@ -16,7 +16,7 @@ namespace Geraet
     public static class Program
     {
         private const string Hilfe =
-            "commands: show | tap ID | type ID TEXT | tick ID | row LIST N | rowtap LIST N ID | menu ITEM | popup ITEM |\n" +
+            "commands: show | tap ID | longtap ID | type ID TEXT | tick ID | row LIST N|TEXT | rowtap LIST N|TEXT ID | menu ITEM | popup ITEM |\n" +
             "          press BUTTON | dialogtype TEXT | choose N | date YYYY-MM-DD | time HH:MM | wait [SECONDS] | quit";
 
         private static int _toastsGezeigt, _intentsGezeigt;
@@ -68,6 +68,9 @@ namespace Geraet
                 case "tick":
                     Ui(() => View(rest).PerformClick());
                     break;
+                case "longtap":
+                    Ui(() => View(rest).PerformLongClick());
+                    break;
                 case "type":
                     var feld = rest.Split(' ', 2);
                     Ui(() => ((TextView)View(feld[0])).Text = feld.Length > 1 ? feld[1] : "");
@@ -78,7 +81,7 @@ namespace Geraet
                     Ui(() =>
                     {
                         var liste = (AdapterView)View(a[0]);
-                        var position = int.Parse(a[1]) - 1;
+                        var position = int.TryParse(a[1], out var nummer) ? nummer - 1 : Zeile(liste, a[1]);
                         var zeilenView = liste.RowViews[position];
                         if (teile[0] == "row")
                             liste.PerformItemClick(zeilenView, position, position);
@@ -158,6 +161,18 @@ namespace Geraet
         private static void Ui(Action aktion)
         {
             lock (Android.App.Geraet.UiSperre) aktion();
+        }
+
+        /// <summary>The first row of a list that shows the given text.</summary>
+        private static int Zeile(AdapterView liste, string text)
+        {
+            for (var i = 0; i < liste.RowViews.Count; i++)
+            {
+                var zeile = new StringBuilder();
+                ViewSchreiben(zeile, liste.RowViews[i], "");
+                if (zeile.ToString().Contains(text)) return i;
+            }
+            throw new InvalidOperationException("no row shows: " + text);
         }
 
         private static T Gefunden<T>(T wert, string was) where T : class =>
