@@ -39,6 +39,32 @@ namespace Android.App
         public static ProgressDialog OffenerFortschrittsdialog { get { lock (UiSperre) return Fortschrittsdialoge.LastOrDefault(d => d.IsShowing); } }
         public static PopupMenu OffenesPopup { get { lock (UiSperre) return Popups.LastOrDefault(p => p.IsShowing); } }
 
+        private static int _tiefe;
+        private static readonly Queue<Action> _nachher = new();
+
+        /// <summary>
+        /// Runs one UI event (a tap, a command, a posted action) under the UI lock; what it posts, such as
+        /// fragment transactions, runs once the outermost event has finished, as the main loop does.
+        /// </summary>
+        public static void UiAusfuehren(Action aktion)
+        {
+            lock (UiSperre)
+            {
+                _tiefe++;
+                try { aktion(); }
+                finally { if (--_tiefe == 0) while (_nachher.Count > 0) UiAusfuehren(_nachher.Dequeue()); }
+            }
+        }
+
+        internal static void Nachher(Action aktion)
+        {
+            lock (UiSperre)
+            {
+                if (_tiefe == 0) UiAusfuehren(aktion);
+                else _nachher.Enqueue(aktion);
+            }
+        }
+
         /// <summary>Creates the activity, makes it current and runs its OnCreate (the personal folder exists then).</summary>
         public static Activity Starten(Type activityType)
         {
@@ -47,7 +73,7 @@ namespace Android.App
                 _ = Android.OS.Environment.PersoenlicherOrdner;
                 var activity = (Activity)Activator.CreateInstance(activityType);
                 Activity = activity;
-                activity.OnCreate(null);
+                UiAusfuehren(() => activity.OnCreate(null));
                 return activity;
             }
         }
@@ -112,11 +138,8 @@ namespace Android.App
 
         public void Finish() => IsFinishing = true;
 
-        /// <summary>Runs the action at once, under the UI lock.</summary>
-        public void RunOnUiThread(Action action)
-        {
-            lock (Geraet.UiSperre) action();
-        }
+        /// <summary>Runs the action at once, as a UI event.</summary>
+        public void RunOnUiThread(Action action) => Geraet.UiAusfuehren(action);
 
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
 
@@ -186,8 +209,6 @@ namespace Android.App
     public class FragmentManager : Java.Lang.Object
     {
         private readonly Activity _activity;
-        private readonly Queue<Action> _ausstehend = new();
-        private bool _laeuft;
         internal readonly List<Fragment> Fragmente = new();
 
         internal FragmentManager(Activity activity) { _activity = activity; }
@@ -196,25 +217,8 @@ namespace Android.App
 
         public Fragment FindFragmentById(int id) => Fragmente.LastOrDefault(f => f.ContainerId == id);
 
-        /// <summary>Runs at once; a commit made while one runs (e.g. from OnCreateView) follows after it.</summary>
-        internal void Ausfuehren(List<Action> schritte)
-        {
-            lock (Geraet.UiSperre)
-            {
-                foreach (var s in schritte) _ausstehend.Enqueue(s);
-                if (_laeuft) return;
-                _laeuft = true;
-                try
-                {
-                    while (_ausstehend.Count > 0) _ausstehend.Dequeue()();
-                }
-                finally
-                {
-                    _laeuft = false;
-                    _ausstehend.Clear();
-                }
-            }
-        }
+        /// <summary>As on a device, a commit runs after the UI event that made it (see Geraet.UiAusfuehren).</summary>
+        internal void Ausfuehren(List<Action> schritte) => Geraet.Nachher(() => schritte.ForEach(s => s()));
 
         internal void Ersetzen(int containerId, Fragment fragment)
         {

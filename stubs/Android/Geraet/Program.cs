@@ -90,7 +90,7 @@ namespace Geraet
                     });
                     break;
                 case "menu":
-                    if (!activity.ChooseOptionsItem(rest)) Console.WriteLine("(not handled)");
+                    Ui(() => activity.ChooseOptionsItem(rest));
                     break;
                 case "popup":
                     Ui(() => Gefunden(Android.App.Geraet.OffenesPopup, "popup").ChooseItem(rest));
@@ -158,10 +158,7 @@ namespace Geraet
             }
         }
 
-        private static void Ui(Action aktion)
-        {
-            lock (Android.App.Geraet.UiSperre) aktion();
-        }
+        private static void Ui(Action aktion) => Android.App.Geraet.UiAusfuehren(aktion);
 
         /// <summary>The first row of a list that shows the given text.</summary>
         private static int Zeile(AdapterView liste, string text)
