@@ -54,6 +54,9 @@ namespace WettbewerbPortable.Tests
             return bildschirme.ToArray();
         }
 
+        /// <summary>Der Bildschirm nach dem letzten Befehl, der so lautet.</summary>
+        public static string Nach(string[] bildschirme, string befehl) => bildschirme.Last(b => b.StartsWith(befehl + "\n"));
+
         public SQLiteConnection DatenbankOeffnen() => new SQLiteConnection(Datenbank);
     }
 }

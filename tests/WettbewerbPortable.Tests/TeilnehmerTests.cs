@@ -19,10 +19,10 @@ namespace WettbewerbPortable.Tests
             _server = server;
         }
 
-        /// <summary>Befehle: in Region 1 den Wettbewerb mit diesem Namen waehlen.</summary>
-        public static string[] WettbewerbWaehlen(string name) => new[]
+        /// <summary>Befehle: in der Region den Wettbewerb mit diesem Namen waehlen.</summary>
+        public static string[] WettbewerbWaehlen(string name, int region = 1) => new[]
         {
-            "row listViewRegionen 1", "tap buttonWettbewerbe", $"row listViewWettbewerbe {name}"
+            $"row listViewRegionen {region}", "tap buttonWettbewerbe", $"row listViewWettbewerbe {name}"
         };
 
         /// <summary>Befehle: in der Teilnehmer-Hauptansicht einen Wettbewerber anmelden.</summary>
@@ -34,15 +34,15 @@ namespace WettbewerbPortable.Tests
             "type TierBewertungErfassen_EditTextMannschaftKurz T1", "tap TierBewertungErfassen_ButtonOk"
         };
 
-        /// <summary>Legt als Administrator von Region 1 einen Wettbewerb an (eigenes Geraet).</summary>
-        public static void WettbewerbInRegion1Anlegen(ServerFixture server, string name) =>
-            new GeraetLauf(server).Ausfuehren(AdministratorTests.AlsAdministratorAnmelden(1)
+        /// <summary>Legt als Administrator der Region einen Wettbewerb an (eigenes Geraet).</summary>
+        public static void WettbewerbAnlegen(ServerFixture server, string name, int region = 1) =>
+            new GeraetLauf(server).Ausfuehren(AdministratorTests.AlsAdministratorAnmelden(region)
                 .Concat(new[] { "press OK" }).Concat(AdministratorTests.WettbewerbAnlegen(name, "2027-05-01")).ToArray());
 
         [Fact]
         public void WettbewerbWaehlenUndTeilnehmerAnmelden()
         {
-            WettbewerbInRegion1Anlegen(_server, "Anmeldeschau");
+            WettbewerbAnlegen(_server, "Anmeldeschau");
             var geraet = new GeraetLauf(_server);
             var bildschirme = geraet.Ausfuehren(WettbewerbWaehlen("Anmeldeschau")
                 .Concat(new[] { "tap fab", "tap TierBewertungErfassen_ButtonOk", "press OK", "menu Zurück" })
@@ -68,7 +68,7 @@ namespace WettbewerbPortable.Tests
         [Fact]
         public void TeilnehmerAendernUndLoeschen()
         {
-            WettbewerbInRegion1Anlegen(_server, "Loeschschau");
+            WettbewerbAnlegen(_server, "Loeschschau");
             var geraet = new GeraetLauf(_server);
             var bildschirme = geraet.Ausfuehren(WettbewerbWaehlen("Loeschschau")
                 .Concat(WettbewerberAnmelden("Berta", "Lang"))
