@@ -79,11 +79,17 @@ namespace WettbewerbService
             _bewertungen.GebeAlleTierbewertungenFuerTeilnehmer(teilnehmer, wettbewerb)
                 .Where(b => b.Eutermerkmal != null).Select(b => (WS.Tierbewertung)b).ToArray();
 
-        /// <summary>Sheets already stored (a second send) are updated, new ones inserted with their traits.</summary>
+        /// <summary>
+        /// Sheets already stored (a second send) are updated, new ones inserted with their traits; the first
+        /// sheets sent mark the contest started.
+        /// </summary>
         private bool BewertungenSpeichern(WS.Tierbewertung[] bogen)
         {
             var liste = (bogen ?? new WS.Tierbewertung[0]).Select(b => (Tierbewertung)b).ToList();
-            return liste.Count > 0 && _bewertungen.TierbewertungenMitBewertungseigenschaftenErstellenOderAktualisieren(liste);
+            if (liste.Count == 0 || !_bewertungen.TierbewertungenMitBewertungseigenschaftenErstellenOderAktualisieren(liste)) return false;
+            var wettbewerb = _wettbewerbe.GebeWettbewerbMitId(liste[0].WettbewerbId);
+            if (wettbewerb != null && !wettbewerb.Angefangen) _wettbewerbe.WettbewerbAngefangen(wettbewerb, true);
+            return true;
         }
 
         /// <summary>A device registers once per contest; a repeated registration counts as done.</summary>

@@ -81,6 +81,13 @@ namespace WettbewerbPortable.Tests
             var text = string.Join(" ", dokument.GetPages().Select(p => p.Text));
             Assert.Contains("Emil Brandt", text);
             Assert.Contains("Summe aller Abw.: 24", text);
+
+            var aufheben = new GeraetLauf(_server).Ausfuehren(Befehle(AdministratorTests.AlsAdministratorAnmelden(2),
+                new[] { "rowtap ListView_wettbewerbe Bewertungsschau imageButtonOptions", "popup Freigabe aufheben", "press OK", "press OK",
+                    "rowtap ListView_wettbewerbe Bewertungsschau imageButtonOptions" }));
+            Assert.Contains("-- popup: Ansehen | Freigabe aufheben", aufheben[5]);
+            Assert.Contains("wurde aufgehoben", aufheben[7]);
+            Assert.Contains("-- popup: Ansehen\n", aufheben.Last() + "\n");
         }
 
         [Fact]

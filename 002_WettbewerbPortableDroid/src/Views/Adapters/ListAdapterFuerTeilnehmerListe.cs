@@ -97,7 +97,7 @@ namespace WettbewerbPortable.Droid.Views.Adapters
             // from receiving item clicks.
             imageButtonOptions.Focusable = false;
 
-            // The options button stays visible for Ordner entries and for entries still to be
+            // The options button stays visible for the demo participant and for entries still to be
             // judged while the contest is open; every other row hides it.
             if (teilnehmerItem?.TeilnehmerArt != (int)TeilnehmerArt.Demo)
             {
@@ -129,7 +129,7 @@ namespace WettbewerbPortable.Droid.Views.Adapters
                         menuItemClassifizieren.SetVisible(false);
                         menuItemEntfernen.SetVisible(false);
                     }
-                    // For an Ordner, only delete is shown, overriding the visibility set above.
+                    // For the demo participant, only delete (reset) is shown, overriding the visibility set above.
                     // Delete is never shown for any other type.
                     if (teilnehmerItem?.TeilnehmerArt == (int)TeilnehmerArt.Demo)
                     {
