@@ -23,6 +23,7 @@ namespace Geraet
 
         public static int Main(string[] args)
         {
+            DiagnosticListener.AllListeners.Subscribe(new AnfragenZaehler());
             var app = Assembly.Load(args.Length > 0 ? args[0] : "WettbewerbPortable.Droid");
             Android.App.Geraet.HauptActivityStarten(app);
             Console.WriteLine(Hilfe);
@@ -134,8 +135,8 @@ namespace Geraet
         }
 
         /// <summary>
-        /// Waits until no progress dialog is open and the screen has stayed the same for a moment,
-        /// at most the given seconds.
+        /// Waits until no HTTP request of the app is under way, no progress dialog is open and the screen
+        /// has stayed the same for a moment, at most the given seconds.
         /// </summary>
         public static void Warten(int sekunden)
         {
@@ -146,7 +147,7 @@ namespace Geraet
             {
                 Thread.Sleep(100);
                 var jetzt = Bildschirm(false);
-                if (jetzt != vorher || Android.App.Geraet.OffenerFortschrittsdialog != null)
+                if (jetzt != vorher || Volatile.Read(ref _laufendeAnfragen) > 0 || Android.App.Geraet.OffenerFortschrittsdialog != null)
                 {
                     vorher = jetzt;
                     ruhigSeit = uhr.ElapsedMilliseconds;
@@ -156,6 +157,26 @@ namespace Geraet
                     return;
                 }
             }
+        }
+
+        private static int _laufendeAnfragen;
+
+        /// <summary>Counts the app's HTTP requests under way (the web service calls), from HttpClient's diagnostics.</summary>
+        private sealed class AnfragenZaehler : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+        {
+            public void OnNext(DiagnosticListener listener)
+            {
+                if (listener.Name == "HttpHandlerDiagnosticListener") listener.Subscribe(this);
+            }
+
+            public void OnNext(KeyValuePair<string, object> ereignis)
+            {
+                if (ereignis.Key == "System.Net.Http.HttpRequestOut.Start") Interlocked.Increment(ref _laufendeAnfragen);
+                else if (ereignis.Key == "System.Net.Http.HttpRequestOut.Stop") Interlocked.Decrement(ref _laufendeAnfragen);
+            }
+
+            public void OnCompleted() { }
+            public void OnError(Exception error) { }
         }
 
         private static void Ui(Action aktion) => Android.App.Geraet.UiAusfuehren(aktion);
