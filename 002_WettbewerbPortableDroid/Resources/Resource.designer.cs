@@ -21,16 +21,16 @@ namespace WettbewerbPortable.Droid
 		{
 			
 			// aapt resource value: 0x7F020000
-			public const int listitemgrey = 2130837504;
+			public const int listitemgrey = 0x7f020000;
 			
 			// aapt resource value: 0x7F020001
-			public const int listitemwhite = 2130837505;
+			public const int listitemwhite = 0x7f020001;
 			
 			// aapt resource value: 0x7F020002
-			public const int stundenplan_list_weiss_border_row_small = 2130837506;
+			public const int stundenplan_list_weiss_border_row_small = 0x7f020002;
 			
 			// aapt resource value: 0x7F020003
-			public const int stundenplan_listrow_schwarz_border_small = 2130837507;
+			public const int stundenplan_listrow_schwarz_border_small = 0x7f020003;
 			
 			private Drawable()
 			{
@@ -41,55 +41,55 @@ namespace WettbewerbPortable.Droid
 		{
 			
 			// aapt resource value: 0x7F040000
-			public const int FragmentTierBewertungErfassen = 2130968576;
+			public const int FragmentTierBewertungErfassen = 0x7f03000a;
 			
 			// aapt resource value: 0x7F040001
-			public const int FragmentTierBewertungHauptansicht = 2130968577;
+			public const int FragmentTierBewertungHauptansicht = 0x7f03000b;
 			
 			// aapt resource value: 0x7F040002
-			public const int ListRegionenItem = 2130968578;
+			public const int ListRegionenItem = 0x7f03000c;
 			
 			// aapt resource value: 0x7F040003
-			public const int ListTeilnehmerItem = 2130968579;
+			public const int ListTeilnehmerItem = 0x7f03000d;
 			
 			// aapt resource value: 0x7F040004
-			public const int ListTierItem = 2130968580;
+			public const int ListTierItem = 0x7f03000e;
 			
 			// aapt resource value: 0x7F040005
-			public const int ListWettbewerbTeilnehmerItem = 2130968581;
+			public const int ListWettbewerbTeilnehmerItem = 0x7f030010;
 			
 			// aapt resource value: 0x7F040006
-			public const int ListWettbewerbadministrierungItem = 2130968582;
+			public const int ListWettbewerbadministrierungItem = 0x7f03000f;
 			
 			// aapt resource value: 0x7F040007
-			public const int activity_main = 2130968583;
+			public const int activity_main = 0x7f030000;
 			
 			// aapt resource value: 0x7F040008
-			public const int content_fragment_bewertung_container = 2130968584;
+			public const int content_fragment_bewertung_container = 0x7f030001;
 			
 			// aapt resource value: 0x7F040009
-			public const int dialog_info = 2130968585;
+			public const int dialog_info = 0x7f030002;
 			
 			// aapt resource value: 0x7F04000A
-			public const int fragment_administrator_ansicht_administrator = 2130968586;
+			public const int fragment_administrator_ansicht_administrator = 0x7f030003;
 			
 			// aapt resource value: 0x7F04000B
-			public const int fragment_anmeldung = 2130968587;
+			public const int fragment_anmeldung = 0x7f030004;
 			
 			// aapt resource value: 0x7F04000C
-			public const int fragment_neuen_wettbewerb_erfassen = 2130968588;
+			public const int fragment_neuen_wettbewerb_erfassen = 0x7f030005;
 			
 			// aapt resource value: 0x7F04000D
-			public const int fragment_regionen_auswahl = 2130968589;
+			public const int fragment_regionen_auswahl = 0x7f030006;
 			
 			// aapt resource value: 0x7F04000E
-			public const int fragment_teilnehmer_hauptansicht = 2130968590;
+			public const int fragment_teilnehmer_hauptansicht = 0x7f030007;
 			
 			// aapt resource value: 0x7F04000F
-			public const int fragment_wettbewerbe_auswahl = 2130968591;
+			public const int fragment_wettbewerbe_auswahl = 0x7f030008;
 			
 			// aapt resource value: 0x7F040010
-			public const int fragment_wettbewerbsserver_administrieren = 2130968592;
+			public const int fragment_wettbewerbsserver_administrieren = 0x7f030009;
 			
 			private Layout()
 			{
@@ -100,10 +100,10 @@ namespace WettbewerbPortable.Droid
 		{
 			
 			// aapt resource value: 0x7F050000
-			public const int generic_Height_Row = 2131034112;
+			public const int generic_Height_Row = 0x7f040000;
 			
 			// aapt resource value: 0x7F050001
-			public const int generic_margin_cell = 2131034113;
+			public const int generic_margin_cell = 0x7f040001;
 			
 			private Dimension()
 			{
@@ -114,19 +114,19 @@ namespace WettbewerbPortable.Droid
 		{
 			
 			// aapt resource value: 0x7F060000
-			public const int MainMenu = 2131099648;
+			public const int MainMenu = 0x7f050001;
 			
 			// aapt resource value: 0x7F060001
-			public const int main = 2131099649;
+			public const int main = 0x7f050000;
 			
 			// aapt resource value: 0x7F060002
-			public const int menu = 2131099650;
+			public const int menu = 0x7f050002;
 			
 			// aapt resource value: 0x7F060003
-			public const int popupmenu_teilnehmer = 2131099651;
+			public const int popupmenu_teilnehmer = 0x7f050003;
 			
 			// aapt resource value: 0x7F060004
-			public const int popupmenu_wettbewerb = 2131099652;
+			public const int popupmenu_wettbewerb = 0x7f050004;
 			
 			private Menu()
 			{
@@ -137,529 +137,529 @@ namespace WettbewerbPortable.Droid
 		{
 			
 			// aapt resource value: 0x7F0A0000
-			public const int ListView_wettbewerbe = 2131361792;
+			public const int ListView_wettbewerbe = 0x7f06004d;
 			
 			// aapt resource value: 0x7F0A0001
-			public const int TextViewListBewertungstatus = 2131361793;
+			public const int TextViewListBewertungstatus = 0x7f060098;
 			
 			// aapt resource value: 0x7F0A0002
-			public const int TextViewListTeilnehmerArt = 2131361794;
+			public const int TextViewListTeilnehmerArt = 0x7f060096;
 			
 			// aapt resource value: 0x7F0A0003
-			public const int TextViewListZaehlabweichung = 2131361795;
+			public const int TextViewListZaehlabweichung = 0x7f060099;
 			
 			// aapt resource value: 0x7F0A0004
-			public const int TierBewertungErfassen_ButtonOk = 2131361796;
+			public const int TierBewertungErfassen_ButtonOk = 0x7f060087;
 			
 			// aapt resource value: 0x7F0A0005
-			public const int TierBewertungErfassen_EditTextGeburtsdatum = 2131361797;
+			public const int TierBewertungErfassen_EditTextGeburtsdatum = 0x7f06007f;
 			
 			// aapt resource value: 0x7F0A0006
-			public const int TierBewertungErfassen_EditTextMannschaftKurz = 2131361798;
+			public const int TierBewertungErfassen_EditTextMannschaftKurz = 0x7f060084;
 			
 			// aapt resource value: 0x7F0A0007
-			public const int TierBewertungErfassen_EditTextMannschaftLang = 2131361799;
+			public const int TierBewertungErfassen_EditTextMannschaftLang = 0x7f060086;
 			
 			// aapt resource value: 0x7F0A0008
-			public const int TierBewertungErfassen_EditTextName = 2131361800;
+			public const int TierBewertungErfassen_EditTextName = 0x7f06007e;
 			
 			// aapt resource value: 0x7F0A0009
-			public const int TierBewertungErfassen_EditTextOrt = 2131361801;
+			public const int TierBewertungErfassen_EditTextOrt = 0x7f060083;
 			
 			// aapt resource value: 0x7F0A000A
-			public const int TierBewertungErfassen_EditTextPlz = 2131361802;
+			public const int TierBewertungErfassen_EditTextPlz = 0x7f060082;
 			
 			// aapt resource value: 0x7F0A000B
-			public const int TierBewertungErfassen_EditTextStrasse = 2131361803;
+			public const int TierBewertungErfassen_EditTextStrasse = 0x7f060081;
 			
 			// aapt resource value: 0x7F0A000C
-			public const int TierBewertungErfassen_EditTextVorname = 2131361804;
+			public const int TierBewertungErfassen_EditTextVorname = 0x7f06007c;
 			
 			// aapt resource value: 0x7F0A000D
-			public const int TierBewertungErfassen_ImageButtonDatePicker = 2131361805;
+			public const int TierBewertungErfassen_ImageButtonDatePicker = 0x7f060080;
 			
 			// aapt resource value: 0x7F0A000E
-			public const int TierBewertungErfassen_TextViewMannschaftInfo = 2131361806;
+			public const int TierBewertungErfassen_TextViewMannschaftInfo = 0x7f060085;
 			
 			// aapt resource value: 0x7F0A000F
-			public const int TierBewertungErfassen_TextViewTeilnehmerArt = 2131361807;
+			public const int TierBewertungErfassen_TextViewTeilnehmerArt = 0x7f060079;
 			
 			// aapt resource value: 0x7F0A0010
-			public const int TierBewertungErfassen_TextViewTeilnehmerArtHint = 2131361808;
+			public const int TierBewertungErfassen_TextViewTeilnehmerArtHint = 0x7f06007a;
 			
 			// aapt resource value: 0x7F0A0011
-			public const int TierBewertungErfassen_TextViewTeilnehmerNachname = 2131361809;
+			public const int TierBewertungErfassen_TextViewTeilnehmerNachname = 0x7f06007d;
 			
 			// aapt resource value: 0x7F0A0012
-			public const int TierBewertungErfassen_TextViewTeilnehmerVorname = 2131361810;
+			public const int TierBewertungErfassen_TextViewTeilnehmerVorname = 0x7f06007b;
 			
 			// aapt resource value: 0x7F0A0013
-			public const int TierBewertungErfassen_TextViewWettbewerbDatum = 2131361811;
+			public const int TierBewertungErfassen_TextViewWettbewerbDatum = 0x7f060078;
 			
 			// aapt resource value: 0x7F0A0014
-			public const int TierBewertungErfassen_TextViewWettbewerbName = 2131361812;
+			public const int TierBewertungErfassen_TextViewWettbewerbName = 0x7f060077;
 			
 			// aapt resource value: 0x7F0A0015
-			public const int TierbewertungHauptansicht_ButtonBewertungenBeenden = 2131361813;
+			public const int TierbewertungHauptansicht_ButtonBewertungenBeenden = 0x7f06008e;
 			
 			// aapt resource value: 0x7F0A0016
-			public const int TierbewertungHauptansicht_ButtonBewertungenSenden = 2131361814;
+			public const int TierbewertungHauptansicht_ButtonBewertungenSenden = 0x7f06008c;
 			
 			// aapt resource value: 0x7F0A0017
-			public const int TierbewertungHauptansicht_ButtonBewertungenUnterbrechen = 2131361815;
+			public const int TierbewertungHauptansicht_ButtonBewertungenUnterbrechen = 0x7f06008b;
 			
 			// aapt resource value: 0x7F0A0018
-			public const int TierbewertungHauptansicht_ButtonBewertungenWettbewerbBeenden = 2131361816;
+			public const int TierbewertungHauptansicht_ButtonBewertungenWettbewerbBeenden = 0x7f060090;
 			
 			// aapt resource value: 0x7F0A0019
-			public const int TierbewertungHauptansicht_ButtonErgebnisseFreigeben = 2131361817;
+			public const int TierbewertungHauptansicht_ButtonErgebnisseFreigeben = 0x7f06008d;
 			
 			// aapt resource value: 0x7F0A001A
-			public const int TierbewertungHauptansicht_ButtonKlassenrangierung1 = 2131361818;
+			public const int TierbewertungHauptansicht_ButtonKlassenrangierung1 = 0x7f060092;
 			
 			// aapt resource value: 0x7F0A001B
-			public const int TierbewertungHauptansicht_ButtonKlassenrangierung2 = 2131361819;
+			public const int TierbewertungHauptansicht_ButtonKlassenrangierung2 = 0x7f060093;
 			
 			// aapt resource value: 0x7F0A001C
-			public const int TierbewertungHauptansicht_ButtonWBewertungenWettbewerbUnterbrechen = 2131361820;
+			public const int TierbewertungHauptansicht_ButtonWBewertungenWettbewerbUnterbrechen = 0x7f06008f;
 			
 			// aapt resource value: 0x7F0A001D
-			public const int TierbewertungHauptansicht_ListviewTierbewertungen = 2131361821;
+			public const int TierbewertungHauptansicht_ListviewTierbewertungen = 0x7f06008a;
 			
 			// aapt resource value: 0x7F0A001E
-			public const int TierbewertungHauptansicht_TextViewTeilnehmerName = 2131361822;
+			public const int TierbewertungHauptansicht_TextViewTeilnehmerName = 0x7f060088;
 			
 			// aapt resource value: 0x7F0A001F
-			public const int TierbewertungHauptansicht_TextViewTeilnehmerStatus = 2131361823;
+			public const int TierbewertungHauptansicht_TextViewTeilnehmerStatus = 0x7f060089;
 			
 			// aapt resource value: 0x7F0A0020
-			public const int TierbewertungHauptansicht_Trennlinie = 2131361824;
+			public const int TierbewertungHauptansicht_Trennlinie = 0x7f060091;
 			
 			// aapt resource value: 0x7F0A0021
-			public const int action_exit = 2131361825;
+			public const int action_exit = 0x7f0600a1;
 			
 			// aapt resource value: 0x7F0A0022
-			public const int action_info = 2131361826;
+			public const int action_info = 0x7f0600a0;
 			
 			// aapt resource value: 0x7F0A0023
-			public const int action_return = 2131361827;
+			public const int action_return = 0x7f06009f;
 			
 			// aapt resource value: 0x7F0A0024
-			public const int action_wettbewerb_aktualisieren = 2131361828;
+			public const int action_wettbewerb_aktualisieren = 0x7f0600ac;
 			
 			// aapt resource value: 0x7F0A0025
-			public const int action_wettbewerb_ansehen = 2131361829;
+			public const int action_wettbewerb_ansehen = 0x7f0600ab;
 			
 			// aapt resource value: 0x7F0A0026
-			public const int action_wettbewerb_loeschen = 2131361830;
+			public const int action_wettbewerb_loeschen = 0x7f0600ad;
 			
 			// aapt resource value: 0x7F0A0027
-			public const int action_wettbewerb_server_freigabe_aufheben = 2131361831;
+			public const int action_wettbewerb_server_freigabe_aufheben = 0x7f0600ae;
 			
 			// aapt resource value: 0x7F0A0028
-			public const int atv_version = 2131361832;
+			public const int atv_version = 0x7f06004a;
 			
 			// aapt resource value: 0x7F0A0029
-			public const int buttonAdministrator = 2131361833;
+			public const int buttonAdministrator = 0x7f06004f;
 			
 			// aapt resource value: 0x7F0A002A
-			public const int buttonDatum = 2131361834;
+			public const int buttonDatum = 0x7f060053;
 			
 			// aapt resource value: 0x7F0A002B
-			public const int buttonErgebnisseAnfordern = 2131361835;
+			public const int buttonErgebnisseAnfordern = 0x7f06006f;
 			
 			// aapt resource value: 0x7F0A002C
-			public const int buttonOK = 2131361836;
+			public const int buttonOK = 0x7f060049;
 			
 			// aapt resource value: 0x7F0A002D
-			public const int buttonSpeichern = 2131361837;
+			public const int buttonSpeichern = 0x7f06006b;
 			
 			// aapt resource value: 0x7F0A002E
-			public const int buttonVor = 2131361838;
+			public const int buttonVor = 0x7f060048;
 			
 			// aapt resource value: 0x7F0A002F
-			public const int buttonWettbewerbe = 2131361839;
+			public const int buttonWettbewerbe = 0x7f06004e;
 			
 			// aapt resource value: 0x7F0A0030
-			public const int buttonZeit = 2131361840;
+			public const int buttonZeit = 0x7f060055;
 			
 			// aapt resource value: 0x7F0A0031
-			public const int buttonZurueck = 2131361841;
+			public const int buttonZurueck = 0x7f060047;
 			
 			// aapt resource value: 0x7F0A0032
-			public const int checkBoxAltTiere1 = 2131361842;
+			public const int checkBoxAltTiere1 = 0x7f060064;
 			
 			// aapt resource value: 0x7F0A0033
-			public const int checkBoxAltTiere2 = 2131361843;
+			public const int checkBoxAltTiere2 = 0x7f060065;
 			
 			// aapt resource value: 0x7F0A0034
-			public const int checkBoxAltTiere3 = 2131361844;
+			public const int checkBoxAltTiere3 = 0x7f060066;
 			
 			// aapt resource value: 0x7F0A0035
-			public const int checkBoxAltTiere4 = 2131361845;
+			public const int checkBoxAltTiere4 = 0x7f060067;
 			
 			// aapt resource value: 0x7F0A0036
-			public const int checkBoxAltTiere5 = 2131361846;
+			public const int checkBoxAltTiere5 = 0x7f060068;
 			
 			// aapt resource value: 0x7F0A0037
-			public const int checkBoxDuenneStriche = 2131361847;
+			public const int checkBoxDuenneStriche = 0x7f06003d;
 			
 			// aapt resource value: 0x7F0A0038
-			public const int checkBoxEuterGestuft = 2131361848;
+			public const int checkBoxEuterGestuft = 0x7f06003a;
 			
 			// aapt resource value: 0x7F0A0039
-			public const int checkBoxHiStrNSenkr = 2131361849;
+			public const int checkBoxHiStrNSenkr = 0x7f06003c;
 			
 			// aapt resource value: 0x7F0A003A
-			public const int checkBoxHiStrWeitHint = 2131361850;
+			public const int checkBoxHiStrWeitHint = 0x7f06003f;
 			
 			// aapt resource value: 0x7F0A003B
-			public const int checkBoxJungTiere1 = 2131361851;
+			public const int checkBoxJungTiere1 = 0x7f06005f;
 			
 			// aapt resource value: 0x7F0A003C
-			public const int checkBoxJungTiere2 = 2131361852;
+			public const int checkBoxJungTiere2 = 0x7f060060;
 			
 			// aapt resource value: 0x7F0A003D
-			public const int checkBoxJungTiere3 = 2131361853;
+			public const int checkBoxJungTiere3 = 0x7f060061;
 			
 			// aapt resource value: 0x7F0A003E
-			public const int checkBoxJungTiere4 = 2131361854;
+			public const int checkBoxJungTiere4 = 0x7f060062;
 			
 			// aapt resource value: 0x7F0A003F
-			public const int checkBoxJungTiere5 = 2131361855;
+			public const int checkBoxJungTiere5 = 0x7f060063;
 			
 			// aapt resource value: 0x7F0A0040
-			public const int checkBoxKurzeStrHinte = 2131361856;
+			public const int checkBoxKurzeStrHinte = 0x7f060040;
 			
 			// aapt resource value: 0x7F0A0041
-			public const int checkBoxLimax = 2131361857;
+			public const int checkBoxLimax = 0x7f06002c;
 			
 			// aapt resource value: 0x7F0A0042
-			public const int checkBoxLoseSchulter = 2131361858;
+			public const int checkBoxLoseSchulter = 0x7f060019;
 			
 			// aapt resource value: 0x7F0A0043
-			public const int checkBoxMannschaftswertung = 2131361859;
+			public const int checkBoxMannschaftswertung = 0x7f06006a;
 			
 			// aapt resource value: 0x7F0A0044
-			public const int checkBoxNiedrTrachtH = 2131361860;
+			public const int checkBoxNiedrTrachtH = 0x7f06002d;
 			
 			// aapt resource value: 0x7F0A0045
-			public const int checkBoxNotenVorschlag = 2131361861;
+			public const int checkBoxNotenVorschlag = 0x7f060069;
 			
 			// aapt resource value: 0x7F0A0046
-			public const int checkBoxSenkscheide = 2131361862;
+			public const int checkBoxSenkscheide = 0x7f06001e;
 			
 			// aapt resource value: 0x7F0A0047
-			public const int checkBoxSpastParese = 2131361863;
+			public const int checkBoxSpastParese = 0x7f060029;
 			
 			// aapt resource value: 0x7F0A0048
-			public const int checkBoxSpeizklaue = 2131361864;
+			public const int checkBoxSpeizklaue = 0x7f06002b;
 			
 			// aapt resource value: 0x7F0A0049
-			public const int checkBoxStrichfistel = 2131361865;
+			public const int checkBoxStrichfistel = 0x7f06003e;
 			
 			// aapt resource value: 0x7F0A004A
-			public const int checkBoxTieflSchwanz = 2131361866;
+			public const int checkBoxTieflSchwanz = 0x7f06001d;
 			
 			// aapt resource value: 0x7F0A004B
-			public const int checkBoxUmdreherpos = 2131361867;
+			public const int checkBoxUmdreherpos = 0x7f060028;
 			
 			// aapt resource value: 0x7F0A004C
-			public const int checkBoxVerstVoBeine = 2131361868;
+			public const int checkBoxVerstVoBeine = 0x7f060027;
 			
 			// aapt resource value: 0x7F0A004D
-			public const int checkBoxVoEuterlastig = 2131361869;
+			public const int checkBoxVoEuterlastig = 0x7f060039;
 			
 			// aapt resource value: 0x7F0A004E
-			public const int checkBoxVoStrNSenkr = 2131361870;
+			public const int checkBoxVoStrNSenkr = 0x7f06003b;
 			
 			// aapt resource value: 0x7F0A004F
-			public const int checkBoxWeicheFessel = 2131361871;
+			public const int checkBoxWeicheFessel = 0x7f06002a;
 			
 			// aapt resource value: 0x7F0A0050
-			public const int checkBoxWeicheNiere = 2131361872;
+			public const int checkBoxWeicheNiere = 0x7f06001c;
 			
 			// aapt resource value: 0x7F0A0051
-			public const int checkBoxWeicherRuecken = 2131361873;
+			public const int checkBoxWeicherRuecken = 0x7f06001b;
 			
 			// aapt resource value: 0x7F0A0052
-			public const int checkBoxWenigHerztiefe = 2131361874;
+			public const int checkBoxWenigHerztiefe = 0x7f06001a;
 			
 			// aapt resource value: 0x7F0A0053
-			public const int classifyAnimal = 2131361875;
+			public const int classifyAnimal = 0x7f0600a8;
 			
 			// aapt resource value: 0x7F0A0054
-			public const int deleteTeilnehmer = 2131361876;
+			public const int deleteTeilnehmer = 0x7f0600aa;
 			
 			// aapt resource value: 0x7F0A0055
-			public const int editTextAltersgrenze = 2131361877;
+			public const int editTextAltersgrenze = 0x7f06005e;
 			
 			// aapt resource value: 0x7F0A0056
-			public const int editTextAnzahlKuehe = 2131361878;
+			public const int editTextAnzahlKuehe = 0x7f06005d;
 			
 			// aapt resource value: 0x7F0A0057
-			public const int editTextBeckenbreite = 2131361879;
+			public const int editTextBeckenbreite = 0x7f060015;
 			
 			// aapt resource value: 0x7F0A0058
-			public const int editTextBeckenneigung = 2131361880;
+			public const int editTextBeckenneigung = 0x7f060014;
 			
 			// aapt resource value: 0x7F0A0059
-			public const int editTextBewegung = 2131361881;
+			public const int editTextBewegung = 0x7f060024;
 			
 			// aapt resource value: 0x7F0A005A
-			public const int editTextBodyConScore = 2131361882;
+			public const int editTextBodyConScore = 0x7f060016;
 			
 			// aapt resource value: 0x7F0A005B
-			public const int editTextEuter = 2131361883;
+			public const int editTextEuter = 0x7f060037;
 			
 			// aapt resource value: 0x7F0A005C
-			public const int editTextEutertextur = 2131361884;
+			public const int editTextEutertextur = 0x7f060036;
 			
 			// aapt resource value: 0x7F0A005D
-			public const int editTextEutertiefe = 2131361885;
+			public const int editTextEutertiefe = 0x7f060035;
 			
 			// aapt resource value: 0x7F0A005E
-			public const int editTextFTPVerzeichnis = 2131361886;
+			public const int editTextFTPVerzeichnis = 0x7f060076;
 			
 			// aapt resource value: 0x7F0A005F
-			public const int editTextFundament = 2131361887;
+			public const int editTextFundament = 0x7f060025;
 			
 			// aapt resource value: 0x7F0A0060
-			public const int editTextGroesse = 2131361888;
+			public const int editTextGroesse = 0x7f060011;
 			
 			// aapt resource value: 0x7F0A0061
-			public const int editTextHarmonie = 2131361889;
+			public const int editTextHarmonie = 0x7f06000b;
 			
 			// aapt resource value: 0x7F0A0062
-			public const int editTextHintBeinstellung = 2131361890;
+			public const int editTextHintBeinstellung = 0x7f060023;
 			
 			// aapt resource value: 0x7F0A0063
-			public const int editTextHintEuterhoehe = 2131361891;
+			public const int editTextHintEuterhoehe = 0x7f06002f;
 			
 			// aapt resource value: 0x7F0A0064
-			public const int editTextHinterbeinwinkel = 2131361892;
+			public const int editTextHinterbeinwinkel = 0x7f060020;
 			
 			// aapt resource value: 0x7F0A0065
-			public const int editTextKlauenwinkel = 2131361893;
+			public const int editTextKlauenwinkel = 0x7f060021;
 			
 			// aapt resource value: 0x7F0A0066
-			public const int editTextKoerper = 2131361894;
+			public const int editTextKoerper = 0x7f060017;
 			
 			// aapt resource value: 0x7F0A0067
-			public const int editTextKoerpertiefe = 2131361895;
+			public const int editTextKoerpertiefe = 0x7f060012;
 			
 			// aapt resource value: 0x7F0A0068
-			public const int editTextMilchcharakter = 2131361896;
+			public const int editTextMilchcharakter = 0x7f06000a;
 			
 			// aapt resource value: 0x7F0A0069
-			public const int editTextMilchtyp = 2131361897;
+			public const int editTextMilchtyp = 0x7f06000e;
 			
 			// aapt resource value: 0x7F0A006A
-			public const int editTextOrt = 2131361898;
+			public const int editTextOrt = 0x7f060052;
 			
 			// aapt resource value: 0x7F0A006B
-			public const int editTextPasswort = 2131361899;
+			public const int editTextPasswort = 0x7f060059;
 			
 			// aapt resource value: 0x7F0A006C
-			public const int editTextRippenauspraegung = 2131361900;
+			public const int editTextRippenauspraegung = 0x7f06000c;
 			
 			// aapt resource value: 0x7F0A006D
-			public const int editTextSkelett = 2131361901;
+			public const int editTextSkelett = 0x7f06000d;
 			
 			// aapt resource value: 0x7F0A006E
-			public const int editTextSprunggelenk = 2131361902;
+			public const int editTextSprunggelenk = 0x7f060022;
 			
 			// aapt resource value: 0x7F0A006F
-			public const int editTextStaerke = 2131361903;
+			public const int editTextStaerke = 0x7f060013;
 			
 			// aapt resource value: 0x7F0A0070
-			public const int editTextStriPlatzHinten = 2131361904;
+			public const int editTextStriPlatzHinten = 0x7f060032;
 			
 			// aapt resource value: 0x7F0A0071
-			public const int editTextStriPlatzVorne = 2131361905;
+			public const int editTextStriPlatzVorne = 0x7f060031;
 			
 			// aapt resource value: 0x7F0A0072
-			public const int editTextStrichlaenge = 2131361906;
+			public const int editTextStrichlaenge = 0x7f060033;
 			
 			// aapt resource value: 0x7F0A0073
-			public const int editTextVorEutAufhaeng = 2131361907;
+			public const int editTextVorEutAufhaeng = 0x7f060034;
 			
 			// aapt resource value: 0x7F0A0074
-			public const int editTextWebserviceURL = 2131361908;
+			public const int editTextWebserviceURL = 0x7f060075;
 			
 			// aapt resource value: 0x7F0A0075
-			public const int editTextWettbewerbName = 2131361909;
+			public const int editTextWettbewerbName = 0x7f060051;
 			
 			// aapt resource value: 0x7F0A0076
-			public const int editTextZentralband = 2131361910;
+			public const int editTextZentralband = 0x7f060030;
 			
 			// aapt resource value: 0x7F0A0077
-			public const int fab = 2131361911;
+			public const int fab = 0x7f060001;
 			
 			// aapt resource value: 0x7F0A0078
-			public const int fragment_container = 2131361912;
+			public const int fragment_container = 0x7f060000;
 			
 			// aapt resource value: 0x7F0A0079
-			public const int imageButtonOptions = 2131361913;
+			public const int imageButtonOptions = 0x7f06009a;
 			
 			// aapt resource value: 0x7F0A007A
-			public const int imageButton_admin_wettbewerbsserver = 2131361914;
+			public const int imageButton_admin_wettbewerbsserver = 0x7f06004c;
 			
 			// aapt resource value: 0x7F0A007B
-			public const int listViewRegionen = 2131361915;
+			public const int listViewRegionen = 0x7f06006c;
 			
 			// aapt resource value: 0x7F0A007C
-			public const int listViewTeilnehmer = 2131361916;
+			public const int listViewTeilnehmer = 0x7f060070;
 			
 			// aapt resource value: 0x7F0A007D
-			public const int listViewWettbewerbe = 2131361917;
+			public const int listViewWettbewerbe = 0x7f060071;
 			
 			// aapt resource value: 0x7F0A007E
-			public const int mainmenu_action_exit = 2131361918;
+			public const int mainmenu_action_exit = 0x7f0600a4;
 			
 			// aapt resource value: 0x7F0A007F
-			public const int mainmenu_action_info = 2131361919;
+			public const int mainmenu_action_info = 0x7f0600a3;
 			
 			// aapt resource value: 0x7F0A0080
-			public const int mainmenu_action_zurueck = 2131361920;
+			public const int mainmenu_action_zurueck = 0x7f0600a2;
 			
 			// aapt resource value: 0x7F0A0081
-			public const int menu_exit = 2131361921;
+			public const int menu_exit = 0x7f0600a7;
 			
 			// aapt resource value: 0x7F0A0082
-			public const int menu_info = 2131361922;
+			public const int menu_info = 0x7f0600a6;
 			
 			// aapt resource value: 0x7F0A0083
-			public const int menu_return = 2131361923;
+			public const int menu_return = 0x7f0600a5;
 			
 			// aapt resource value: 0x7F0A0084
-			public const int radioButtonAltersgruppeJungAlt = 2131361924;
+			public const int radioButtonAltersgruppeJungAlt = 0x7f06005c;
 			
 			// aapt resource value: 0x7F0A0085
-			public const int radioButtonAltersgruppeOhne = 2131361925;
+			public const int radioButtonAltersgruppeOhne = 0x7f06005b;
 			
 			// aapt resource value: 0x7F0A0086
-			public const int radioButtonRegionalServer = 2131361926;
+			public const int radioButtonRegionalServer = 0x7f060074;
 			
 			// aapt resource value: 0x7F0A0087
-			public const int radioButtonZentralServer = 2131361927;
+			public const int radioButtonZentralServer = 0x7f060073;
 			
 			// aapt resource value: 0x7F0A0088
-			public const int radioGroupAltersgruppe = 2131361928;
+			public const int radioGroupAltersgruppe = 0x7f06005a;
 			
 			// aapt resource value: 0x7F0A0089
-			public const int radioGroupServer = 2131361929;
+			public const int radioGroupServer = 0x7f060072;
 			
 			// aapt resource value: 0x7F0A008A
-			public const int removeTeilnehmer = 2131361930;
+			public const int removeTeilnehmer = 0x7f0600a9;
 			
 			// aapt resource value: 0x7F0A008B
-			public const int scrollViewBewertung = 2131361931;
+			public const int scrollViewBewertung = 0x7f060008;
 			
 			// aapt resource value: 0x7F0A008C
-			public const int tableLayoutMaengelEuter = 2131361932;
+			public const int tableLayoutMaengelEuter = 0x7f060038;
 			
 			// aapt resource value: 0x7F0A008D
-			public const int tableLayoutMaengelFundament = 2131361933;
+			public const int tableLayoutMaengelFundament = 0x7f060026;
 			
 			// aapt resource value: 0x7F0A008E
-			public const int tableLayoutMaengelKoerper = 2131361934;
+			public const int tableLayoutMaengelKoerper = 0x7f060018;
 			
 			// aapt resource value: 0x7F0A008F
-			public const int tableLayoutMaengelMilchtyp = 2131361935;
+			public const int tableLayoutMaengelMilchtyp = 0x7f06000f;
 			
 			// aapt resource value: 0x7F0A0090
-			public const int tableLayoutMerkmaleEuter = 2131361936;
+			public const int tableLayoutMerkmaleEuter = 0x7f06002e;
 			
 			// aapt resource value: 0x7F0A0091
-			public const int tableLayoutMerkmaleFundament = 2131361937;
+			public const int tableLayoutMerkmaleFundament = 0x7f06001f;
 			
 			// aapt resource value: 0x7F0A0092
-			public const int tableLayoutMerkmaleGesamt = 2131361938;
+			public const int tableLayoutMerkmaleGesamt = 0x7f060041;
 			
 			// aapt resource value: 0x7F0A0093
-			public const int tableLayoutMerkmaleKoerper = 2131361939;
+			public const int tableLayoutMerkmaleKoerper = 0x7f060010;
 			
 			// aapt resource value: 0x7F0A0094
-			public const int tableLayoutMerkmaleMilchtyp = 2131361940;
+			public const int tableLayoutMerkmaleMilchtyp = 0x7f060009;
 			
 			// aapt resource value: 0x7F0A0095
-			public const int textViewDate = 2131361941;
+			public const int textViewDate = 0x7f06009b;
 			
 			// aapt resource value: 0x7F0A0096
-			public const int textViewDatumFehler = 2131361942;
+			public const int textViewDatumFehler = 0x7f060054;
 			
 			// aapt resource value: 0x7F0A0097
-			public const int textViewGesamtEuterWert = 2131361943;
+			public const int textViewGesamtEuterWert = 0x7f060045;
 			
 			// aapt resource value: 0x7F0A0098
-			public const int textViewGesamtFundamentWert = 2131361944;
+			public const int textViewGesamtFundamentWert = 0x7f060044;
 			
 			// aapt resource value: 0x7F0A0099
-			public const int textViewGesamtGesamtnoteWert = 2131361945;
+			public const int textViewGesamtGesamtnoteWert = 0x7f060046;
 			
 			// aapt resource value: 0x7F0A009A
-			public const int textViewGesamtKoerperWert = 2131361946;
+			public const int textViewGesamtKoerperWert = 0x7f060043;
 			
 			// aapt resource value: 0x7F0A009B
-			public const int textViewGesamtMilchtypWert = 2131361947;
+			public const int textViewGesamtMilchtypWert = 0x7f060042;
 			
 			// aapt resource value: 0x7F0A009C
-			public const int textViewNameTeilnehmer = 2131361948;
+			public const int textViewNameTeilnehmer = 0x7f060097;
 			
 			// aapt resource value: 0x7F0A009D
-			public const int textViewNummer = 2131361949;
+			public const int textViewNummer = 0x7f060094;
 			
 			// aapt resource value: 0x7F0A009E
-			public const int textViewRasse = 2131361950;
+			public const int textViewRasse = 0x7f060057;
 			
 			// aapt resource value: 0x7F0A009F
-			public const int textViewRasseFehler = 2131361951;
+			public const int textViewRasseFehler = 0x7f060058;
 			
 			// aapt resource value: 0x7F0A00A0
-			public const int textViewRegion = 2131361952;
+			public const int textViewRegion = 0x7f06006d;
 			
 			// aapt resource value: 0x7F0A00A1
-			public const int textViewText = 2131361953;
+			public const int textViewText = 0x7f060095;
 			
 			// aapt resource value: 0x7F0A00A2
-			public const int textViewTier = 2131361954;
+			public const int textViewTier = 0x7f060002;
 			
 			// aapt resource value: 0x7F0A00A3
-			public const int textViewUeberschrift = 2131361955;
+			public const int textViewUeberschrift = 0x7f060050;
 			
 			// aapt resource value: 0x7F0A00A4
-			public const int textViewWettbewerb = 2131361956;
+			public const int textViewWettbewerb = 0x7f06006e;
 			
 			// aapt resource value: 0x7F0A00A5
-			public const int textViewWettbewerbDatum = 2131361957;
+			public const int textViewWettbewerbDatum = 0x7f06009d;
 			
 			// aapt resource value: 0x7F0A00A6
-			public const int textViewWettbewerbOrt = 2131361958;
+			public const int textViewWettbewerbOrt = 0x7f06009c;
 			
 			// aapt resource value: 0x7F0A00A7
-			public const int textViewWettbewerbRasse = 2131361959;
+			public const int textViewWettbewerbRasse = 0x7f06009e;
 			
 			// aapt resource value: 0x7F0A00A8
-			public const int textViewZeitFehler = 2131361960;
+			public const int textViewZeitFehler = 0x7f060056;
 			
 			// aapt resource value: 0x7F0A00A9
-			public const int textView_region = 2131361961;
+			public const int textView_region = 0x7f06004b;
 			
 			// aapt resource value: 0x7F0A00AA
-			public const int toggleButtonEuter = 2131361962;
+			public const int toggleButtonEuter = 0x7f060006;
 			
 			// aapt resource value: 0x7F0A00AB
-			public const int toggleButtonFundament = 2131361963;
+			public const int toggleButtonFundament = 0x7f060005;
 			
 			// aapt resource value: 0x7F0A00AC
-			public const int toggleButtonGesamt = 2131361964;
+			public const int toggleButtonGesamt = 0x7f060007;
 			
 			// aapt resource value: 0x7F0A00AD
-			public const int toggleButtonKoerper = 2131361965;
+			public const int toggleButtonKoerper = 0x7f060004;
 			
 			// aapt resource value: 0x7F0A00AE
-			public const int toggleButtonMilchtyp = 2131361966;
+			public const int toggleButtonMilchtyp = 0x7f060003;
 			
 			private Id()
 			{

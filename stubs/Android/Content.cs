@@ -329,8 +329,9 @@ namespace Android.Content.Res
             }
         }
 
-        /// <summary>A text attribute: "@string/x" is looked up in values, anything else is literal.</summary>
+        /// <summary>A text attribute: a @string/ reference, or a literal whose leading \? or \@ is escaped.</summary>
         internal static string Text(Context context, string wert) =>
-            wert != null && wert.StartsWith("@string/") ? Wert(context, "string", wert.Substring(8)) ?? wert : wert;
+            wert != null && wert.StartsWith("@string/") ? Wert(context, "string", wert.Substring(8)) ?? wert
+            : wert != null && wert.StartsWith("\\") ? wert.Substring(1) : wert;
     }
 }
