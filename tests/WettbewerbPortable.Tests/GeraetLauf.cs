@@ -46,10 +46,15 @@ namespace WettbewerbPortable.Tests
             foreach (var befehl in befehle.Append("quit"))
                 prozess.StandardInput.WriteLine(befehl);
             prozess.StandardInput.Close();
-            var ausgabe = prozess.StandardOutput.ReadToEnd();
-            if (!prozess.WaitForExit(300_000)) prozess.Kill(true);
-            if (prozess.ExitCode != 0) throw new InvalidOperationException(ausgabe + fehler.Result);
-            var bildschirme = ausgabe.Split("\n> ").Select(b => b.Trim()).ToList();
+            var ausgabe = prozess.StandardOutput.ReadToEndAsync();
+            // Grosszuegig: jeder Befehl wartet hoechstens eine Minute auf die Serveraufrufe der App.
+            if (!prozess.WaitForExit(befehle.Length * 60_000 + 60_000))
+            {
+                prozess.Kill(true);
+                throw new TimeoutException("Geraet antwortet nicht:\n" + ausgabe.Result);
+            }
+            if (prozess.ExitCode != 0) throw new InvalidOperationException(ausgabe.Result + fehler.Result);
+            var bildschirme = ausgabe.Result.Split("\n> ").Select(b => b.Trim()).ToList();
             if (bildschirme.Last() == "quit") bildschirme.RemoveAt(bildschirme.Count - 1);
             return bildschirme.ToArray();
         }
