@@ -55,9 +55,6 @@ namespace Android.Util
 
 namespace Android.Text
 {
-    [Flags]
-    public enum InputTypes { ClassText = 1, ClassNumber = 2, TextVariationUri = 0x10, TextVariationPersonName = 0x60 }
-
     public class TextChangedEventArgs : EventArgs { }
 
     public class AfterTextChangedEventArgs : EventArgs { }
@@ -309,7 +306,7 @@ namespace Android.Content.Res
         internal static XDocument DateiNachName(Context context, string ordner, string name) =>
             Lesen(context, $"{ordner}/{name}.xml") ?? throw new ArgumentException($"{ordner}/{name}.xml is not embedded in the app assembly");
 
-        /// <summary>A value of Resources/values (e.g. "string", "dimen") by name, or null.</summary>
+        /// <summary>A value of Resources/values (e.g. "dimen") by name, or null.</summary>
         internal static string Wert(Context context, string typ, string name)
         {
             lock (_ids)
@@ -329,9 +326,8 @@ namespace Android.Content.Res
             }
         }
 
-        /// <summary>A text attribute: a @string/ reference, or a literal whose leading \? or \@ is escaped.</summary>
+        /// <summary>A literal text attribute; a leading \? or \@ is an escape.</summary>
         internal static string Text(Context context, string wert) =>
-            wert != null && wert.StartsWith("@string/") ? Wert(context, "string", wert.Substring(8)) ?? wert
-            : wert != null && wert.StartsWith("\\") ? wert.Substring(1) : wert;
+            wert != null && wert.StartsWith("\\") ? wert.Substring(1) : wert;
     }
 }

@@ -39,7 +39,6 @@ namespace Android.Views
 
         public event EventHandler Click;
         public event EventHandler<LongClickEventArgs> LongClick;
-        public event EventHandler<FocusChangeEventArgs> FocusChange;
 
         public void SetBackgroundResource(int resid) => BackgroundResource = resid;
 
@@ -64,11 +63,7 @@ namespace Android.Views
                 return false;
             lock (Geraet.UiSperre)
             {
-                var alt = activity.Fokus;
-                if (alt == this) return true;
                 activity.Fokus = this;
-                alt?.FocusChange?.Invoke(alt, new FocusChangeEventArgs(false));
-                FocusChange?.Invoke(this, new FocusChangeEventArgs(true));
             }
             return true;
         }
@@ -102,12 +97,6 @@ namespace Android.Views
         public class LongClickEventArgs : EventArgs
         {
             public bool Handled { get; set; } = true;
-        }
-
-        public class FocusChangeEventArgs : EventArgs
-        {
-            public FocusChangeEventArgs(bool hasFocus) { HasFocus = hasFocus; }
-            public bool HasFocus { get; }
         }
     }
 
@@ -155,7 +144,6 @@ namespace Android.Views
         public class LayoutParams
         {
             public const int MatchParent = -1;
-            public const int WrapContent = -2;
             public LayoutParams(int width, int height) { Width = width; Height = height; }
             public int Width { get; }
             public int Height { get; }
@@ -340,7 +328,6 @@ namespace Android.Views
             {
                 if (A("text") is string text) t.SetzenOhneEreignisse(AppRessourcen.Text(_context, text));
                 if (A("hint") is string hint) t.Hint = AppRessourcen.Text(_context, hint);
-                if (A("inputType") is string art) t.InputType = Eingabeart(art);
             }
             if (v is ToggleButton tb)
             {
@@ -349,14 +336,6 @@ namespace Android.Views
             }
             if (v is CompoundButton cb) cb.Checked = A("checked") == "true";
         }
-
-        private static InputTypes Eingabeart(string wert) => wert.Split('|').Aggregate((InputTypes)0, (a, teil) => a | teil switch
-        {
-            "number" => InputTypes.ClassNumber,
-            "textPersonName" => InputTypes.ClassText | InputTypes.TextVariationPersonName,
-            "textUri" => InputTypes.ClassText | InputTypes.TextVariationUri,
-            _ => InputTypes.ClassText,
-        });
     }
 }
 

@@ -22,7 +22,7 @@ namespace Android.Widget
 
         public TextView(Context context) : base(context) { }
 
-        /// <summary>Setting it raises BeforeTextChanged, TextChanged and AfterTextChanged, even for the same text.</summary>
+        /// <summary>Setting it raises BeforeTextChanged and AfterTextChanged, even for the same text.</summary>
         public string Text
         {
             get => _text;
@@ -32,7 +32,6 @@ namespace Android.Widget
                 {
                     BeforeTextChanged?.Invoke(this, new TextChangedEventArgs());
                     _text = value ?? string.Empty;
-                    TextChanged?.Invoke(this, new TextChangedEventArgs());
                     AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs());
                 }
             }
@@ -41,10 +40,8 @@ namespace Android.Widget
         public string Hint { get; set; }
         /// <summary>The error shown at the field, or null.</summary>
         public string Error { get; set; }
-        public InputTypes InputType { get; set; }
 
         public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
-        public event EventHandler<TextChangedEventArgs> TextChanged;
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
 
         internal void SetzenOhneEreignisse(string text) => _text = text ?? string.Empty;
