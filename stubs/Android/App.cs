@@ -29,9 +29,9 @@ namespace Android.App
         public static readonly object UiSperre = new object();
 
         public static Activity Activity { get; private set; }
-        public static List<AlertDialog> Dialoge { get; } = new();
-        public static List<ProgressDialog> Fortschrittsdialoge { get; } = new();
-        public static List<PopupMenu> Popups { get; } = new();
+        internal static List<AlertDialog> Dialoge { get; } = new();
+        internal static List<ProgressDialog> Fortschrittsdialoge { get; } = new();
+        internal static List<PopupMenu> Popups { get; } = new();
         public static List<Toast> Toasts { get; } = new();
         public static List<Intent> Intents { get; } = new();
 
@@ -66,7 +66,7 @@ namespace Android.App
         }
 
         /// <summary>Creates the activity, makes it current and runs its OnCreate (the personal folder exists then).</summary>
-        public static Activity Starten(Type activityType)
+        internal static Activity Starten(Type activityType)
         {
             lock (UiSperre)
             {
@@ -108,7 +108,7 @@ namespace Android.App
         public string Title { get; set; }
         public Window Window { get; }
         public LayoutInflater LayoutInflater { get; }
-        public MenuInflater MenuInflater { get; }
+        internal MenuInflater MenuInflater { get; }
         public FragmentManager FragmentManager { get; }
         public bool IsFinishing { get; private set; }
 
@@ -141,15 +141,11 @@ namespace Android.App
         /// <summary>Runs the action at once, as a UI event.</summary>
         public void RunOnUiThread(Action action) => Geraet.UiAusfuehren(action);
 
-        public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
-
-        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
-
-        public void InvalidateOptionsMenu() => _optionsMenu = null;
+        internal void InvalidateOptionsMenu() => _optionsMenu = null;
 
         /// <summary>
-        /// Stand-in: the options menu as Android builds it when opened: the activity's
-        /// OnCreateOptionsMenu, then that of each added fragment with an options menu; kept until invalidated.
+        /// Stand-in: the options menu, built when opened from each added fragment with an options menu;
+        /// kept until invalidated.
         /// </summary>
         public IMenu OptionsMenu
         {
@@ -159,7 +155,6 @@ namespace Android.App
                 {
                     if (_optionsMenu != null) return _optionsMenu;
                     var menu = new MenuListe();
-                    OnCreateOptionsMenu(menu);
                     foreach (var f in FragmentManager.Fragmente.Where(f => f.HatOptionsMenu).ToList())
                         f.OnCreateOptionsMenu(menu, MenuInflater);
                     return _optionsMenu = menu;
@@ -168,15 +163,14 @@ namespace Android.App
         }
 
         /// <summary>
-        /// Stand-in: chooses a visible options menu item by title or id name; the activity's
-        /// OnOptionsItemSelected first, then the fragments' until one returns true.
+        /// Stand-in: chooses a visible options menu item by title or id name; the fragments'
+        /// OnOptionsItemSelected until one returns true.
         /// </summary>
         public bool ChooseOptionsItem(string titleOrIdName)
         {
             lock (Geraet.UiSperre)
             {
                 var item = ((MenuListe)OptionsMenu).Waehlen(this, titleOrIdName);
-                if (OnOptionsItemSelected(item)) return true;
                 foreach (var f in FragmentManager.Fragmente.Where(f => f.HatOptionsMenu).ToList())
                     if (f.OnOptionsItemSelected(item)) return true;
                 return false;
@@ -223,7 +217,7 @@ namespace Android.App
         internal void Ersetzen(int containerId, Fragment fragment)
         {
             var container = _activity.FindViewById<ViewGroup>(containerId)
-                ?? throw new ArgumentException($"No view found for id 0x{containerId:x} for fragment {fragment.GetType().Name}");
+                ?? throw new ArgumentException($"No container {containerId} for {fragment.GetType().Name}");
             foreach (var alt in Fragmente.Where(f => f.ContainerId == containerId && f != fragment).ToList())
             {
                 if (alt.Ansicht != null) container.Entfernen(alt.Ansicht);
@@ -267,16 +261,15 @@ namespace Android.App
 
     public class Dialog : Java.Lang.Object
     {
-        public Dialog(Context context) { Context = context; }
+        public Dialog(Context context) { }
 
-        public Context Context { get; }
-        /// <summary>Stand-in getters of what was set.</summary>
+        /// <summary>Stand-in getter of what was set.</summary>
         public string Title { get; private set; }
-        public bool Cancelable { get; private set; } = true;
-        public bool IsShowing { get; private set; }
+        internal bool IsShowing { get; private set; }
 
         public void SetTitle(string title) => Title = title;
-        public void SetCancelable(bool flag) => Cancelable = flag;
+        /// <summary>There is no back key: nothing to do.</summary>
+        public void SetCancelable(bool flag) { }
 
         /// <summary>Recorded in <see cref="Geraet"/>.</summary>
         public void Show()
@@ -296,7 +289,7 @@ namespace Android.App
 
     public class AlertDialog : Dialog
     {
-        public const int ButtonPositive = -1, ButtonNegative = -2;
+        private const int ButtonPositive = 1, ButtonNegative = 0;
         private readonly List<DialogButton> _buttons = new();
         private EventHandler<DialogClickEventArgs> _itemHandler;
 
@@ -369,7 +362,7 @@ namespace Android.App
         public sealed class DialogButton
         {
             internal DialogButton(int which, string text, EventHandler<DialogClickEventArgs> handler) { Which = which; Text = text; Handler = handler; }
-            public int Which { get; }
+            internal int Which { get; }
             public string Text { get; }
             internal EventHandler<DialogClickEventArgs> Handler { get; }
         }

@@ -25,10 +25,10 @@ namespace Java.IO
 {
     public class File : Java.Lang.Object
     {
-        public File(string path) { AbsolutePath = System.IO.Path.GetFullPath(path); }
-        public string AbsolutePath { get; }
-        public bool Exists() => System.IO.File.Exists(AbsolutePath) || Directory.Exists(AbsolutePath);
-        public override string ToString() => AbsolutePath;
+        private readonly string _pfad;
+        public File(string path) { _pfad = System.IO.Path.GetFullPath(path); }
+        public bool Exists() => System.IO.File.Exists(_pfad) || Directory.Exists(_pfad);
+        public override string ToString() => _pfad;
     }
 }
 
@@ -103,20 +103,17 @@ namespace Android.Net
     {
         private readonly string _text;
         private Uri(string text) { _text = text; }
-        public static Uri FromFile(Java.IO.File file) => new Uri(new System.Uri(file.AbsolutePath).AbsoluteUri);
+        public static Uri FromFile(Java.IO.File file) => new Uri(new System.Uri(file.ToString()).AbsoluteUri);
         public override string ToString() => _text;
     }
 }
 
 namespace Android.Content
 {
-    [Flags]
-    public enum ActivityFlags { NoHistory = 0x40000000 }
+    public enum ActivityFlags { NoHistory }
 
-    public class ActivityNotFoundException : Exception
-    {
-        public ActivityNotFoundException(string message) : base(message) { }
-    }
+    /// <summary>Never thrown: an intent is only recorded.</summary>
+    public class ActivityNotFoundException : Exception { }
 
     public class DialogClickEventArgs : EventArgs
     {
@@ -144,31 +141,30 @@ namespace Android.Content
     public class Intent : Java.Lang.Object
     {
         public const string ActionView = "android.intent.action.VIEW";
-        public const string ActionChooser = "android.intent.action.CHOOSER";
+        private const string ActionChooser = "android.intent.action.CHOOSER";
 
-        public Intent(string action) { Action = action; }
+        private readonly string _action;
+        private Android.Net.Uri _data;
+        private string _type;
+        // A chooser's offered intent and title.
+        private Intent _chooserZiel;
+        private string _chooserTitel;
 
-        public string Action { get; }
-        public Android.Net.Uri Data { get; private set; }
-        public string Type { get; private set; }
-        public ActivityFlags Flags { get; private set; }
-        /// <summary>Stand-in: the intent a chooser offers, and the chooser's title.</summary>
-        public Intent ChooserTarget { get; private set; }
-        public string ChooserTitle { get; private set; }
+        public Intent(string action) { _action = action; }
 
-        public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
-        public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
+        public Intent SetDataAndType(Android.Net.Uri data, string type) { _data = data; _type = type; return this; }
+        /// <summary>Nothing is started, so flags change nothing.</summary>
+        public Intent SetFlags(ActivityFlags flags) => this;
         public static Intent CreateChooser(Intent target, string title) =>
-            new Intent(ActionChooser) { ChooserTarget = target, ChooserTitle = title };
+            new Intent(ActionChooser) { _chooserZiel = target, _chooserTitel = title };
         public override string ToString() =>
-            ChooserTarget != null ? $"{Action} \"{ChooserTitle}\": {ChooserTarget}" : $"{Action} {Data} {Type}".TrimEnd();
+            _chooserZiel != null ? $"{_action} \"{_chooserTitel}\": {_chooserZiel}" : $"{_action} {_data} {_type}".TrimEnd();
     }
 }
 
 namespace Android.Content.PM
 {
-    [Flags]
-    public enum PackageInfoFlags { None = 0 }
+    public enum PackageInfoFlags { }
 
     public class PackageInfo : Java.Lang.Object
     {
@@ -214,7 +210,7 @@ namespace Android.Content.Res
         {
             var name = AppRessourcen.Name(_context, "Dimension", id);
             var wert = AppRessourcen.Wert(_context, "dimen", name)
-                ?? throw new ArgumentException($"Resource ID #0x{id:x} (dimen/{name}) not found");
+                ?? throw new ArgumentException($"No dimen {id}");
             var zahl = new string(wert.TakeWhile(c => char.IsDigit(c) || c == '.' || c == '-').ToArray());
             var px = float.Parse(zahl, CultureInfo.InvariantCulture);
             return wert.EndsWith("px") ? px : px * DisplayMetrics.Density;
@@ -231,7 +227,6 @@ namespace Android.Content.Res
         private static readonly Dictionary<string, Dictionary<string, int>> _ids = new();
         private static readonly Dictionary<string, Dictionary<int, string>> _namen = new();
         private static Dictionary<(string, string), string> _werte;
-        private static int _naechsteId = 0x0f000000;
 
         internal static Assembly App(Context context)
         {
@@ -266,18 +261,11 @@ namespace Android.Content.Res
             }
         }
 
-        /// <summary>Id of a resource name; an id name the app's Resource.Id lacks gets a fresh id of its own.</summary>
+        /// <summary>Id of a resource name.</summary>
         internal static int Id(Context context, string art, string name)
         {
             var t = Tabelle(context, art);
-            lock (_ids)
-            {
-                if (t.TryGetValue(name, out var id)) return id;
-                if (art != "Id") throw new ArgumentException($"Resource {art}.{name} not found");
-                t[name] = id = _naechsteId++;
-                _namen[art][id] = name;
-                return id;
-            }
+            lock (_ids) return t.TryGetValue(name, out var id) ? id : throw new ArgumentException($"Resource {art}.{name} not found");
         }
 
         internal static string Name(Context context, string art, int id)
@@ -299,12 +287,9 @@ namespace Android.Content.Res
         /// <summary>The XML file of a layout or menu id ("layout"/"Layout", "menu"/"Menu").</summary>
         internal static XDocument Datei(Context context, string ordner, string art, int id)
         {
-            var name = Name(context, art, id) ?? throw new ArgumentException($"Resource ID #0x{id:x} is no {ordner}");
-            return DateiNachName(context, ordner, name);
+            var name = Name(context, art, id) ?? throw new ArgumentException($"No {ordner} {id}");
+            return Lesen(context, $"{ordner}/{name}.xml") ?? throw new ArgumentException($"{ordner}/{name}.xml is not embedded in the app assembly");
         }
-
-        internal static XDocument DateiNachName(Context context, string ordner, string name) =>
-            Lesen(context, $"{ordner}/{name}.xml") ?? throw new ArgumentException($"{ordner}/{name}.xml is not embedded in the app assembly");
 
         /// <summary>A value of Resources/values (e.g. "dimen") by name, or null.</summary>
         internal static string Wert(Context context, string typ, string name)
@@ -326,8 +311,8 @@ namespace Android.Content.Res
             }
         }
 
-        /// <summary>A literal text attribute; a leading \? or \@ is an escape.</summary>
+        /// <summary>A literal text attribute; a leading \? is an escape.</summary>
         internal static string Text(Context context, string wert) =>
-            wert != null && wert.StartsWith("\\") ? wert.Substring(1) : wert;
+            wert != null && wert.StartsWith("\\?") ? wert.Substring(1) : wert;
     }
 }

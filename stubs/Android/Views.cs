@@ -14,20 +14,20 @@ using Android.Widget;
 
 namespace Android.Views
 {
-    public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
+    public enum ViewStates { Visible, Invisible, Gone }
 
-    public enum SoftInput { StateAlwaysVisible = 5 }
+    public enum SoftInput { StateAlwaysVisible }
 
-    public enum DescendantFocusability { BeforeDescendants = 0x20000, AfterDescendants = 0x40000, BlockDescendants = 0x60000 }
+    public enum DescendantFocusability { BlockDescendants }
 
     public class View : Java.Lang.Object
     {
         public View(Context context) { Context = context; }
 
-        public Context Context { get; }
+        internal Context Context { get; }
         public int Id { get; set; } = -1;
         public object Tag { get; set; }
-        public ViewGroup Parent { get; internal set; }
+        internal ViewGroup Parent { get; set; }
         public ViewStates Visibility { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Focusable { get; set; }
@@ -68,7 +68,7 @@ namespace Android.Views
             return true;
         }
 
-        /// <summary>A tap: raises Click (enabled or not, like Android's performClick).</summary>
+        /// <summary>A tap: raises Click.</summary>
         public virtual bool PerformClick()
         {
             lock (Geraet.UiSperre)
@@ -84,9 +84,8 @@ namespace Android.Views
             lock (Geraet.UiSperre)
             {
                 if (LongClick == null) return false;
-                var e = new LongClickEventArgs();
-                LongClick(this, e);
-                return e.Handled;
+                LongClick(this, new LongClickEventArgs());
+                return true;
             }
         }
 
@@ -94,10 +93,7 @@ namespace Android.Views
 
         internal virtual View Suchen(int id) => Id == id ? this : null;
 
-        public class LongClickEventArgs : EventArgs
-        {
-            public bool Handled { get; set; } = true;
-        }
+        public class LongClickEventArgs : EventArgs { }
     }
 
     public class ViewGroup : View
@@ -113,8 +109,7 @@ namespace Android.Views
 
         public void AddView(View child)
         {
-            if (child.Parent != null)
-                throw new InvalidOperationException("The specified child already has a parent. You must call removeView() on the child's parent first.");
+            if (child.Parent != null) throw new InvalidOperationException("The view is already in a group");
             child.Parent = this;
             _kinder.Add(child);
         }
@@ -144,19 +139,17 @@ namespace Android.Views
         public class LayoutParams
         {
             public const int MatchParent = -1;
-            public LayoutParams(int width, int height) { Width = width; Height = height; }
-            public int Width { get; }
-            public int Height { get; }
+            public LayoutParams(int width, int height) { }
         }
     }
 
     /// <summary>The window of an activity: its decor view holds the content view.</summary>
     public class Window : Java.Lang.Object
     {
-        internal Window(Context context) { DecorView = new FrameLayout(context) { Id = 0x01020002 }; }
+        internal Window(Context context) { DecorView = new FrameLayout(context); }
         public View DecorView { get; }
-        public SoftInput SoftInputMode { get; private set; }
-        public void SetSoftInputMode(SoftInput mode) => SoftInputMode = mode;
+        /// <summary>There is no soft keyboard: nothing to do.</summary>
+        public void SetSoftInputMode(SoftInput mode) { }
     }
 
     public interface IMenuItem
@@ -178,7 +171,6 @@ namespace Android.Views
     {
         public int ItemId { get; init; }
         public string Title { get; init; }
-        public int Order { get; init; }
         public bool IsVisible { get; private set; } = true;
         public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
         public override string ToString() => Title;
@@ -192,12 +184,7 @@ namespace Android.Views
         public int Size() => _eintraege.Count;
         public IMenuItem GetItem(int index) => _eintraege[index];
 
-        /// <summary>Kept in order of orderInCategory, then of inflation, as MenuBuilder does.</summary>
-        internal void Hinzufuegen(MenuEintrag e)
-        {
-            var i = _eintraege.FindLastIndex(x => x.Order <= e.Order);
-            _eintraege.Insert(i + 1, e);
-        }
+        internal void Hinzufuegen(MenuEintrag e) => _eintraege.Add(e);
 
         /// <summary>A visible item by its title or its id name (case ignored).</summary>
         internal IMenuItem Waehlen(Context context, string titelOderIdName)
@@ -223,14 +210,11 @@ namespace Android.Views
             foreach (var item in AppRessourcen.Datei(_context, "menu", "Menu", menuRes).Descendants().Where(e => e.Name.LocalName == "item"))
             {
                 string A(string n) => (string)item.Attribute(XName.Get(n, AndroidNs));
-                var eintrag = new MenuEintrag
+                liste.Hinzufuegen(new MenuEintrag
                 {
                     ItemId = A("id") is string id ? AppRessourcen.Id(_context, "Id", id.Substring(id.IndexOf('/') + 1)) : 0,
                     Title = AppRessourcen.Text(_context, A("title")),
-                    Order = int.TryParse(A("orderInCategory"), out var o) ? o : 0,
-                };
-                eintrag.SetVisible(A("visible") != "false");
-                liste.Hinzufuegen(eintrag);
+                });
             }
         }
     }
@@ -249,14 +233,7 @@ namespace Android.Views
         {
             lock (Geraet.UiSperre)
             {
-                var wurzel = AppRessourcen.Datei(_context, "layout", "Layout", resource).Root;
-                if (wurzel.Name.LocalName == "merge")
-                {
-                    if (root == null || !attachToRoot) throw new InvalidOperationException("<merge /> can be used only with a valid ViewGroup root and attachToRoot=true");
-                    Kinder(wurzel, root);
-                    return root;
-                }
-                var view = Bauen(wurzel);
+                var view = Bauen(AppRessourcen.Datei(_context, "layout", "Layout", resource).Root);
                 if (root != null && attachToRoot)
                 {
                     root.AddView(view);
@@ -266,27 +243,12 @@ namespace Android.Views
             }
         }
 
-        private void Kinder(XElement element, ViewGroup gruppe)
-        {
-            foreach (var kind in element.Elements())
-            {
-                if (kind.Name.LocalName == "include")
-                {
-                    var datei = AppRessourcen.DateiNachName(_context, "layout", ((string)kind.Attribute("layout")).Split('/').Last()).Root;
-                    if (datei.Name.LocalName == "merge") { Kinder(datei, gruppe); continue; }
-                    var v = Bauen(datei);
-                    Attribute(kind, v);
-                    gruppe.AddView(v);
-                }
-                else gruppe.AddView(Bauen(kind));
-            }
-        }
-
         private View Bauen(XElement element)
         {
             var v = Neu(element.Name.LocalName.Split('.').Last());
             Attribute(element, v);
-            if (v is ViewGroup g) Kinder(element, g);
+            if (v is ViewGroup g)
+                foreach (var kind in element.Elements()) g.AddView(Bauen(kind));
             return v;
         }
 
@@ -301,14 +263,11 @@ namespace Android.Views
             "ToggleButton" => new ToggleButton(_context),
             "RadioButton" => new RadioButton(_context),
             "RadioGroup" => new RadioGroup(_context),
-            "Spinner" => new Spinner(_context),
             "ListView" => new ListView(_context),
             "ScrollView" => new ScrollView(_context),
             "TableLayout" => new TableLayout(_context),
-            "TableRow" => new TableRow(_context),
             "LinearLayout" => new LinearLayout(_context),
-            "RelativeLayout" => new RelativeLayout(_context),
-            "FrameLayout" or "fragment" => new FrameLayout(_context),
+            "FrameLayout" => new FrameLayout(_context),
             "FloatingActionButton" => new Android.Support.Design.Widget.FloatingActionButton(_context),
             _ => new ViewGroup(_context),
         };
@@ -322,7 +281,6 @@ namespace Android.Views
             if (A("visibility") is string sichtbar)
                 v.Visibility = sichtbar == "gone" ? ViewStates.Gone : sichtbar == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
             if (A("enabled") == "false") v.Enabled = false;
-            if (A("focusable") is string fokus) v.Focusable = fokus == "true";
             if (A("nextFocusDown") is string naechstes) v.NextFocusDownId = IdVon(naechstes);
             if (v is TextView t)
             {
@@ -341,11 +299,9 @@ namespace Android.Views
 
 namespace Android.Views.InputMethods
 {
-    [Flags]
-    public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
+    public enum HideSoftInputFlags { NotAlways }
 
-    [Flags]
-    public enum ShowFlags { Implicit = 1, Forced = 2 }
+    public enum ShowFlags { Implicit, Forced }
 
     /// <summary>There is no soft keyboard: these calls do nothing.</summary>
     public class InputMethodManager : Java.Lang.Object

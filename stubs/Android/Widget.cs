@@ -12,9 +12,9 @@ using Android.Views;
 
 namespace Android.Widget
 {
-    public enum ChoiceMode { None = 0, Single = 1, Multiple = 2 }
+    public enum ChoiceMode { Single }
 
-    public enum ToastLength { Short = 0, Long = 1 }
+    public enum ToastLength { Short }
 
     public class TextView : View
     {
@@ -83,7 +83,7 @@ namespace Android.Widget
                     if (_checked == value) return;
                     _checked = value;
                     Umgeschaltet();
-                    CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
+                    CheckedChange?.Invoke(this, new CheckedChangeEventArgs());
                 }
             }
         }
@@ -92,7 +92,7 @@ namespace Android.Widget
 
         private protected virtual void Umgeschaltet() { }
 
-        public virtual void Toggle() => Checked = !Checked;
+        private protected virtual void Toggle() => Checked = !Checked;
 
         /// <summary>A tap toggles, then raises Click.</summary>
         public override bool PerformClick()
@@ -104,11 +104,7 @@ namespace Android.Widget
             }
         }
 
-        public class CheckedChangeEventArgs : EventArgs
-        {
-            public CheckedChangeEventArgs(bool isChecked) { IsChecked = isChecked; }
-            public bool IsChecked { get; }
-        }
+        public class CheckedChangeEventArgs : EventArgs { }
     }
 
     public class CheckBox : CompoundButton
@@ -119,15 +115,15 @@ namespace Android.Widget
     public class RadioButton : CompoundButton
     {
         public RadioButton(Context context) : base(context) { }
-        public override void Toggle() { if (!Checked) Checked = true; }
+        private protected override void Toggle() { if (!Checked) Checked = true; }
     }
 
     /// <summary>Shows TextOn or TextOff as its text, by its state.</summary>
     public class ToggleButton : CompoundButton
     {
         public ToggleButton(Context context) : base(context) { }
-        public string TextOn { get; set; }
-        public string TextOff { get; set; }
+        internal string TextOn { get; set; }
+        internal string TextOff { get; set; }
         private protected override void Umgeschaltet()
         {
             var text = Checked ? TextOn : TextOff;
@@ -145,19 +141,13 @@ namespace Android.Widget
         public FrameLayout(Context context) : base(context) { }
     }
 
-    public class RelativeLayout : ViewGroup
-    {
-        public RelativeLayout(Context context) : base(context) { }
-    }
-
     public class LinearLayout : ViewGroup
     {
         public LinearLayout(Context context) : base(context) { }
 
         public new class LayoutParams : ViewGroup.LayoutParams
         {
-            public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
-            public float Weight { get; }
+            public LayoutParams(int width, int height, float weight) : base(width, height) { }
             public void SetMargins(int left, int top, int right, int bottom) { }
         }
     }
@@ -170,11 +160,6 @@ namespace Android.Widget
     public class TableLayout : LinearLayout
     {
         public TableLayout(Context context) : base(context) { }
-    }
-
-    public class TableRow : LinearLayout
-    {
-        public TableRow(Context context) : base(context) { }
     }
 
     public class ScrollView : FrameLayout
@@ -233,21 +218,15 @@ namespace Android.Widget
             lock (Geraet.UiSperre)
             {
                 if (ItemClick == null) return false;
-                ItemClick(this, new ItemClickEventArgs(this, view, position, id));
+                ItemClick(this, new ItemClickEventArgs(position));
                 return true;
             }
         }
 
         public class ItemClickEventArgs : EventArgs
         {
-            public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
-            {
-                Parent = parent; View = view; Position = position; Id = id;
-            }
-            public AdapterView Parent { get; }
-            public View View { get; }
+            public ItemClickEventArgs(int position) { Position = position; }
             public int Position { get; }
-            public long Id { get; }
         }
     }
 
@@ -268,40 +247,28 @@ namespace Android.Widget
         public ListView(Context context) : base(context) { }
     }
 
-    public class Spinner : AdapterView
-    {
-        public Spinner(Context context) : base(context) { }
-    }
-
     public class DatePicker : FrameLayout
     {
         private static readonly DateTime Epoche = new DateTime(1970, 1, 1);
-        private long _maxDate = (long)(new DateTime(2100, 12, 31) - Epoche).TotalMilliseconds;
+        private DateTime _hoechstens = DateTime.MaxValue.Date;
 
         public DatePicker(Context context) : base(context) { }
 
-        public int Year { get; private set; }
-        /// <summary>Zero-based, as on Android.</summary>
-        public int Month { get; private set; }
-        public int DayOfMonth { get; private set; }
         public bool CalendarViewShown { get; set; } = true;
 
-        public DateTime DateTime => new DateTime(Year, Month + 1, DayOfMonth);
+        public DateTime DateTime { get; private set; }
 
         /// <summary>Milliseconds since 1970; a later date shown is moved back to it.</summary>
         public long MaxDate
         {
-            get => _maxDate;
-            set { _maxDate = value; UpdateDate(Year, Month, DayOfMonth); }
+            set { _hoechstens = Epoche.AddMilliseconds(value).Date; if (DateTime > _hoechstens) DateTime = _hoechstens; }
         }
 
         /// <summary>Picks a date (month zero-based), kept to MaxDate.</summary>
         public void UpdateDate(int year, int month, int dayOfMonth)
         {
             var datum = year == 0 ? DateTime.MinValue : new DateTime(year, month + 1, dayOfMonth);
-            var max = Epoche.AddMilliseconds(_maxDate).Date;
-            if (datum > max) datum = max;
-            Year = datum.Year; Month = datum.Month - 1; DayOfMonth = datum.Day;
+            DateTime = datum > _hoechstens ? _hoechstens : datum;
         }
     }
 
@@ -319,14 +286,12 @@ namespace Android.Widget
         public PopupMenu(Context context, View anchor)
         {
             _context = context;
-            Anchor = anchor;
             MenuInflater = new MenuInflater(context);
         }
 
-        public View Anchor { get; }
         public IMenu Menu { get; } = new MenuListe();
         public MenuInflater MenuInflater { get; }
-        public bool IsShowing { get; private set; }
+        internal bool IsShowing { get; private set; }
 
         public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
 
@@ -340,8 +305,6 @@ namespace Android.Widget
             }
         }
 
-        public void Dismiss() => IsShowing = false;
-
         /// <summary>Stand-in: chooses a visible item by title or id name: raises MenuItemClick, then closes.</summary>
         public bool ChooseItem(string titleOrIdName)
         {
@@ -349,10 +312,9 @@ namespace Android.Widget
             {
                 if (!IsShowing) throw new InvalidOperationException("The popup menu is not showing");
                 var item = ((MenuListe)Menu).Waehlen(_context, titleOrIdName);
-                var e = new MenuItemClickEventArgs(item);
-                MenuItemClick?.Invoke(this, e);
-                Dismiss();
-                return MenuItemClick != null && e.Handled;
+                MenuItemClick?.Invoke(this, new MenuItemClickEventArgs(item));
+                IsShowing = false;
+                return MenuItemClick != null;
             }
         }
 
@@ -360,19 +322,17 @@ namespace Android.Widget
         {
             public MenuItemClickEventArgs(IMenuItem item) { Item = item; }
             public IMenuItem Item { get; }
-            public bool Handled { get; set; } = true;
         }
     }
 
     public class Toast : Java.Lang.Object
     {
-        private Toast(string text, ToastLength duration) { Text = text; Duration = duration; }
+        private Toast(string text) { Text = text; }
 
         /// <summary>Stand-in: the toast's text.</summary>
         public string Text { get; }
-        public ToastLength Duration { get; }
 
-        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(text, duration);
+        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(text);
 
         /// <summary>Recorded in <see cref="Geraet.Toasts"/>.</summary>
         public void Show() => Geraet.Aufzeichnen(Geraet.Toasts, this);

@@ -1,5 +1,5 @@
 // Replacement of the PCLCrypto members that WettbewerbPortable.Core's CryptoHelper calls,
-// doing RSA PKCS#1 and SHA-1 with System.Security.Cryptography. Not the PCLCrypto package.
+// doing RSA PKCS#1 with System.Security.Cryptography. Not the PCLCrypto package.
 using System;
 using System.Security.Cryptography;
 
@@ -47,11 +47,6 @@ namespace PCLCrypto
     public class HashAlgorithmProvider
     {
         public HashAlgorithmProvider OpenAlgorithm(HashAlgorithm algorithm) => this;
-
-        public byte[] HashData(byte[] data)
-        {
-            using (var sha1 = SHA1.Create()) return sha1.ComputeHash(data);
-        }
     }
 
     public class CryptographicEngine

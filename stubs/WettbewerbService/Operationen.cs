@@ -30,8 +30,6 @@ namespace WettbewerbService
             _logger = logger;
             Tabelle = new Dictionary<string, Func<object[], object>>
             {
-                ["HelloWorld"] = p => "Hello World",
-
                 // Regions and the administrator login
                 ["AlleVerfuegbareRegionenHolen"] = p => _regionen.GebeAlleElemente().Select(r => (WS.Region)r).ToArray(),
                 ["RegionHolen"] = p => _regionen.FindeRegionMitNummer((int)p[0]) is Region r ? (WS.Region)r : null,
@@ -62,8 +60,6 @@ namespace WettbewerbService
                 ["TierbewertungenErstellen"] = p => BewertungenSpeichern((WS.Tierbewertung[])p[0]),
                 ["VergleichsbewerterErgebnisseAnfodern"] = p => _teilnehmer.GebeVergleichbewerter(W(p[0])) is Teilnehmer t
                     ? Bewertungen(t, W(p[0])) : new WS.Tierbewertung[0],
-                ["TierbewertungFuerTeilnehmerHolen"] = p => Bewertungen(new Teilnehmer { Id = (string)p[0] }, new Wettbewerb { Id = (string)p[1] }),
-                ["ErsteTierbewertungFuerTeilnehmerHolen"] = p => Bewertungen(new Teilnehmer { Id = (string)p[0] }, new Wettbewerb { Id = (string)p[1] }).FirstOrDefault(),
                 ["GeraetRegistrieren"] = p => GeraetRegistrieren((WS.Anmeldung)p[0]),
             };
         }

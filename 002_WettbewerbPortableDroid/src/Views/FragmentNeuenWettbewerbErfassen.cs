@@ -335,9 +335,6 @@ namespace WettbewerbPortable.Droid.Views
             _buttonSpeichern = _view.FindViewById<Button>(Resource.Id.buttonSpeichern);
             _buttonSpeichern.Click += (s, e) =>
             {
-                if (_anzeigeModus || !_buttonSpeichern.Enabled)
-                    return;
-
                 // Der Presenter meldet nur den ersten Fehler; alte Meldungen anderer Felder werden
                 // vorher entfernt.
                 FehlermeldungenZuruecksetzen();
@@ -536,13 +533,6 @@ namespace WettbewerbPortable.Droid.Views
 
         private void AltersgruppeGewaehlt(bool ohne)
         {
-            // Gesperrte Auswahl (bearbeiten, ansehen): die bisherige Altersgruppe bleibt.
-            if (!_radioButtonAltersgruppeOhne.Enabled || !_radioButtonAltersgruppeJungAlt.Enabled)
-            {
-                AltersgruppeOhne = _altersgruppeOhne;
-                return;
-            }
-
             AltersgruppeOhne = ohne;
             if (ohne)
                 AltersgruppeOhneGesetzt?.Invoke();
@@ -552,9 +542,6 @@ namespace WettbewerbPortable.Droid.Views
 
         private void DatumsauswahldialogZeigen(object sender, EventArgs e)
         {
-            if (!_buttonDatum.Enabled)
-                return;
-
             DateTime vorbelegung = _datum > DateTime.MinValue ? _datum : DateTime.Today;
             // Monate zaehlen im DatePickerDialog ab 0, daher Month - 1.
             var datePickerDialog = new DatePickerDialog(Activity, DatumGewaehlt, vorbelegung.Year, vorbelegung.Month - 1, vorbelegung.Day);
@@ -568,9 +555,6 @@ namespace WettbewerbPortable.Droid.Views
 
         private void ZeitauswahldialogZeigen(object sender, EventArgs e)
         {
-            if (!_buttonZeit.Enabled)
-                return;
-
             DateTime vorbelegung = _zeitWurdeGesetzt ? _zeit : DateTime.Now;
             var timePickerDialog = new TimePickerDialog(Activity, ZeitGewaehlt, vorbelegung.Hour, vorbelegung.Minute, true);
             timePickerDialog.Show();

@@ -67,7 +67,8 @@ namespace Geraet
                     break;
                 case "tap":
                 case "tick":
-                    Ui(() => View(rest).PerformClick());
+                    // A disabled view takes no tap, as on a device.
+                    Ui(() => { var view = View(rest); if (view.Enabled) view.PerformClick(); });
                     break;
                 case "longtap":
                     Ui(() => View(rest).PerformLongClick());
