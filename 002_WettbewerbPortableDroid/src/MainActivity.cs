@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 
 using Android.App;
@@ -15,8 +14,8 @@ using WettbewerbPortable.Droid.Views;
 namespace WettbewerbPortable.Droid
 {
     /// <summary>
-    /// Startet die App: Logger, Datenbank und PresenterMain; jede Ansicht wird hier mit ihrem
-    /// Presenter erzeugt und dessen Navigationsereignisse mit der naechsten Ansicht verbunden.
+    /// Starts the app: logger, database and PresenterMain. Each view is created here with its
+    /// presenter, whose navigation events are joined to the next view.
     /// </summary>
     [Activity(Label = "WettbewerbPortable", MainLauncher = true)]
     public class MainActivity : Activity, IViewMain
@@ -140,7 +139,7 @@ namespace WettbewerbPortable.Droid
         }
 
         /// <summary>
-        /// Ohne Teilnehmer wird ein neuer erfasst, sonst der uebergebene geaendert.
+        /// Without a participant a new one is registered, else the given one is changed.
         /// </summary>
         private void TeilnehmerErfassenAnzeigen(Teilnehmer teilnehmer)
         {

@@ -1,8 +1,7 @@
 namespace WettbewerbPortable.Core.Constants
 {
     /// <summary>
-    /// Kennzeichen eines Vergleichsbewerters, der auf einem anderen Geraet angemeldet ist
-    /// (Teilnehmer.FremdVergleichsbewerter).
+    /// Marks a reference judge registered on another device (Teilnehmer.FremdVergleichsbewerter).
     /// </summary>
     public enum FremdVergleichsbewerter
     {

@@ -39,8 +39,8 @@ namespace WettbewerbPortable.Core.Helper
         }
 
         /// <summary>
-        /// Evaluates only standard participants whose status is Completed or Analyzed, and marks
-        /// each one Analyzed after its ratings are saved. Returns false only when saving ratings
+        /// Evaluates only competitors whose status is Versendet or ErgebnisLiegtVor, and marks
+        /// each one ErgebnisLiegtVor after its ratings are saved. Returns false only when saving ratings
         /// fails. A caught exception is logged and still yields true.
         /// </summary>
         public bool ErgebnisseAuswertenMobil()
@@ -110,7 +110,7 @@ namespace WettbewerbPortable.Core.Helper
         }
 
         /// <summary>
-        /// Evaluates every standard participant regardless of status and does not change the
+        /// Evaluates every competitor regardless of status and does not change the
         /// status. It stops at the first failed write, and participants written earlier stay saved.
         /// A caught exception is logged and still yields true.
         /// </summary>

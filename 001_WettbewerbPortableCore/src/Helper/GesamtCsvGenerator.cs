@@ -65,7 +65,7 @@ namespace WettbewerbPortable.Core.Helper
 
             foreach (var t in _teilnehmerDesWettbewerbes)
             {
-                // The reference judge (the contest's juror) is in the participant list but gets no row.
+                // The reference judge is in the participant list but gets no row.
                 if (t.TeilnehmerArt != (int)TeilnehmerArt.Vergleichsbewerter)
                 {
                     _logger.LogDebug("Inhalt für Teilnehmer:" + t.Nachname);
@@ -641,7 +641,7 @@ namespace WettbewerbPortable.Core.Helper
         {
             // An empty list makes FirstOrDefault return null, and reading its birth date throws.
             // GenerateCSV catches this and returns what was appended so far. The list still
-            // includes jurors and admins, so their birth dates count toward the age range.
+            // includes the reference judge, so its birth date counts toward the age range.
             _teilnehmerDesWettbewerbes = _teilnehmerRepository.AlleTeilnehmerAktuellesWettbewerbes(_wettbewerb);
             // 3. JüngsteTeilnehmer ermmitteln
             //Teilnehmerliste sortieren
@@ -669,8 +669,8 @@ namespace WettbewerbPortable.Core.Helper
                 _wettbewerb.Datum.ToString("dd.MM.yyyy")
                 + ";;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;\n");
             _gesamtCSVDatei.Append(_wettbewerb.Ort + ";;;;;;;;;;;;;;;;;;Einzelwertung - Holsteins - Jüngere;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;\n");
-            // The count is the list size minus one. The list also holds juror and admin entries,
-            // so this figure need not equal the number of body rows.
+            // The count is the list size minus one, for the reference judge, who gets no body
+            // row.
             _gesamtCSVDatei.Append("Teilnehmerzahl:;;" + (_teilnehmerDesWettbewerbes.Count - 1) + ";;;(" + _jungsteAlter + " bis " + _aeltesteAlter + " Jahre);;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;\n");
             _gesamtCSVDatei.Append(";;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;;\n");
             _gesamtCSVDatei.Append("Spätere Rangierung;;;;;;aus Geb.Datum;;;Teilergebnisse;;;;;;;;;Gesamt ergeb.;;Eingegebene Werte des Wettbewerbers für Kuh 1;;;;;;;;;;;;;;;;;;;;;;;;;;;Eingegebene Werte des Wettbewerbers für Kuh 2;;;;;;;;;;;;;;;;;;;;;;;;;;;Eingegebene Werte des Wettbewerbers für Kuh 3;;;;;;;;;;;;;;;;;;;;;;;;;;;Eingegebene Werte des Wettbewerbers für Kuh 4;;;;;;;;;;;;;;;;;;;;;;;;;;;Eingegebene Werte des Wettbewerbers für Kuh 5;;;;;;;;;;;;;;;;;;;;;;;;;;;Eingegebene Kuhnummern des Wettbewerbers für Klasse 1;;;;;;;;;;Eingegebene Kuhnummern des Wettbewerbers für Klasse 2;;;;;;;;;;Mängelangaben bei Kuh 1;;;;;;;;;;;;;;;;;;;;;Mängelangaben bei Kuh 2;;;;;;;;;;;;;;;;;;;;;Mängelangaben bei Kuh 3;;;;;;;;;;;;;;;;;;;;;Mängelangaben bei Kuh 4;;;;;;;;;;;;;;;;;;;;;Mängelangaben bei Kuh 5;;;;;;;;;;;;;;;;;;;;\n");

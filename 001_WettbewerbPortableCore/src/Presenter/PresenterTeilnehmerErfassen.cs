@@ -487,8 +487,8 @@ namespace WettbewerbPortable.Core.Presenter
                     case (int)Model.Entity.TeilnehmerAktualisieren.TeilnehmerWurdeNichtGefunden:
                         // When the entry is gone on the server, the user may register the same
                         // data as a new entry. The reply comes back through
-                        // TeilnehmerWurdeErstellt, and its Erstellt case inserts locally. That
-                        // insert reuses the old Id, which may already exist locally.
+                        // TeilnehmerWurdeErstellt, and its TeilnehmerWurdeErstellt case inserts
+                        // locally. That insert reuses the old Id, which may already exist locally.
                         _fragmentTeilnehmerErfassen.DialogMitEingabefeldOkAbbruchAnzeigen("Aktualisieren",
                             "Aktualisierung aktueller Anmeldung ist fehlgeschlagen, da diese nicht mehr im System vorhanden ist. Mit diesen Daten eine neue Anmeldung erfassen?",
                             (b) =>

@@ -7,8 +7,8 @@ using WettbewerbPortable.Core.Views;
 namespace WettbewerbPortable.Droid.Views
 {
     /// <summary>
-    /// Anmeldung: Administrator-Anmeldung oder Wettbewerbsauswahl der Teilnehmer, zurueck zur
-    /// Regionenauswahl ueber das Menue.
+    /// Login screen: administrator login or the participants' contest choice; back to the region
+    /// selection through the menu.
     /// </summary>
     public class FragmentAnmeldung : StandardFragment, IViewAnmeldung
     {

@@ -8,10 +8,10 @@ using WettbewerbPortable.Core.Views;
 namespace WettbewerbPortable.Droid.Views
 {
     /// <summary>
-    /// Formular fuer einen Wettbewerb: neu erfassen, bearbeiten (SetEditModeView) oder nur ansehen
-    /// (AnzeigeModusAktivieren). Die Getter und Setter lesen und schreiben die Widgets direkt, sie
-    /// sind also erst nach OnCreateView nutzbar; der Presenter setzt die Werte erst im Handler von
-    /// FragmentInitialisiert, das am Ende von OnCreateView ausgeloest wird.
+    /// Contest form: new, edit (SetEditModeView) or view only (AnzeigeModusAktivieren). The getters
+    /// and setters read and write the widgets directly, so they work only after OnCreateView; the
+    /// presenter sets the values in its FragmentInitialisiert handler, raised at the end of
+    /// OnCreateView.
     /// </summary>
     public class FragmentNeuenWettbewerbErfassen : StandardFragment, IViewNeuenWettbewerbErfassen
     {
@@ -49,14 +49,14 @@ namespace WettbewerbPortable.Droid.Views
         TextView _textViewZeitFehler;
         View _view;
 
-        // Im Anzeigemodus duerfen die Aktiviere...-Methoden, die der Presenter nach
-        // AnzeigeModusAktivieren noch aufruft, keine Felder wieder freigeben.
+        // In view mode the Aktiviere... methods, which the presenter still calls after
+        // AnzeigeModusAktivieren, must not enable fields again.
         bool _anzeigeModus = false;
 
-        // Gewaehlte Altersgruppe; die RadioButtons zeigen sie nur an.
+        // The chosen age group; the radio buttons only show it.
         bool _altersgruppeOhne = true;
 
-        // DateTime.MinValue steht fuer "kein Datum gesetzt", das meldet der Presenter als ungueltig.
+        // DateTime.MinValue means "no date set", which the presenter reports as invalid.
         DateTime _datum = DateTime.MinValue;
         DateTime _zeit = DateTime.MinValue;
         bool _zeitWurdeGesetzt = false;
@@ -74,14 +74,14 @@ namespace WettbewerbPortable.Droid.Views
 
         public String Name
         {
-            get { return _editTextWettbewerbName.Text ?? String.Empty; }
-            set { _editTextWettbewerbName.Text = value ?? String.Empty; }
+            get { return _editTextWettbewerbName.Text; }
+            set { _editTextWettbewerbName.Text = value; }
         }
 
         public String Ort
         {
-            get { return _editTextOrt.Text ?? String.Empty; }
-            set { _editTextOrt.Text = value ?? String.Empty; }
+            get { return _editTextOrt.Text; }
+            set { _editTextOrt.Text = value; }
         }
 
         public DateTime Datum
@@ -111,8 +111,8 @@ namespace WettbewerbPortable.Droid.Views
         }
 
         /// <summary>
-        /// Tag aus Datum, Uhrzeit aus Zeit. Ohne Datum wird DateTime.MinValue geliefert, das der
-        /// Presenter als fehlendes Datum meldet; ohne Zeit zaehlt 00:00.
+        /// Day from Datum, time of day from Zeit. Without a date DateTime.MinValue, which the
+        /// presenter reports as a missing date; without a time 00:00.
         /// </summary>
         public DateTime WettbewerbsDatumUndUhrzeit
         {
@@ -129,28 +129,27 @@ namespace WettbewerbPortable.Droid.Views
         }
 
         /// <summary>
-        /// Der Presenter speichert die Rasse aus seinem eigenen Wert (neu: HOL, bearbeiten: die
-        /// gespeicherte Rasse) und liest hier nur die Laenge. Deshalb wird der Name nur angezeigt
-        /// und kann nicht gewaehlt werden.
+        /// The presenter saves the breed from its own value (new: HOL, edit: the stored breed) and
+        /// reads only the length here, so the name is shown and cannot be chosen.
         /// </summary>
         public String Rasse
         {
-            get { return _textViewRasse.Text ?? String.Empty; }
+            get { return _textViewRasse.Text; }
             set
             {
-                _textViewRasse.Text = value ?? String.Empty;
+                _textViewRasse.Text = value;
                 _textViewRasseFehler.Visibility = ViewStates.Gone;
             }
         }
 
         public String Passwort
         {
-            get { return _editTextPasswort.Text ?? String.Empty; }
-            set { _editTextPasswort.Text = value ?? String.Empty; }
+            get { return _editTextPasswort.Text; }
+            set { _editTextPasswort.Text = value; }
         }
 
         /// <summary>
-        /// Ein leeres oder ungueltiges Feld liefert 0, das der Presenter als fehlende Anzahl meldet.
+        /// An empty or invalid field gives 0, which the presenter reports as a missing number.
         /// </summary>
         public int AnzahlKuehe
         {
@@ -165,8 +164,7 @@ namespace WettbewerbPortable.Droid.Views
         }
 
         /// <summary>
-        /// Ein leeres oder ungueltiges Feld liefert -1, das der Presenter als fehlende Altersgrenze
-        /// meldet.
+        /// An empty or invalid field gives -1, which the presenter reports as a missing age limit.
         /// </summary>
         public int Altersgrenze
         {
@@ -253,7 +251,7 @@ namespace WettbewerbPortable.Droid.Views
         }
 
         /// <summary>
-        /// true: ohne Altersgruppe (Anzahl Kuehe), false: Altersgruppe Jung/Alt.
+        /// true: no age group (number of cows), false: age groups young/old.
         /// </summary>
         public Boolean AltersgruppeOhne
         {
@@ -277,7 +275,7 @@ namespace WettbewerbPortable.Droid.Views
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
         {
             inflater.Inflate(Resource.Menu.menu, menu);
-            // Fuer das Beenden gibt es in dieser Ansicht kein Ereignis.
+            // This view has no exit event.
             menu.FindItem(Resource.Id.menu_exit).SetVisible(false);
             base.OnCreateOptionsMenu(menu, inflater);
         }
@@ -289,8 +287,8 @@ namespace WettbewerbPortable.Droid.Views
             _textViewUeberschrift = _view.FindViewById<TextView>(Resource.Id.textViewUeberschrift);
 
             _editTextWettbewerbName = _view.FindViewById<EditText>(Resource.Id.editTextWettbewerbName);
-            // Auch Text, den der Presenter selbst setzt, loest das Ereignis aus; der Presenter
-            // prueft erst nach dem Laden der Werte.
+            // Text the presenter sets raises the event too; the presenter checks only after
+            // loading the values.
             _editTextWettbewerbName.AfterTextChanged += (s, e) => WettebwerbsNameWurdeGeandert?.Invoke(Name);
 
             _editTextOrt = _view.FindViewById<EditText>(Resource.Id.editTextOrt);
@@ -311,8 +309,8 @@ namespace WettbewerbPortable.Droid.Views
             _editTextAnzahlKuehe = _view.FindViewById<EditText>(Resource.Id.editTextAnzahlKuehe);
             _editTextAltersgrenze = _view.FindViewById<EditText>(Resource.Id.editTextAltersgrenze);
 
-            // Click statt CheckedChange: nur die Auswahl durch den Benutzer meldet die Altersgruppe,
-            // nicht das Setzen durch die Aktiviere...-Methoden.
+            // Click, not CheckedChange: only the user's choice reports the age group, not the
+            // setting by the Aktiviere... methods.
             _radioButtonAltersgruppeOhne = _view.FindViewById<RadioButton>(Resource.Id.radioButtonAltersgruppeOhne);
             _radioButtonAltersgruppeOhne.Click += (s, e) => AltersgruppeGewaehlt(true);
             _radioButtonAltersgruppeJungAlt = _view.FindViewById<RadioButton>(Resource.Id.radioButtonAltersgruppeJungAlt);
@@ -335,13 +333,13 @@ namespace WettbewerbPortable.Droid.Views
             _buttonSpeichern = _view.FindViewById<Button>(Resource.Id.buttonSpeichern);
             _buttonSpeichern.Click += (s, e) =>
             {
-                // Der Presenter meldet nur den ersten Fehler; alte Meldungen anderer Felder werden
-                // vorher entfernt.
+                // The presenter reports only the first error, so older messages of other fields
+                // are cleared first.
                 FehlermeldungenZuruecksetzen();
                 WettbewerbSpeichernAngefordert?.Invoke();
             };
 
-            // Zuletzt, damit der Presenter im Handler alle Felder setzen kann.
+            // Last, so the presenter's handler can set every field.
             FragmentInitialisiert?.Invoke();
 
             return _view;
@@ -367,9 +365,8 @@ namespace WettbewerbPortable.Droid.Views
         //public methods
 
         /// <summary>
-        /// Bearbeiten eines gespeicherten Wettbewerbs. Die Altersgruppe kann nicht mehr gewechselt
-        /// werden: der Presenter uebernimmt beim Speichern die Ids der gespeicherten Jung/Alt-Tiere
-        /// und setzt voraus, dass diese vorhanden sind.
+        /// Editing a stored contest. The age group cannot be changed: on saving, the presenter takes
+        /// over the ids of the stored young/old animals and expects them to exist.
         /// </summary>
         public void SetEditModeView()
         {
@@ -383,7 +380,7 @@ namespace WettbewerbPortable.Droid.Views
         }
 
         /// <summary>
-        /// Nur ansehen: alle Eingaben gesperrt, kein Speichern. Zurueck geht weiter ueber das Menue.
+        /// View only: every input disabled, no saving. Back is still through the menu.
         /// </summary>
         public void AnzeigeModusAktivieren()
         {
@@ -405,7 +402,6 @@ namespace WettbewerbPortable.Droid.Views
                 EigenschaftenAltersgruppeOhneFreigeben(false);
                 EigenschaftenAltersgruppeJungAltFreigeben(false);
 
-                _buttonSpeichern.Enabled = false;
                 _buttonSpeichern.Visibility = ViewStates.Gone;
             });
         }
@@ -502,7 +498,7 @@ namespace WettbewerbPortable.Droid.Views
         {
             Activity.RunOnUiThread(() =>
             {
-                // Mit dem Fokus zeigt Android die Meldung direkt am Feld an.
+                // With the focus, Android shows the message at the field.
                 editText.RequestFocus();
                 editText.Error = fehlerMeldung;
             });
@@ -543,7 +539,7 @@ namespace WettbewerbPortable.Droid.Views
         private void DatumsauswahldialogZeigen(object sender, EventArgs e)
         {
             DateTime vorbelegung = _datum > DateTime.MinValue ? _datum : DateTime.Today;
-            // Monate zaehlen im DatePickerDialog ab 0, daher Month - 1.
+            // DatePickerDialog months count from 0, hence Month - 1.
             var datePickerDialog = new DatePickerDialog(Activity, DatumGewaehlt, vorbelegung.Year, vorbelegung.Month - 1, vorbelegung.Day);
             datePickerDialog.Show();
         }
@@ -562,7 +558,7 @@ namespace WettbewerbPortable.Droid.Views
 
         private void ZeitGewaehlt(object sender, TimePickerDialog.TimeSetEventArgs e)
         {
-            // Nur die Uhrzeit zaehlt, der Tag kommt aus Datum.
+            // Only the time of day counts; the day comes from Datum.
             Zeit = DateTime.Today.AddHours(e.HourOfDay).AddMinutes(e.Minute);
         }
     }

@@ -10,7 +10,7 @@ using WettbewerbPortable.Droid.Views.Adapters;
 namespace WettbewerbPortable.Droid.Views
 {
     /// <summary>
-    /// Auswahl der Region: die Regionen des Servers als Liste, ein Tipp auf eine Zeile waehlt sie aus.
+    /// Region selection: the server's regions as a list; tapping a row picks the region.
     /// </summary>
     public class FragmentRegionenAuswahl : StandardFragment, IViewRegionenAuswahl
     {
@@ -39,7 +39,7 @@ namespace WettbewerbPortable.Droid.Views
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
         {
             inflater.Inflate(Resource.Menu.menu, menu);
-            // Die Regionenauswahl ist die erste Ansicht, es gibt nichts zum Zurueckkehren.
+            // This is the first view, so there is nothing to return to.
             menu.FindItem(Resource.Id.menu_return).SetVisible(false);
             base.OnCreateOptionsMenu(menu, inflater);
         }

@@ -12,9 +12,9 @@ using WettbewerbPortable.Droid.Views.PDF;
 namespace WettbewerbPortable.Droid.Views
 {
     /// <summary>
-    /// Teilnehmer-Hauptansicht eines Wettbewerbs: Region und Wettbewerb als Ueberschrift, die
-    /// Teilnehmerliste mit Popup-Menue je Zeile, Ergebnisse anfordern, Demoteilnehmer
-    /// zuruecksetzen und neuer Teilnehmer ueber den FloatingActionButton der Activity.
+    /// Participant overview of a contest: region and contest as heading, the participant list with
+    /// a popup menu per row, requesting results, resetting the demo participant and a new
+    /// participant through the activity's FloatingActionButton.
     /// </summary>
     public class FragmentTeilnehmerHauptansicht : StandardFragment, IViewTeilnehmerHauptansicht
     {
@@ -27,19 +27,17 @@ namespace WettbewerbPortable.Droid.Views
         FloatingActionButton _buttonNeuerTeilnehmer;
         ListAdapterFuerTeilnehmerListe _listAdapter;
         ListView _listViewTeilnehmer;
-        string _regionName = String.Empty;
         TextView _textViewRegion;
         TextView _textViewWettbewerb;
         View _view;
-        string _wettbewerbName = String.Empty;
 
         //Ereignisse
         public event Action AnwendungBeendenAngefordert;
         public event Action DemoteilnehmerZurueckSetzenAngefordert;
         public event Action FragmentInitialisiert;
         /// <summary>
-        /// Zurueck zur Wettbewerbsauswahl (Menue menu_return); der Presenter kennt kein
-        /// Zurueck-Ereignis, die Activity muss es selbst abonnieren.
+        /// Back to the contest choice (menu_return); the presenter has no back event, so the
+        /// activity subscribes to this one itself.
         /// </summary>
         public event Action FragmentWettbewerbeAuswahlAngefordert;
         public event Action<Teilnehmer> TeilnehmerAendernAngefordert;
@@ -52,32 +50,14 @@ namespace WettbewerbPortable.Droid.Views
 
         public String RegionName
         {
-            get { return _regionName; }
-            set
-            {
-                _regionName = value ?? String.Empty;
-                // Vor OnCreateView nur merken, OnCreateView uebernimmt den Wert.
-                Activity?.RunOnUiThread(() =>
-                {
-                    if (_textViewRegion != null)
-                        _textViewRegion.Text = _regionName;
-                });
-            }
+            get { return _textViewRegion.Text; }
+            set { _textViewRegion.Text = value; }
         }
 
         public String WettbewerbName
         {
-            get { return _wettbewerbName; }
-            set
-            {
-                _wettbewerbName = value ?? String.Empty;
-                // Vor OnCreateView nur merken, OnCreateView uebernimmt den Wert.
-                Activity?.RunOnUiThread(() =>
-                {
-                    if (_textViewWettbewerb != null)
-                        _textViewWettbewerb.Text = _wettbewerbName;
-                });
-            }
+            get { return _textViewWettbewerb.Text; }
+            set { _textViewWettbewerb.Text = value; }
         }
 
         //Standart-Methoden
@@ -99,26 +79,22 @@ namespace WettbewerbPortable.Droid.Views
             _view = inflater.Inflate(Resource.Layout.fragment_teilnehmer_hauptansicht, container, false);
 
             _textViewRegion = _view.FindViewById<TextView>(Resource.Id.textViewRegion);
-            _textViewRegion.Text = _regionName;
             _textViewWettbewerb = _view.FindViewById<TextView>(Resource.Id.textViewWettbewerb);
-            _textViewWettbewerb.Text = _wettbewerbName;
 
             _listViewTeilnehmer = _view.FindViewById<ListView>(Resource.Id.listViewTeilnehmer);
             _listViewTeilnehmer.ItemClick += _listViewTeilnehmer_ItemClick;
 
             _buttonErgebnisseAnfordern = _view.FindViewById<Button>(Resource.Id.buttonErgebnisseAnfordern);
-            // Erst der Presenter schaltet den Button frei, sobald Ergebnisse angefordert werden koennen.
-            _buttonErgebnisseAnfordern.Enabled = false;
             _buttonErgebnisseAnfordern.Click += (s, e) => WettbewerbsErgebnisseAnfordern?.Invoke();
 
 
-            //Das FloatingActionButton ist Bestandteil des Activity-Layouts. Muss also von dort geholt werden.
-            // Versteckt, bis der Presenter ueber NeueButtonZuruecksetzen entscheidet (nur offene Wettbewerbe).
+            // The FloatingActionButton is part of the activity's layout, so it is looked up there.
+            // Hidden until the presenter decides through NeueButtonZuruecksetzen (open contests only).
             _buttonNeuerTeilnehmer = Activity.FindViewById<FloatingActionButton>(Resource.Id.fab);
             _buttonNeuerTeilnehmer.Visibility = ViewStates.Gone;
             _buttonNeuerTeilnehmer.Click += _buttonNeuerTeilnehmer_Click;
 
-            // Erst nach dem Suchen aller Views ausloesen, der Presenter setzt sofort Namen und Liste.
+            // Raised after all views are looked up: the presenter sets names and list right away.
             FragmentInitialisiert?.Invoke();
 
             return _view;
@@ -126,13 +102,10 @@ namespace WettbewerbPortable.Droid.Views
 
         public override void OnDestroyView()
         {
-            // Der FloatingActionButton gehoert der Activity und lebt weiter: Handler abmelden und
-            // Button verstecken, damit die naechste Ansicht keinen neuen Teilnehmer anlegen kann.
-            if (_buttonNeuerTeilnehmer != null)
-            {
-                _buttonNeuerTeilnehmer.Click -= _buttonNeuerTeilnehmer_Click;
-                _buttonNeuerTeilnehmer.Visibility = ViewStates.Gone;
-            }
+            // The button belongs to the activity and outlives this fragment: the next view must not
+            // register a participant through it.
+            _buttonNeuerTeilnehmer.Click -= _buttonNeuerTeilnehmer_Click;
+            _buttonNeuerTeilnehmer.Visibility = ViewStates.Gone;
             base.OnDestroyView();
         }
 
@@ -142,7 +115,6 @@ namespace WettbewerbPortable.Droid.Views
             switch (item.ItemId)
             {
                 case Resource.Id.menu_return:
-                    NeueButtonZuruecksetzen(true);
                     FragmentWettbewerbeAuswahlAngefordert?.Invoke();
                     break;
 
@@ -161,9 +133,8 @@ namespace WettbewerbPortable.Droid.Views
 
         public void TeilnehmerAnzeigen(List<Teilnehmer> teilnehmerListe, Boolean wettbewerbAbgeschlossen)
         {
-            // Kann aus einem Webservice-Rueckruf kommen (z.B. nach dem Loeschen), also von einem
-            // Hintergrund-Thread.
-            Activity?.RunOnUiThread(() =>
+            // May come from a web service callback (after a delete, say), i.e. from a background thread.
+            Activity.RunOnUiThread(() =>
             {
                 try
                 {
@@ -171,11 +142,11 @@ namespace WettbewerbPortable.Droid.Views
 
                     if (_listAdapter != null)
                     {
-                        // Den alten Adapter abmelden, damit er keine Aktionen mehr ausloest.
+                        // Unsubscribed, so the old adapter raises no more actions.
                         _listAdapter.OnPopupActionSelected -= _listAdapter_OnPopupActionSelected;
                     }
 
-                    _listAdapter = new ListAdapterFuerTeilnehmerListe(Activity, teilnehmerListe ?? new List<Teilnehmer>(), wettbewerbAbgeschlossen);
+                    _listAdapter = new ListAdapterFuerTeilnehmerListe(Activity, teilnehmerListe, wettbewerbAbgeschlossen);
                     _listAdapter.OnPopupActionSelected += _listAdapter_OnPopupActionSelected;
 
                     _listViewTeilnehmer.Adapter = _listAdapter;
@@ -189,11 +160,8 @@ namespace WettbewerbPortable.Droid.Views
 
         public void NeueButtonZuruecksetzen(Boolean entfernen)
         {
-            Activity?.RunOnUiThread(() =>
+            Activity.RunOnUiThread(() =>
             {
-                if (_buttonNeuerTeilnehmer == null)
-                    return;
-
                 if (entfernen)
                     _buttonNeuerTeilnehmer.Visibility = ViewStates.Gone;
                 else
@@ -203,24 +171,22 @@ namespace WettbewerbPortable.Droid.Views
 
         public void ErgebnisseAnfordernAktivieren(Boolean aktivieren)
         {
-            Activity?.RunOnUiThread(() =>
+            Activity.RunOnUiThread(() =>
             {
                 _buttonErgebnisseAnfordern.Enabled = aktivieren;
             });
         }
 
         /// <summary>
-        /// Schreibt das PDF ueber den PDFGenerator (Download-Verzeichnis) und gibt den Dateipfad
-        /// zurueck; bei einem Fehler einen leeren String, den der Presenter als "nicht erstellt" wertet.
+        /// Writes the PDF through PDFGenerator (Download folder) and returns its path; on an error an
+        /// empty string, which the presenter takes as not created.
         /// </summary>
         public String ErgebnisprotokollErstellen(Teilnehmer teilnehmer, Wettbewerb wettbewerb, List<Tierbewertung> bewertungenTeilnehmer, List<Tierbewertung> bewertungenVergleichsbewerter)
         {
             try
             {
                 var pdfGenerator = new PDFGenerator();
-                return pdfGenerator.Generiere(teilnehmer, wettbewerb,
-                    bewertungenTeilnehmer ?? new List<Tierbewertung>(),
-                    bewertungenVergleichsbewerter ?? new List<Tierbewertung>());
+                return pdfGenerator.Generiere(teilnehmer, wettbewerb, bewertungenTeilnehmer, bewertungenVergleichsbewerter);
             }
             catch (Exception ex)
             {
@@ -238,15 +204,12 @@ namespace WettbewerbPortable.Droid.Views
 
         private void _listViewTeilnehmer_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            if (_listAdapter == null || e.Position < 0 || e.Position >= _listAdapter.TeilnehmerListe.Count)
-                return;
-
             TeilnehmerAusgewaehlt?.Invoke(_listAdapter.TeilnehmerListe[e.Position]);
         }
 
         private void _listAdapter_OnPopupActionSelected(Teilnehmer teilnehmer, int item)
         {
-            // Eintraege des Popup-Menues popupmenu_teilnehmer; unbekannte Ids werden ignoriert.
+            // Items of popupmenu_teilnehmer; other ids are ignored.
             switch (item)
             {
                 case Resource.Id.classifyAnimal:
@@ -258,7 +221,7 @@ namespace WettbewerbPortable.Droid.Views
                     break;
 
                 case Resource.Id.deleteTeilnehmer:
-                    // Vom Adapter nur beim Demoteilnehmer angeboten: seine Bewertungen werden zurueckgesetzt.
+                    // Offered by the adapter for the demo participant only: its scores are reset.
                     DemoteilnehmerZurueckSetzenAngefordert?.Invoke();
                     break;
             }

@@ -10,8 +10,8 @@ using WettbewerbPortable.Droid.Views.Adapters;
 namespace WettbewerbPortable.Droid.Views
 {
     /// <summary>
-    /// Auswahl des Wettbewerbs fuer Teilnehmer: die Region als Ueberschrift, die Wettbewerbe der
-    /// Region als Liste, ein Tipp auf eine Zeile waehlt den Wettbewerb aus.
+    /// Contest choice for participants: the region as heading, its contests as a list; tapping a
+    /// row picks the contest.
     /// </summary>
     public class FragmentWettbewerbeAuswahl : StandardFragment, IViewWettbewerbeAuswahl
     {
@@ -52,7 +52,7 @@ namespace WettbewerbPortable.Droid.Views
             _listViewWettbewerbe = _view.FindViewById<ListView>(Resource.Id.listViewWettbewerbe);
             _listViewWettbewerbe.ItemClick += _listViewWettbewerbe_ItemClick;
 
-            // Erst nach dem Suchen aller Views ausloesen, der Presenter ruft sofort ZeigeRegion auf.
+            // Raised after all views are looked up: the presenter calls ZeigeRegion right away.
             FragmentInitialisiert?.Invoke();
 
             return _view;
@@ -82,20 +82,20 @@ namespace WettbewerbPortable.Droid.Views
 
         public void ZeigeRegion(string regionName)
         {
-            Activity?.RunOnUiThread(() =>
+            Activity.RunOnUiThread(() =>
             {
-                _textViewRegion.Text = regionName ?? String.Empty;
+                _textViewRegion.Text = regionName;
             });
         }
 
         public void WettbewerbeAnzeigen(List<Wettbewerb> wettbewerbeListe)
         {
-            // Die Liste kann aus dem Rueckruf des Webservice kommen, also von einem Hintergrund-Thread.
-            Activity?.RunOnUiThread(() =>
+            // The list may come from a web service callback, i.e. from a background thread.
+            Activity.RunOnUiThread(() =>
             {
                 try
                 {
-                    _listAdapter = new ListAdapterFuerWettbewerbeTeilnehmer(Activity, wettbewerbeListe ?? new List<Wettbewerb>());
+                    _listAdapter = new ListAdapterFuerWettbewerbeTeilnehmer(Activity, wettbewerbeListe);
                     _listViewWettbewerbe.Adapter = _listAdapter;
                 }
                 catch (Exception ex)
@@ -109,9 +109,6 @@ namespace WettbewerbPortable.Droid.Views
 
         private void _listViewWettbewerbe_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            if (_listAdapter == null || e.Position < 0 || e.Position >= _listAdapter.Wettbewerbe.Count)
-                return;
-
             WettbewerbAuswahlAngefordert?.Invoke(_listAdapter.Wettbewerbe[e.Position]);
         }
     }

@@ -7,9 +7,9 @@ using WettbewerbPortable.Core.Views;
 namespace WettbewerbPortable.Droid.Views
 {
     /// <summary>
-    /// Wettbewerbsserver der aktiven Region: Zentralserver oder Regionalserver, beim Regionalserver
-    /// mit Webservice-URL und FTP-Verzeichnis. Die Einstellungen kommen vom Server, die Aufrufe des
-    /// Presenters koennen daher aus einem Hintergrund-Thread kommen.
+    /// Contest server of the active region: central or regional, a regional one with web service
+    /// URL and FTP folder. The settings come from the server, so the presenter's calls may come
+    /// from a background thread.
     /// </summary>
     public class FragmentWettbewerbsserverAdministrieren : StandardFragment, IViewWettbewerbsserverAdministrieren
     {
@@ -44,7 +44,7 @@ namespace WettbewerbPortable.Droid.Views
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
         {
             inflater.Inflate(Resource.Menu.menu, menu);
-            // Fuer das Beenden gibt es in dieser Ansicht kein Ereignis.
+            // This view has no exit event.
             menu.FindItem(Resource.Id.menu_exit).SetVisible(false);
             base.OnCreateOptionsMenu(menu, inflater);
         }
@@ -55,8 +55,8 @@ namespace WettbewerbPortable.Droid.Views
 
             _textViewRegion = _view.FindViewById<TextView>(Resource.Id.textViewRegion);
 
-            // Click statt CheckedChange: nur die Auswahl durch den Benutzer wird gemeldet, nicht das
-            // Setzen durch AktiviereZentralServer/AktiviereRegionalServer.
+            // Click, not CheckedChange: only the user's choice is reported, not the setting by
+            // AktiviereZentralServer/AktiviereRegionalServer.
             _radioButtonZentralServer = _view.FindViewById<RadioButton>(Resource.Id.radioButtonZentralServer);
             _radioButtonZentralServer.Click += (s, e) => ZentralserverGesetzt?.Invoke();
             _radioButtonRegionalServer = _view.FindViewById<RadioButton>(Resource.Id.radioButtonRegionalServer);
@@ -66,11 +66,7 @@ namespace WettbewerbPortable.Droid.Views
             _editTextFTPVerzeichnis = _view.FindViewById<EditText>(Resource.Id.editTextFTPVerzeichnis);
 
             _buttonSpeichern = _view.FindViewById<Button>(Resource.Id.buttonSpeichern);
-            _buttonSpeichern.Click += (s, e) =>
-            {
-                TastaturFuerFokusiertesEditTextSchliessen();
-                UebernehmeWettbewerbsserverDatenAngefordert?.Invoke();
-            };
+            _buttonSpeichern.Click += (s, e) => UebernehmeWettbewerbsserverDatenAngefordert?.Invoke();
 
             FragmentInitialisiert?.Invoke();
 
@@ -100,7 +96,7 @@ namespace WettbewerbPortable.Droid.Views
         {
             Activity.RunOnUiThread(() =>
             {
-                _textViewRegion.Text = region ?? String.Empty;
+                _textViewRegion.Text = region;
             });
         }
 
@@ -126,7 +122,7 @@ namespace WettbewerbPortable.Droid.Views
         {
             Activity.RunOnUiThread(() =>
             {
-                _editTextWebserviceURL.Text = webServiceURL ?? String.Empty;
+                _editTextWebserviceURL.Text = webServiceURL;
             });
         }
 
@@ -134,7 +130,7 @@ namespace WettbewerbPortable.Droid.Views
         {
             Activity.RunOnUiThread(() =>
             {
-                _editTextFTPVerzeichnis.Text = ftpVerzeichnis ?? String.Empty;
+                _editTextFTPVerzeichnis.Text = ftpVerzeichnis;
             });
         }
 
@@ -159,7 +155,7 @@ namespace WettbewerbPortable.Droid.Views
         }
 
         /// <summary>
-        /// true: Zentralserver, false: Regionalserver (der Presenter speichert den Wert als
+        /// true: central server, false: regional server (the presenter stores it as
         /// Region.ZentralServer).
         /// </summary>
         public Boolean GebeAngabeServer()
@@ -169,12 +165,12 @@ namespace WettbewerbPortable.Droid.Views
 
         public String GebeAngabeURL()
         {
-            return (_editTextWebserviceURL.Text ?? String.Empty).Trim();
+            return _editTextWebserviceURL.Text;
         }
 
         public String GebeAngabeFTPVerzeichnis()
         {
-            return (_editTextFTPVerzeichnis.Text ?? String.Empty).Trim();
+            return _editTextFTPVerzeichnis.Text;
         }
     }
 }

@@ -129,8 +129,8 @@ namespace WettbewerbPortable.Droid.Views.Adapters
                         menuItemClassifizieren.SetVisible(false);
                         menuItemEntfernen.SetVisible(false);
                     }
-                    // For the demo participant, only delete (reset) is shown, overriding the visibility set above.
-                    // Delete is never shown for any other type.
+                    // For the demo participant, only delete (reset) is shown, overriding the
+                    // visibility set above. Delete is never shown for any other type.
                     if (teilnehmerItem?.TeilnehmerArt == (int)TeilnehmerArt.Demo)
                     {
                         menuItemLoeschen.SetVisible(true);

@@ -100,8 +100,8 @@ namespace WettbewerbPortable.Droid.Views.Adapters
                     var menuItemWettbewerbLoeschen = popUp.Menu.FindItem(Resource.Id.action_wettbewerb_loeschen);
                     var menuItemWettbewerbKopieren = popUp.Menu.FindItem(Resource.Id.action_wettbewerb_server_freigabe_aufheben);
 
-                    // A contest that is running (started but not finished) can only be evaluated;
-                    // changing, deleting and copying are hidden.
+                    // A contest that is running (started but not finished) can only be viewed;
+                    // changing, deleting and withdrawing the release are hidden.
                     if ((wettbewerb != null) && ((wettbewerb.Angefangen) && (!wettbewerb.Abgeschlossen)))
                     {
                         menuItemWettbewerbAuswerten.SetVisible(true);
@@ -111,7 +111,7 @@ namespace WettbewerbPortable.Droid.Views.Adapters
                     }
                     else
                     {
-                        // Evaluate is visible in every state.
+                        // Viewing is offered in every state.
                         menuItemWettbewerbAuswerten.SetVisible(true);
                         if (wettbewerb.Angefangen)
                         {
@@ -128,7 +128,7 @@ namespace WettbewerbPortable.Droid.Views.Adapters
                             menuItemWettbewerbLoeschen.SetVisible(false);
                             if (wettbewerb.Abgeschlossen)
                             {
-                                // Only finished contests can be copied.
+                                // Only a finished contest's release can be withdrawn.
                                 menuItemWettbewerbKopieren.SetVisible(true);
                             }
                             else
@@ -138,8 +138,8 @@ namespace WettbewerbPortable.Droid.Views.Adapters
                         }
                         else
                         {
-                            // A contest that has not started can be changed or deleted but not
-                            // copied.
+                            // A contest that has not started can be changed or deleted; it has
+                            // no release to withdraw.
                             menuItemWettbewerbAendern.SetVisible(true);
                             menuItemWettbewerbLoeschen.SetVisible(true);
                             menuItemWettbewerbKopieren.SetVisible(false);
