@@ -1,8 +1,10 @@
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using SQLite;
 using WettbewerbPortable.Core.Model.Entity;
 using Xunit;
+using static WettbewerbPortable.Tests.GeraetLauf;
 
 namespace WettbewerbPortable.Tests
 {
@@ -36,12 +38,14 @@ namespace WettbewerbPortable.Tests
         [Fact]
         public void WettbewerbeAnlegenAendernUndLoeschen()
         {
-            var bildschirme = new GeraetLauf(_server).Ausfuehren(AlsAdministratorAnmelden(5)
+            // Region 3 hat nur dieser Test: nach der Anmeldung meldet sie noch keine Wettbewerbe.
+            var bildschirme = new GeraetLauf(_server).Ausfuehren(AlsAdministratorAnmelden(3)
                 .Concat(new[] { "press OK", "tap fab", "tap buttonSpeichern", "menu Zurück" })
                 .Concat(WettbewerbAnlegen("Fruehjahr", "2027-03-01"))
                 .Concat(WettbewerbAnlegen("Sommer", "2027-06-01"))
                 .Concat(new[] { "rowtap ListView_wettbewerbe 2 imageButtonOptions", "popup Ändern", "type editTextOrt Bonn", "tap buttonSpeichern" })
                 .Concat(new[] { "rowtap ListView_wettbewerbe 1 imageButtonOptions", "popup Löschen", "press OK" })
+                .Concat(new[] { "rowtap ListView_wettbewerbe 1 imageButtonOptions", "popup Ansehen", "menu Zurück", "menu Info", "press OK", "menu Beenden" })
                 .ToArray());
 
             Assert.Contains("[editTextWettbewerbName] EditText !Bitte einen Namen", bildschirme[7]);
@@ -51,6 +55,10 @@ namespace WettbewerbPortable.Tests
             Assert.DoesNotContain("Sommer", bildschirme[37]);
             Assert.Contains("1: [textViewNameTeilnehmer] TextView \"Fruehjahr\"", bildschirme[37]);
             Assert.DoesNotContain("2: ", bildschirme[37]);
+            // Ansehen: alle 21 Eingaben des Formulars (Name bis Mannschaftswertung) sind gesperrt, ein neues sperrt nur 11.
+            Assert.Equal(21, Regex.Matches(Nach(bildschirme, "popup Ansehen"), @"\(disabled\)").Count);
+            Assert.Contains("[atv_version] TextView \"VERSION 1.0 BUILD 1\"", Nach(bildschirme, "menu Info"));
+            Assert.EndsWith("(app finished)", bildschirme.Last());
         }
 
         [Fact]

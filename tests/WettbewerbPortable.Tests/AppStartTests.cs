@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using WettbewerbPortable.Core.Model.Entity;
 using Xunit;
@@ -33,6 +34,7 @@ namespace WettbewerbPortable.Tests
             Assert.Contains("[textView_region] TextView \"Zuchtgebiet Zwei\"", bildschirme[8]);
             using var db = geraet.DatenbankOeffnen();
             Assert.Equal(2, db.Table<Region>().Single(r => r.Aktiv == 1).Nummer);
+            Assert.NotEmpty(Directory.GetFiles(Path.Combine(geraet.Home, "Documents", "Logs"), "LogDebug*.txt"));
         }
     }
 }

@@ -63,8 +63,9 @@ namespace WettbewerbPortable.Tests
             var senden = wettbewerber.Ausfuehren(Befehle(waehlen, TeilnehmerTests.WettbewerberAnmelden("Emil", "Brandt"),
                 new[] { "row listViewTeilnehmer Emil", "row TierbewertungHauptansicht_ListviewTierbewertungen 1" }, TierBewerten(7, 78, 84),
                 new[] { "row TierbewertungHauptansicht_ListviewTierbewertungen 2" }, TierBewerten(7, 78, 84),
-                new[] { "tap TierbewertungHauptansicht_ButtonBewertungenWettbewerbBeenden", "press Ja", "press OK" }));
-            Assert.Contains("\"Emil Brandt\"  [TextViewListBewertungstatus] TextView \"Versendet\"", senden.Last());
+                new[] { "tap TierbewertungHauptansicht_ButtonBewertungenWettbewerbBeenden", "press Ja", "press OK", "tap buttonErgebnisseAnfordern" }));
+            Assert.Contains("\"Emil Brandt\"  [TextViewListBewertungstatus] TextView \"Versendet\"", Nach(senden, "press OK"));
+            Assert.Contains("Es liegen noch keine Ergebnisse vor", Nach(senden, "tap buttonErgebnisseAnfordern"));
 
             var freigeben = vergleichsbewerter.Ausfuehren(Befehle(waehlen,
                 new[] { "row listViewTeilnehmer Rita", "tap TierbewertungHauptansicht_ButtonErgebnisseFreigeben", "press Ja" }));
