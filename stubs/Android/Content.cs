@@ -55,8 +55,6 @@ namespace Android.Util
 
 namespace Android.Text
 {
-    public class TextChangedEventArgs : EventArgs { }
-
     public class AfterTextChangedEventArgs : EventArgs { }
 }
 

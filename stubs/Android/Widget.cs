@@ -22,7 +22,7 @@ namespace Android.Widget
 
         public TextView(Context context) : base(context) { }
 
-        /// <summary>Setting it raises BeforeTextChanged and AfterTextChanged, even for the same text.</summary>
+        /// <summary>Setting it raises AfterTextChanged, even for the same text.</summary>
         public string Text
         {
             get => _text;
@@ -30,7 +30,6 @@ namespace Android.Widget
             {
                 lock (Geraet.UiSperre)
                 {
-                    BeforeTextChanged?.Invoke(this, new TextChangedEventArgs());
                     _text = value ?? string.Empty;
                     AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs());
                 }
@@ -41,7 +40,6 @@ namespace Android.Widget
         /// <summary>The error shown at the field, or null.</summary>
         public string Error { get; set; }
 
-        public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
 
         internal void SetzenOhneEreignisse(string text) => _text = text ?? string.Empty;

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using UglyToad.PdfPig;
 using Xunit;
 using static WettbewerbPortable.Tests.GeraetLauf;
@@ -97,11 +98,15 @@ namespace WettbewerbPortable.Tests
             TeilnehmerTests.WettbewerbAnlegen(_server, "Demoschau", 2);
             var bildschirme = new GeraetLauf(_server).Ausfuehren(Befehle(TeilnehmerTests.WettbewerbWaehlen("Demoschau", 2),
                 new[] { "row listViewTeilnehmer Übung", "row TierbewertungHauptansicht_ListviewTierbewertungen 1" }, TierBewerten(5, 80, 86),
+                new[] { "row TierbewertungHauptansicht_ListviewTierbewertungen 1", "menu Zurück" },
                 new[] { "tap TierbewertungHauptansicht_ButtonBewertungenBeenden", "rowtap listViewTeilnehmer Übung imageButtonOptions",
                     "popup Zurücksetzen", "press OK", "row listViewTeilnehmer Übung" }));
 
+            // Nach dem erneuten Oeffnen speichert Zurueck den Zwischenstand mit seiner Gesamtnote und fuehrt
+            // einmal zur Tieransicht.
             Assert.Contains("1: [textViewTier] TextView \"Tier 1\"  [textViewDate] TextView \"Bewertung 80 / 82 / 84 / 86  = 84\"",
                 bildschirme[System.Array.FindIndex(bildschirme, b => b.StartsWith("tap TierbewertungHauptansicht_ButtonBewertungenBeenden")) - 1]);
+            Assert.Single(Regex.Matches(Nach(bildschirme, "menu Zurück"), "Aktiviere Wettbewerbe fuer Region"));
             Assert.Contains("Die Bewertungen des Demoteilnehmer wurden zurückgesetzt.", Nach(bildschirme, "popup Zurücksetzen"));
             Assert.Contains("1: [textViewTier] TextView \"Tier 1\"  [textViewDate] TextView \"Bewertung  /  /  /   = \"", bildschirme.Last());
         }

@@ -40,8 +40,8 @@ namespace WettbewerbPortable.Core.Helper
 
         /// <summary>
         /// Evaluates only competitors whose status is Versendet or ErgebnisLiegtVor, and marks
-        /// each one ErgebnisLiegtVor after its ratings are saved. Returns false only when saving ratings
-        /// fails. A caught exception is logged and still yields true.
+        /// each one ErgebnisLiegtVor after its ratings are saved. Returns false when saving ratings
+        /// fails. A caught exception is logged and yields false.
         /// </summary>
         public bool ErgebnisseAuswertenMobil()
         {
@@ -105,6 +105,7 @@ namespace WettbewerbPortable.Core.Helper
             catch (Exception ex)
             {
                 _logger.LogError("Bei der Auswertung ist ein Fehler aufgetreten ex"+ex.Message);
+                return false;
             }
            return true;
         }
@@ -112,7 +113,7 @@ namespace WettbewerbPortable.Core.Helper
         /// <summary>
         /// Evaluates every competitor regardless of status and does not change the
         /// status. It stops at the first failed write, and participants written earlier stay saved.
-        /// A caught exception is logged and still yields true.
+        /// A caught exception is logged and yields false.
         /// </summary>
         public bool ErgebnisseAuswertenServer()
         {
@@ -163,6 +164,7 @@ namespace WettbewerbPortable.Core.Helper
             catch (Exception ex)
             {
                 _logger.LogError("Bei der Auswertung ist ein Fehler aufgetreten ex" + ex.Message);
+                return false;
             }
             return true;
         }
@@ -210,9 +212,9 @@ namespace WettbewerbPortable.Core.Helper
             }
             catch (Exception ex)
             {
-                // After an exception, the ratings processed so far are still returned. The total
-                // then covers only those ratings.
+                // The exception is passed on, so no partial list or total is saved as the result.
                 _logger.LogError(string.Format("Bei der Ausrechnung der Abweichungen ist ein Fehler aufgetreten: {0}", ex.Message));
+                throw;
             }
             return wettbewerberBewertungenMitErgebnisse;
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Text;
 using PCLCrypto;
 
@@ -6,12 +7,18 @@ namespace WettbewerbPortable.Core.Helper
 {
     public static class CryptoHelper
     {
+        /// <summary>
+        /// One key pair per key length for the process, so a password encrypted here can be
+        /// decrypted again.
+        /// </summary>
+        private static readonly ConcurrentDictionary<int, CryptographicKey> Schluesselpaare = new ConcurrentDictionary<int, CryptographicKey>();
+
         public static string EncryptPasssword(string password, bool administrator)
         {
             var provider = WinRTCrypto.AsymmetricKeyAlgorithmProvider.OpenAlgorithm(AsymmetricAlgorithm.RsaPkcs1);
             var hashalgo = WinRTCrypto.HashAlgorithmProvider.OpenAlgorithm(HashAlgorithm.Sha1);
-            int length = administrator ? 512 : 236;
-            var keypair = provider.CreateKeyPair(length);
+            int length = administrator ? 4096 : 2048;
+            var keypair = Schluesselpaare.GetOrAdd(length, provider.CreateKeyPair);
             string publickeystring = Convert
                 .ToBase64String(keypair
                     .ExportPublicKey(CryptographicPublicKeyBlobType.X509SubjectPublicKeyInfo));
@@ -26,8 +33,8 @@ namespace WettbewerbPortable.Core.Helper
         {
             var provider = WinRTCrypto.AsymmetricKeyAlgorithmProvider.OpenAlgorithm(AsymmetricAlgorithm.RsaPkcs1);
             var hashalgo = WinRTCrypto.HashAlgorithmProvider.OpenAlgorithm(HashAlgorithm.Sha1);
-            var length = administrator ? 512 : 236;
-            var keypair = provider.CreateKeyPair(length);
+            var length = administrator ? 4096 : 2048;
+            var keypair = Schluesselpaare.GetOrAdd(length, provider.CreateKeyPair);
             byte[] data = Convert.FromBase64String(encpassword);
             byte[] signature = null;
             byte[] clear = WinRTCrypto.CryptographicEngine.Decrypt(keypair, data, signature);

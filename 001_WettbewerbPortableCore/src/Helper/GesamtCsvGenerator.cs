@@ -39,6 +39,9 @@ namespace WettbewerbPortable.Core.Helper
             // range that InitHeader prints, and the body must follow the header in the builder.
             try
             {
+                // A second call on the same instance starts from an empty export and header.
+                _gesamtCSVDatei.Clear();
+                _headerKurzBezeichnungen = "";
                 _wettbewerb = wettebwerb;
                 DatenVorbereiten();
                 InitHeader();
@@ -51,8 +54,6 @@ namespace WettbewerbPortable.Core.Helper
                 _logger.LogError("Error in GenerateCSV()" + ex);
             }
             
-            // The builder is a field that nothing here clears, so a second call on the same
-            // instance returns the earlier text followed by the new one.
             return _gesamtCSVDatei.ToString();
 
         }

@@ -101,11 +101,7 @@ namespace WettbewerbPortable.Core.Presenter
         {
             // The save call itself already closes the keyboard and raises
             // ZuruckZurTierbewertungAnsicht when it succeeds.
-            if (BewertungseintraegeInDieDatenbankSpeichern())
-            {
-                _fragmentBewertungContainer.TastaturFuerFokusiertesEditTextSchliessen();
-                ZuruckZurTierbewertungAnsicht?.Invoke();
-            } else
+            if (!BewertungseintraegeInDieDatenbankSpeichern())
             {
                 // On failure the user stays on the screen and the entries remain in the view.
                 _fragmentBewertungContainer.NachrichtAnzeigen("Fehler", "Der Zwischenstand der Bewertung konnte nicht gespeichert werden!");
@@ -360,7 +356,9 @@ namespace WettbewerbPortable.Core.Presenter
 
             //Gesamt
 
-            _aktuelleTierbewertung.Gesamtnote = _fragmentBewertungContainer.Gesamt;
+            // Recomputed from the group totals, as the overview does, so a save without opening
+            // the overview stores the current overall score too.
+            _aktuelleTierbewertung.Gesamtnote = BerechnungGesamt();
 
             // A new scoring is inserted completely. Any other mode updates the existing record,
             // which relies on the entity already having a stored identity.
@@ -551,8 +549,8 @@ namespace WettbewerbPortable.Core.Presenter
 
         /// <summary>
         /// The overview copies the current group totals from the view and recomputes the overall
-        /// score each time it is opened. This is the only place Gesamt is set, and it becomes -1
-        /// while any group total is missing.
+        /// score each time it is opened. This is the only place the view's Gesamt is set, and it
+        /// becomes -1 while any group total is missing.
         /// </summary>
         private void KategorieWechselZuGesamt()
         {

@@ -255,8 +255,8 @@ namespace WettbewerbPortable.Core.Presenter
         private void TeilnehmerAktualisieren(Teilnehmer teilnehmer)
         {
             // Only Vergleichsbewerter and Wettbewerber are sent. For any other type, such as Demo,
-            // no call is made, so no server reply arrives and the progress bar shown before stays
-            // open.
+            // no call is made and no server reply arrives, so the progress bar shown before is
+            // hidden here.
             if (teilnehmer.TeilnehmerArt == (int)TeilnehmerArt.Vergleichsbewerter)
             {
                 _webServiceManager.VergleichsbewerterAktualisieren(teilnehmer, _aktiveWettbewerb);
@@ -264,6 +264,10 @@ namespace WettbewerbPortable.Core.Presenter
             else if (teilnehmer.TeilnehmerArt == (int)TeilnehmerArt.Wettbewerber)
             {
                 _webServiceManager.TeilnehmerAktualisieren(teilnehmer, _aktiveWettbewerb);
+            }
+            else
+            {
+                _fragmentTeilnehmerErfassen.ProgressBarVerstecken();
             }
         }
 

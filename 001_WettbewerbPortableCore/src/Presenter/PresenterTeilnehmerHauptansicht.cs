@@ -143,6 +143,7 @@ namespace WettbewerbPortable.Core.Presenter
 
             _webServiceManager.FehlerBeiIstWettbewerbAbgeschlossenCompleted += fehler =>
             {
+                _vergleichsbewerterNavigationAnfordern = false;
                 _teilnehmerHauptansichtView.ProgressBarVerstecken();
                 _teilnehmerHauptansichtView.NachrichtAnzeigen("Fehler", "Die Ergebnisse konnten nicht angefordert werden. Versuchen Sie es später noch einmal.");
                 _logger.LogError("Fehler Bei der Anfrage IstWettbewerbFreigegeben Fehler:" + fehler);
@@ -169,8 +170,8 @@ namespace WettbewerbPortable.Core.Presenter
                             }
                         }
                         // The list is reloaded only when evaluation reports success. On failure,
-                        // or on an exception caught below, the user sees no message and the list
-                        // stays as before.
+                        // or on an exception caught below, the user is told and the list stays as
+                        // before.
                         BewertungenAuswerter bewertungenAuswerter = new BewertungenAuswerter(_aktiverWettbewerb, _logger);
                         if (bewertungenAuswerter.ErgebnisseAuswertenMobil())
                         {
@@ -179,9 +180,14 @@ namespace WettbewerbPortable.Core.Presenter
                             _teilnehmerAktiverWettbewerb = _repositoryTeilnehmer.AlleTeilnehmerOhneFremdVergleichsbewerterWettbewerbHolen(_aktiverWettbewerb);
                             _teilnehmerHauptansichtView.TeilnehmerAnzeigen(_teilnehmerAktiverWettbewerb, _aktiverWettbewerb.Abgeschlossen);
                         }
+                        else
+                        {
+                            _teilnehmerHauptansichtView.NachrichtAnzeigen("Ergebnisse anfordern", "Die Ergebnisse konnten nicht angefordert werden. Versuchen Sie es später noch einmal.");
+                        }
                     }
                     catch (Exception e)
                     {
+                        _teilnehmerHauptansichtView.NachrichtAnzeigen("Ergebnisse anfordern", "Die Ergebnisse konnten nicht angefordert werden. Versuchen Sie es später noch einmal.");
                         _logger.LogError("Ein Fehler bei der Auswertung der Ergebnissen"+e.Message);
                     }
 

@@ -98,9 +98,9 @@ namespace WettbewerbPortable.Core.Presenter
                     _logger.LogInfo("Keine Wettbewerbe vorhanden...");
                 }
 
-                // The server list is kept as-is, so stored competitions are appended to it
-                // afterwards.
-                _wettbewerbeDerRegion = wettbewerbe;
+                // The server list is kept as-is, or an empty one without a server list, so stored
+                // competitions are appended to it afterwards.
+                _wettbewerbeDerRegion = wettbewerbe ?? new List<Wettbewerb>();
 
                 StatusDerWettbewerbePruefenUndAnzeigen();
 
@@ -111,8 +111,6 @@ namespace WettbewerbPortable.Core.Presenter
         {
             try
             {
-                // A null server list makes the lookup throw here; the catch below only logs it, so
-                // nothing is shown in that case.
                 foreach (var wettbewerb in _repositoryWettbewerb.AlleWettbewerbeFuerRegion(_aktiveRegion.Nummer).ToList())
                 {
                     //Gespeicherte Wettbewerbe, die vom Server nicht mehr geliefert werden, trotzdem anzeigen

@@ -221,9 +221,8 @@ namespace WettbewerbPortable.Droid.Views {
         /// Abstract-Base-Class
         /// </summary>
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) {
-            // The inflated view is kept across calls, but every lookup and event subscription
-            // below runs again each time. A second OnCreateView on the same view therefore
-            // attaches the handlers twice, and each event then fires twice per click.
+            // OnDestroyView drops the view, so each OnCreateView inflates a new one and every lookup
+            // and event subscription below wires it once.
             if(_view == null) {
                 _view = inflater.Inflate(Resource.Layout.FragmentTierBewertungErfassen, container, false);
             }
@@ -237,15 +236,14 @@ namespace WettbewerbPortable.Droid.Views {
             _textViewTeilnehmerArtHint = _view.FindViewById<TextView>(Resource.Id.TierBewertungErfassen_TextViewTeilnehmerArtHint);
 
             _edittextName = _view.FindViewById<EditText>(Resource.Id.TierBewertungErfassen_EditTextName);
-            // BeforeTextChanged fires before the edit is applied, so listeners receive the text as
-            // it was, not the new value.
-            _edittextName.BeforeTextChanged += (s, e) => {
+            // AfterTextChanged fires once the edit is applied, so listeners receive the new value.
+            _edittextName.AfterTextChanged += (s, e) => {
                 if(NamenWurdeGeaendert != null)
                     NamenWurdeGeaendert((s as EditText).Text);
             };
 
             _edittextVorname = _view.FindViewById<EditText>(Resource.Id.TierBewertungErfassen_EditTextVorname);
-            _edittextVorname.BeforeTextChanged += (s, e) => {
+            _edittextVorname.AfterTextChanged += (s, e) => {
                 if(VornameWurdeGeandert != null)
                     VornameWurdeGeandert((s as EditText).Text);
             };
@@ -312,6 +310,11 @@ namespace WettbewerbPortable.Droid.Views {
             if(FragmentInitialisiert != null) FragmentInitialisiert();
 
             return _view;
+        }
+
+        public override void OnDestroyView() {
+            _view = null;
+            base.OnDestroyView();
         }
 
         private void MeldungFuerEingabeDerTeilnehmerNachnamensAnzeigen(object sender, EventArgs e) {

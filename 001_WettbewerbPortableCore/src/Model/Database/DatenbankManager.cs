@@ -98,12 +98,14 @@ namespace WettbewerbPortable.Core.Model.Database
         }
 
         /// <summary>
-        /// Writes user_version directly. Returns true only when Execute reports exactly 1.
+        /// Writes user_version directly. Returns true only when it then reads back as newVersion;
+        /// a PRAGMA reports no changed rows.
         /// </summary>
         public bool ChangeVersionOfDatabase(int newVersion)
         {
-            var value = ConnectionSqlite.Execute(String.Format("PRAGMA user_version={0};", newVersion));
-            if (value != 1)
+            ConnectionSqlite.Execute(String.Format("PRAGMA user_version={0};", newVersion));
+            var value = ConnectionSqlite.ExecuteScalar<int>("PRAGMA user_version;");
+            if (value != newVersion)
             {
                 return false;
             }

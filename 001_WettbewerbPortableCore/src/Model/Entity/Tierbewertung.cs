@@ -144,14 +144,12 @@ namespace WettbewerbPortable.Core.Model.Entity {
     }
 
     /// <summary>
-    /// The first group of a type wins: assigning a new group of the same type through a setter
-    /// changes the backing field but not the object used for deviations and totals.
+    /// The latest group of a type wins, so deviations and totals use the object the property
+    /// holds.
     /// </summary>
     private void MerkmalAufnehmen(MerkmalBase merkmal) {
       Type type = merkmal.GetType();
-      if (!_merkmalTyp2MerkmalWettbewerber.ContainsKey(type)) {
-        _merkmalTyp2MerkmalWettbewerber[type] = merkmal;
-      }
+      _merkmalTyp2MerkmalWettbewerber[type] = merkmal;
     }
 
     #endregion

@@ -13,14 +13,17 @@ namespace WettbewerbPortable.Core.Model.Database.Updates
 
         /// <summary>
         /// Points every region and the settings row at the current server address, then writes
-        /// newversion into user_version, all in one transaction. Returns true only when each of
-        /// these writes reports exactly one row.
+        /// newversion into user_version, all in one transaction. Returns true only when each row
+        /// write reports exactly one row and user_version then reads newversion.
         /// </summary>
         public bool Update(int newversion)
         {
             _logger.LogInfo("Update of Database from V1 to v2:");
             _logger.LogInfo("Content: Update WS-URL for all Regions, that linked to old Server.");
             var successfully = false;
+            // RunInTransaction only sets a savepoint inside this transaction, so the Commit
+            // or Rollback below decides; an exception rolls it all back.
+            ConnectionSqlite.BeginTransaction();
             ConnectionSqlite.RunInTransaction((() =>
             {
                 var allRegions = ConnectionSqlite.Table<Region>().ToList();
@@ -41,7 +44,8 @@ namespace WettbewerbPortable.Core.Model.Database.Updates
                     successfully = ConnectionSqlite.Update(einstellung) == 1;
                     if (successfully)
                     {
-                        successfully = ConnectionSqlite.Execute(String.Format("PRAGMA user_version={0};", newversion)) == 1;
+                        ConnectionSqlite.Execute(String.Format("PRAGMA user_version={0};", newversion));
+                        successfully = ConnectionSqlite.ExecuteScalar<int>("PRAGMA user_version;") == newversion;
                     }
                 }
 

@@ -69,6 +69,9 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         {
             var success = false;
 
+            // RunInTransaction only sets a savepoint inside this transaction, so the Commit
+            // or Rollback below decides; an exception rolls it all back.
+            ConnectionSqlite.BeginTransaction();
             ConnectionSqlite.RunInTransaction(() =>
             {
                 ConnectionSqlite.Query<Region>("UPDATE Region SET Aktiv=0");

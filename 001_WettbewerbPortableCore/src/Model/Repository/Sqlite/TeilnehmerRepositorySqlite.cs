@@ -110,8 +110,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         /// </summary>
         public bool IstTeilnehmerAngemeldet(Teilnehmer entity)
         {
-            var teilnehmer = ConnectionSqlite.Table<Teilnehmer>().Where(t => t.Vorname == entity.Vorname).Where(t => t.Nachname == entity.Nachname).Where(t => t.RegionNummer == entity.RegionNummer).Where(t => t.WettbewerbId == entity.WettbewerbId).FirstOrDefault();
-            if (teilnehmer != null)
+            foreach (var teilnehmer in ConnectionSqlite.Table<Teilnehmer>().Where(t => t.Vorname == entity.Vorname).Where(t => t.Nachname == entity.Nachname).Where(t => t.RegionNummer == entity.RegionNummer).Where(t => t.WettbewerbId == entity.WettbewerbId).ToList())
             {
                 if (teilnehmer.Geburtsdatum.Year == entity.Geburtsdatum.Year)
                 {
@@ -197,6 +196,9 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
             // An empty list yields false, so a competition without participants reports failure.
             if (teilnehmerListe.Count > 0)
             {
+                // RunInTransaction only sets a savepoint inside this transaction, so the Commit
+                // or Rollback below decides; an exception rolls it all back.
+                ConnectionSqlite.BeginTransaction();
                 ConnectionSqlite.RunInTransaction(() =>
                 {
                     foreach (var teilnehmer in teilnehmerListe)

@@ -12,7 +12,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
     public class TierbewertungRepositorySqlite : RepositoryBase, ITierbewertungRepository
     {
         #region Konstruktoren
-        public TierbewertungRepositorySqlite() : base(typeof(RegionRepositorySqlite).Name)
+        public TierbewertungRepositorySqlite() : base(typeof(TierbewertungRepositorySqlite).Name)
         {
         }
         #endregion
@@ -31,6 +31,9 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
             bool tierBewertungErfolgreich = true;
             // The result is carried out of the lambda through this captured flag. The lambda
             // itself cannot return it to the caller.
+            // RunInTransaction only sets a savepoint inside this transaction, so the Commit
+            // or Rollback below decides; an exception rolls it all back.
+            ConnectionSqlite.BeginTransaction();
             ConnectionSqlite.RunInTransaction(() =>
             {
                 if (!ExistierendeTierbewertungVollstaendigAktualisierenOhneTransaction(tierbewertung))
@@ -96,6 +99,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
                 return false;
             }
 
+            ConnectionSqlite.BeginTransaction();
             ConnectionSqlite.RunInTransaction(() =>
             {
                 foreach (var bewertung in ausgewerteBewertungen)
@@ -131,6 +135,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         public bool TierbewertungenMitBewertungseigenschaftenErstellenOderAktualisieren(List<Tierbewertung> ausgewerteBewertungen)
         {
             bool tierBewertungErfolgreich = true;
+            ConnectionSqlite.BeginTransaction();
             ConnectionSqlite.RunInTransaction(() =>
             {
                 foreach (var bewertung in ausgewerteBewertungen)
@@ -184,6 +189,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         {
             bool tierBewertungErfolgreich = true;
 
+            ConnectionSqlite.BeginTransaction();
             ConnectionSqlite.RunInTransaction(() =>
             {
                 if (!TierbewertungVollstaendigSpeichernOhneTransaction(tierbewertung))
@@ -204,8 +210,8 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         }
 
         /// <summary>
-        /// This inserts the parent row or updates it, and only then inserts its eigenschaften. A
-        /// failed parent write returns false before any eigenschaft is written.
+        /// This inserts the parent row or updates it, and only then inserts or replaces its
+        /// eigenschaften. A failed parent write returns false before any eigenschaft is written.
         /// </summary>
         private bool TierbewertungVollstaendigSpeichernOhneTransaction(Tierbewertung tierbewertung)
         {
@@ -278,9 +284,9 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
 
                 foreach (Bewertungseigenschaft eigenschaft in eigenschaften)
                 {
-                    // Every collected eigenschaft is inserted, even when the Tierbewertung row
-                    // itself was updated above. Each one needs a key that is not already stored.
-                    if (ConnectionSqlite.Insert(eigenschaft) != 1)
+                    // Every collected eigenschaft is written, even when the Tierbewertung row
+                    // itself was updated above; one already stored under its key is replaced.
+                    if (ConnectionSqlite.InsertOrReplace(eigenschaft) != 1)
                     {
                         _logger.LogDebug("cant save merkmal");
                         return false;
@@ -309,6 +315,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
                 return false;
             }
 
+            ConnectionSqlite.BeginTransaction();
             ConnectionSqlite.RunInTransaction(() =>
             {
                 foreach (var tier in tierListe)
@@ -397,6 +404,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
             // are not included.
             var tierbewertungen = ConnectionSqlite.Table<Tierbewertung>().Where(tb => tb.WettbewerbId == _aktiverWettbewerb.Id && tb.TeilnehmerId == demoTeilnehmer.Id).ToList();
 
+            ConnectionSqlite.BeginTransaction();
             ConnectionSqlite.RunInTransaction(() =>
             {
                 // Only Tierbewertung rows are deleted here. Bewertungseigenschaft rows are not

@@ -89,6 +89,9 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
                         var updateJung = false;
                         var updateAlt = false;
 
+                        // RunInTransaction only sets a savepoint inside this transaction, so the Commit
+                        // or Rollback below decides; an exception rolls it all back.
+                        ConnectionSqlite.BeginTransaction();
                         ConnectionSqlite.RunInTransaction(() =>
                         {
                             _logger.LogDebug("Transaction starten");
@@ -481,6 +484,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
 
             // All competitions are rewritten in one transaction so that the active flag is changed
             // for every row together.
+            ConnectionSqlite.BeginTransaction();
             ConnectionSqlite.RunInTransaction(() =>
             {
                 foreach (var wettbewerb in ConnectionSqlite.Table<Wettbewerb>().ToList())
