@@ -214,7 +214,7 @@ namespace WettbewerbPortable.Droid
 
 			if (Activity.CurrentFocus != null)
 			{
-				inputMethodManager.ShowSoftInputFromInputMethod(Activity.CurrentFocus.WindowToken, ShowFlags.Forced);
+				inputMethodManager.ShowSoftInput(Activity.CurrentFocus, ShowFlags.Forced);
 			}
 		}
 

@@ -307,7 +307,6 @@ namespace Android.Views.InputMethods
     public class InputMethodManager : Java.Lang.Object
     {
         public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags) => false;
-        public void ShowSoftInputFromInputMethod(IBinder token, ShowFlags flags) { }
-        public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags) { }
+        public bool ShowSoftInput(View view, ShowFlags flags) => false;
     }
 }

@@ -9,10 +9,13 @@ namespace WettbewerbPortable.Tests
     public class DroidLoggerTests
     {
         [Fact]
-        public void FehlerKommtInReleaseUndFatalDateiInfoInKeine()
+        public void FehlerKommtInReleaseUndFatalDateiRepositoryInDatenbankDatei()
         {
             var verzeichnis = Path.Combine(Path.GetTempPath(), "wbp-tests", Guid.NewGuid().ToString("N"));
-            var logger = new DroidLoggerFabrik(verzeichnis).LoggerErzeugen("DroidLoggerTests");
+            var fabrik = new DroidLoggerFabrik(verzeichnis);
+            var logger = fabrik.LoggerErzeugen("TeilnehmerRepositorySqlite");
+            // Wie in der App entstehen danach weitere Logger.
+            fabrik.LoggerErzeugen("PresenterMain").LogInfo("Info-4713");
 
             logger.LogError("Fehler-4711");
             logger.LogInfo("Info-4712");
@@ -24,6 +27,9 @@ namespace WettbewerbPortable.Tests
                 Assert.Contains("Fehler-4711", text);
                 Assert.DoesNotContain("Info-4712", text);
             }
+            var datenbank = File.ReadAllText(Directory.GetFiles(verzeichnis, "LogDatabase*.txt").Single());
+            Assert.Contains("TeilnehmerRepositorySqlite Info-4712", datenbank);
+            Assert.DoesNotContain("Info-4713", datenbank);
         }
     }
 }

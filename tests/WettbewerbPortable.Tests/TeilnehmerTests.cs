@@ -48,6 +48,7 @@ namespace WettbewerbPortable.Tests
                 .Concat(new[] { "tap fab", "tap TierBewertungErfassen_ButtonOk", "press OK", "menu Zurück" })
                 .Concat(WettbewerberAnmelden("Anna", "Hubertus"))
                 .Concat(new[] { "tap fab", "longtap TierBewertungErfassen_TextViewTeilnehmerArt", "dialogtype falsch", "press OK" })
+                .Concat(new[] { "type TierBewertungErfassen_EditTextName Müller" })
                 .ToArray());
 
             Assert.Contains("[textViewWettbewerb] TextView \"Anmeldeschau\"", bildschirme[3]);
@@ -56,6 +57,8 @@ namespace WettbewerbPortable.Tests
             Assert.Contains("2: [TextViewListTeilnehmerArt] TextView \"W\"  [textViewNameTeilnehmer] TextView \"Anna Hubertus\"", bildschirme[17]);
             Assert.Contains("Password ist ungültig", bildschirme[21]);
             Assert.Contains("TextView \"WB\"", bildschirme[21]);
+            Assert.Contains("[TierBewertungErfassen_EditTextName] EditText \"Mueller\"", bildschirme[22]);
+            Assert.Contains("keine Umlaute erlaubt", bildschirme[22]);
             using (var lokal = geraet.DatenbankOeffnen())
             {
                 Assert.Equal("Anmeldeschau", lokal.Table<Wettbewerb>().Single(w => w.Aktiv).Name);

@@ -15,10 +15,10 @@ namespace WettbewerbPortable.Droid.DroidCoreHelpers
     {
         #region Definitionen
         /// <summary>
-        /// The field is static, so each new instance replaces both the global NLog configuration
-        /// and the logger used by every existing instance.
+        /// Each instance keeps its own logger, so events carry the name it was created with; each
+        /// new instance still replaces the global NLog configuration.
         /// </summary>
-        private static Logger _nlogger;
+        private Logger _nlogger;
         #endregion
 
         #region Konstruktoren
@@ -87,18 +87,20 @@ namespace WettbewerbPortable.Droid.DroidCoreHelpers
             var fatalFatalRule = new NLog.Config.LoggingRule("*", LogLevel.Fatal, fatalTarget);
             loggingConfiguration.LoggingRules.Add(fatalFatalRule);
 
-            // The name pattern is matched as an NLog wildcard, not a regular expression, so the
-            // parentheses, spaces and bar are literal characters in the pattern.
-            var dbVRule = new NLog.Config.LoggingRule("(.Repository* | .Datenbank*)", LogLevel.Debug, dbTarget);
+            // The name pattern is an NLog wildcard, one pattern per rule, so the repository and the
+            // database loggers each get their own rules.
+            var dbVRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Debug, dbTarget);
             loggingConfiguration.LoggingRules.Add(dbVRule);
-            var dbWRule = new NLog.Config.LoggingRule("(.Repository* | .Datenbank*)", LogLevel.Warn, dbTarget);
+            var dbWRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Warn, dbTarget);
             loggingConfiguration.LoggingRules.Add(dbWRule);
-            var dbEFRule = new NLog.Config.LoggingRule("(.Repository* | .Datenbank*)", LogLevel.Error, dbTarget);
+            var dbEFRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Error, dbTarget);
             loggingConfiguration.LoggingRules.Add(dbEFRule);
-            var dbFRule = new NLog.Config.LoggingRule("(.Repository* | .Datenbank*)", LogLevel.Fatal, dbTarget);
+            var dbFRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Fatal, dbTarget);
             loggingConfiguration.LoggingRules.Add(dbFRule);
-            var dbIRule = new NLog.Config.LoggingRule("(.Repository* | .Datenbank*)", LogLevel.Info, dbTarget);
+            var dbIRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Info, dbTarget);
             loggingConfiguration.LoggingRules.Add(dbIRule);
+            var dbDatenbankRule = new NLog.Config.LoggingRule("*Datenbank*", LogLevel.Debug, LogLevel.Fatal, dbTarget);
+            loggingConfiguration.LoggingRules.Add(dbDatenbankRule);
 
             // Setting the configuration applies it to every NLog logger in the process.
             LogManager.Configuration = loggingConfiguration;

@@ -34,9 +34,7 @@ namespace WettbewerbPortable.Droid.DroidCoreHelpers
         {
             if (string.IsNullOrEmpty(loggingVerzeichnis))
             {
-                // The reported parameter name is formatted from the field, which is still
-                // unassigned at this point.
-                throw new ArgumentNullException(string.Format("{0}", _loggingVerzeichnis), "Logging-Verzeichnis darf weder leer noch Null-Wert sein...");
+                throw new ArgumentNullException(nameof(loggingVerzeichnis), "Logging-Verzeichnis darf weder leer noch Null-Wert sein...");
             }
             _loggingVerzeichnis = loggingVerzeichnis;
         }
@@ -47,7 +45,7 @@ namespace WettbewerbPortable.Droid.DroidCoreHelpers
         {
             if (string.IsNullOrEmpty(loggerName))
             {
-                throw new ArgumentNullException(string.Format("{0}", loggerName), "Name des Loggers darf weder leer noch Null-Wert sein...");
+                throw new ArgumentNullException(nameof(loggerName), "Name des Loggers darf weder leer noch Null-Wert sein...");
             }
 
             // Each call builds a new DroidLogger, which replaces the global NLog configuration

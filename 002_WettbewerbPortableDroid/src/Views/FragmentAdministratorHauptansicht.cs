@@ -64,8 +64,8 @@ namespace WettbewerbPortable.Droid.Views
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            // The inflated view is kept and reused on later calls, so the layout is inflated only
-            // once per fragment instance.
+            // OnDestroyView drops the view, so each OnCreateView inflates and wires a new one and
+            // no handler is added twice.
             if (_view == null)
             {
                 _view = inflater.Inflate(Resource.Layout.fragment_administrator_ansicht_administrator, container, false);
@@ -93,6 +93,7 @@ namespace WettbewerbPortable.Droid.Views
             // The button belongs to the activity and outlives this fragment: the next view must not
             // request a new competition through it.
             _buttonNeuerWettbewerb.Click -= _buttonNeuerWettbewerb_Click;
+            _view = null;
             base.OnDestroyView();
         }
 

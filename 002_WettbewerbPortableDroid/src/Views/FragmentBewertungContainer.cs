@@ -146,8 +146,7 @@ namespace WettbewerbPortable.Droid.Views
             }
             public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
             {
-                // The inflated view is kept across calls, so a recreated fragment shows the same
-                // widgets with their entered values.
+                // OnDestroyView drops the view, so each OnCreateView inflates and wires a new one.
                 if (_view == null)
                 {
                     _view = inflater.Inflate(Resource.Layout.content_fragment_bewertung_container, container, false);
@@ -155,8 +154,7 @@ namespace WettbewerbPortable.Droid.Views
 
                 #region Eventhandling
 
-                // This line and the click subscriptions below run on every OnCreateView. With a
-                // kept _view, each run adds further handlers to the same events and buttons.
+                // OnDestroyView clears this event again, so each view has one handler.
                 FehlerMeldungAnzeigen += message => NachrichtAnzeigen("Fehler", message);
   
                 #endregion
@@ -201,6 +199,12 @@ namespace WettbewerbPortable.Droid.Views
                 #endregion
 
                 return _view;
+            }
+            public override void OnDestroyView()
+            {
+                FehlerMeldungAnzeigen = null;
+                _view = null;
+                base.OnDestroyView();
             }
             /// <summary>
             /// A ToggleButton click has already flipped its own state. Re-checking the target keeps
@@ -1213,13 +1217,14 @@ namespace WettbewerbPortable.Droid.Views
                 }
                
                 /// <summary>
-                /// ToggleSoftInput toggles the keyboard, so it opens it only if it is currently
-                /// closed. Activity must be attached, otherwise GetSystemService cannot be reached.
+                /// Opens the keyboard for the first Milchtyp field, and leaves it open if it is
+                /// already shown. Activity must be attached, otherwise GetSystemService cannot be
+                /// reached.
                 /// </summary>
                 private void TastaturOeffnen()
                 {
                     var inputManager = (InputMethodManager)Activity.GetSystemService(Android.Content.Context.InputMethodService);
-                    inputManager.ToggleSoftInput(ShowFlags.Implicit, HideSoftInputFlags.NotAlways);
+                    inputManager.ShowSoftInput(_editTextMilchcharakter, ShowFlags.Implicit);
                 }
 
                 /// <summary>

@@ -170,8 +170,8 @@ namespace WettbewerbPortable.Droid.Views {
         /// Abstract-Base-Class
         /// </summary>
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) {
-            // The cached view gets its handlers attached again on every OnCreateView, so a
-            // repeated call makes each event fire twice per click.
+            // OnDestroyView drops the view, so each OnCreateView inflates a new one and attaches its
+            // handlers once.
             if(_view == null) {
                 _view = inflater.Inflate(Resource.Layout.FragmentTierBewertungHauptansicht, container, false);
             }
@@ -241,6 +241,11 @@ namespace WettbewerbPortable.Droid.Views {
             if(FragmentInitialisiert != null) FragmentInitialisiert();
 
             return _view;
+        }
+
+        public override void OnDestroyView() {
+            _view = null;
+            base.OnDestroyView();
         }
 
         public override bool OnOptionsItemSelected(IMenuItem item) {

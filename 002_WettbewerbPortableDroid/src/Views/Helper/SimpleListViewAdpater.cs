@@ -132,7 +132,7 @@ namespace WettbewerbPortable.Droid.Views.Helper
 			{
 				// Children are matched to columns by index, so cell i must be the TextView built
 				// for column i; a recycled row with fewer children yields null and that column is
-				// skipped.
+				// skipped, and a cell beyond this row's items is emptied.
 				var child = listItemLayout.GetChildAt(i);
 
 				if (child == null)
@@ -147,7 +147,7 @@ namespace WettbewerbPortable.Droid.Views.Helper
 
 					if (child.GetType() == typeof(TextView))
 					{
-						(child as TextView).Text = row.ListOfItems[i];
+						(child as TextView).Text = i < row.ListOfItems.Count ? row.ListOfItems[i] : "";
 					}
 				}
 			}

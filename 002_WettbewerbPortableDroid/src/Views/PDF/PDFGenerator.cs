@@ -139,8 +139,8 @@ namespace WettbewerbPortable.Droid.Views.PDF
 			bewertungenTeilnehmer[nummer] = bewertung;
 			// The reference judge's entry is matched by animal number, not by list position, so
 			// bewVergleichsbewerter may come in any order. If several entries share a number, the
-			// first one wins.
-			bewertungenVergleichsbewerter[nummer] = bewVergleichsbewerter.FirstOrDefault(b => b.Tiernummer == index);
+			// first one wins; without one the slot keeps its placeholder.
+			bewertungenVergleichsbewerter[nummer] = bewVergleichsbewerter.FirstOrDefault(b => b.Tiernummer == index) ?? bewertungenVergleichsbewerter[nummer];
 		}
 
 		/// <summary>
