@@ -145,7 +145,7 @@ namespace WettbewerbPortable.Droid
         {
             var fragment = new FragmentTeilnehmerErfassen();
             var presenter = new PresenterTeilnehmerErfassen(fragment, teilnehmer == null) { Teilnehmer = teilnehmer };
-            presenter.FragmentTeilnehmerHaupansichtAnzeigen += TeilnehmerHauptansichtAnzeigen;
+            presenter.FragmentTeilnehmerHauptansichtAnzeigen += TeilnehmerHauptansichtAnzeigen;
             FragmentAnzeigen(fragment);
         }
 
@@ -162,7 +162,7 @@ namespace WettbewerbPortable.Droid
         {
             var fragment = new FragmentBewertungContainer();
             var presenter = new PresenterBewertungContainer(fragment, Bewertungskategorie.Milchtyp, tierbewertung, teilnehmer);
-            presenter.ZuruckZurTierbewertungAnsicht += () => TierBewertungHauptansichtAnzeigen(teilnehmer);
+            presenter.ZurueckZurTierbewertungAnsicht += () => TierBewertungHauptansichtAnzeigen(teilnehmer);
             FragmentAnzeigen(fragment);
         }
         #endregion

@@ -6,6 +6,6 @@ namespace WettbewerbPortable.Core.Ansichten
     public interface IViewInfo : IViewStandard
     {
         event Action FragmentInitialisiert;
-        event Action ZurueckZurVorherigeANsichtAngefordert;
+        event Action ZurueckZurVorherigenAnsichtAngefordert;
     }
 }

@@ -10,7 +10,7 @@ namespace WettbewerbPortable.Core.Ansichten
         event Action FragmentInitialisiert;
         event Action<Tierbewertung> BewertungFuerTierAngefordert;
         event Action VergleichbewerterSendetBewertungenAngefordert;
-        event Action VergleichbewerterFreigebeAngefordert;
+        event Action VergleichbewerterFreigabeAngefordert;
         event Action VergleichsbewerterUnterbrichtBewertungAngefordert;
         event Action WettbewerberBewertungBeendenAngefordert;
         event Action WettbewerberBewertungUnterbrechenAngefordert;

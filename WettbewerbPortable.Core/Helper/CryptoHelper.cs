@@ -13,7 +13,7 @@ namespace WettbewerbPortable.Core.Helper
         /// </summary>
         private static readonly ConcurrentDictionary<int, CryptographicKey> Schluesselpaare = new ConcurrentDictionary<int, CryptographicKey>();
 
-        public static string EncryptPasssword(string password, bool administrator)
+        public static string EncryptPassword(string password, bool administrator)
         {
             var provider = WinRTCrypto.AsymmetricKeyAlgorithmProvider.OpenAlgorithm(AsymmetricAlgorithm.RsaPkcs1);
             var hashalgo = WinRTCrypto.HashAlgorithmProvider.OpenAlgorithm(HashAlgorithm.Sha1);

@@ -19,7 +19,7 @@ namespace WettbewerbPortable.Core.Helper
         private List<Teilnehmer> _teilnehmerDesWettbewerbes;
         private readonly StringBuilder _gesamtCSVDatei = new StringBuilder();
         private readonly ITeilnehmerRepository _teilnehmerRepository;
-        private readonly ITierbewertungRepository _tierbwertungenRepository;
+        private readonly ITierbewertungRepository _tierbewertungRepository;
         private int _jungsteAlter;
         private int _aeltesteAlter;
         private readonly ICoreLogger _logger;
@@ -29,11 +29,11 @@ namespace WettbewerbPortable.Core.Helper
         {
             _logger = logger;
             _teilnehmerRepository = new TeilnehmerRepositorySqlite();
-            _tierbwertungenRepository = new TierbewertungRepositorySqlite() ;
+            _tierbewertungRepository = new TierbewertungRepositorySqlite() ;
         }
 
 
-        public string GenerateCSV(Wettbewerb wettebwerb)
+        public string GenerateCSV(Wettbewerb wettbewerb)
         {
             // The steps depend on this order. DatenVorbereiten fills the participant list and age
             // range that InitHeader prints, and the body must follow the header in the builder.
@@ -42,7 +42,7 @@ namespace WettbewerbPortable.Core.Helper
                 // A second call on the same instance starts from an empty export and header.
                 _gesamtCSVDatei.Clear();
                 _headerKurzBezeichnungen = "";
-                _wettbewerb = wettebwerb;
+                _wettbewerb = wettbewerb;
                 DatenVorbereiten();
                 InitHeader();
                 GenerateBody();
@@ -75,7 +75,7 @@ namespace WettbewerbPortable.Core.Helper
                     // Sorted by cow number so that the padding and the indexing below see the cows
                     // in order.
                     List<Tierbewertung> listTierbewertungen =
-                        _tierbwertungenRepository.GebeAlleTierbewertungenFuerTeilnehmer(t, _wettbewerb)
+                        _tierbewertungRepository.GebeAlleTierbewertungenFuerTeilnehmer(t, _wettbewerb)
                             .OrderBy(x => x.Tiernummer).ToList();
 
                     var teilnehmerInformationen = new StringBuilder();
@@ -90,12 +90,12 @@ namespace WettbewerbPortable.Core.Helper
                         // so that listTB[0] to listTB[4] below line up with Kuh 1 to Kuh 5.
                         // Ratings that repeat a cow number or use a number outside 1 to 5 are kept
                         // as well. That makes the list longer than five and widens the row.
-                        int counter1 = 1;
-                        while (counter1 < 6)
+                        int tiernummer = 1;
+                        while (tiernummer < 6)
                         {
                             Tierbewertung tb =
                                 listTierbewertungen.FirstOrDefault(
-                                    t1 => t1.Tiernummer == counter1);
+                                    t1 => t1.Tiernummer == tiernummer);
 
                             if (tb == null)
                             {
@@ -104,7 +104,7 @@ namespace WettbewerbPortable.Core.Helper
                                 string dummy = "Dummy";
                                 var fehlendeTierbewertung = new Tierbewertung()
                                 {
-                                    Tiernummer = counter1,
+                                    Tiernummer = tiernummer,
                                     Id = dummy,
                                     Milchtypmerkmal = new Milchtypmerkmal(dummy),
                                     Koerpermerkmal = new Koerpermerkmal(dummy),
@@ -116,7 +116,7 @@ namespace WettbewerbPortable.Core.Helper
                                 
                             }
 
-                            counter1++;
+                            tiernummer++;
                         }
 
                         
@@ -212,175 +212,175 @@ namespace WettbewerbPortable.Core.Helper
             // Writes 21 defect fields per cow, in the order of the labels in
             // MaengelZumHeaderHinzufuegen. Placeholders are not skipped here, and their defect
             // objects created from the "Dummy" id are read like real ones.
-            foreach (var g in tierbewertungen)
+            foreach (var tierbewertung in tierbewertungen)
             {
                 var sb = new StringBuilder();
                 
                 // As with the traits, only values above zero are written and anything else leaves
                 // the field empty.
-                if (g.Koerpermerkmal.LoseSchulter.Wert > 0)
+                if (tierbewertung.Koerpermerkmal.LoseSchulter.Wert > 0)
                 {
-                    sb.Append(g.Koerpermerkmal.LoseSchulter.Wert + ";");
+                    sb.Append(tierbewertung.Koerpermerkmal.LoseSchulter.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Koerpermerkmal.WenigHerztiefe.Wert > 0)
+                if (tierbewertung.Koerpermerkmal.WenigHerztiefe.Wert > 0)
                 {
-                    sb.Append(g.Koerpermerkmal.WenigHerztiefe.Wert + ";");
+                    sb.Append(tierbewertung.Koerpermerkmal.WenigHerztiefe.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Koerpermerkmal.WeicherRuecken.Wert > 0)
+                if (tierbewertung.Koerpermerkmal.WeicherRuecken.Wert > 0)
                 {
-                    sb.Append(g.Koerpermerkmal.WeicherRuecken.Wert + ";");
+                    sb.Append(tierbewertung.Koerpermerkmal.WeicherRuecken.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Koerpermerkmal.WeicheNiere.Wert > 0)
+                if (tierbewertung.Koerpermerkmal.WeicheNiere.Wert > 0)
                 {
-                    sb.Append(g.Koerpermerkmal.WeicheNiere.Wert + ";");
+                    sb.Append(tierbewertung.Koerpermerkmal.WeicheNiere.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Koerpermerkmal.TiefliegendeSchwanz.Wert > 0)
+                if (tierbewertung.Koerpermerkmal.TiefliegendeSchwanz.Wert > 0)
                 {
-                    sb.Append(g.Koerpermerkmal.TiefliegendeSchwanz.Wert + ";");
+                    sb.Append(tierbewertung.Koerpermerkmal.TiefliegendeSchwanz.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Koerpermerkmal.Senkscheide.Wert > 0)
+                if (tierbewertung.Koerpermerkmal.Senkscheide.Wert > 0)
                 {
-                    sb.Append(g.Koerpermerkmal.Senkscheide.Wert + ";");
+                    sb.Append(tierbewertung.Koerpermerkmal.Senkscheide.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Fundamentmerkmal.VerstellteVorderbeine.Wert > 0)
+                if (tierbewertung.Fundamentmerkmal.VerstellteVorderbeine.Wert > 0)
                 {
-                    sb.Append(g.Fundamentmerkmal.VerstellteVorderbeine.Wert + ";");
+                    sb.Append(tierbewertung.Fundamentmerkmal.VerstellteVorderbeine.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Fundamentmerkmal.Umdreherposition.Wert > 0)
+                if (tierbewertung.Fundamentmerkmal.Umdreherposition.Wert > 0)
                 {
-                    sb.Append(g.Fundamentmerkmal.Umdreherposition.Wert + ";");
+                    sb.Append(tierbewertung.Fundamentmerkmal.Umdreherposition.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Fundamentmerkmal.SpastischeParese.Wert > 0)
+                if (tierbewertung.Fundamentmerkmal.SpastischeParese.Wert > 0)
                 {
-                    sb.Append(g.Fundamentmerkmal.SpastischeParese.Wert + ";");
+                    sb.Append(tierbewertung.Fundamentmerkmal.SpastischeParese.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Fundamentmerkmal.WeicheFessel.Wert > 0)
+                if (tierbewertung.Fundamentmerkmal.WeicheFessel.Wert > 0)
                 {
-                    sb.Append(g.Fundamentmerkmal.WeicheFessel.Wert + ";");
+                    sb.Append(tierbewertung.Fundamentmerkmal.WeicheFessel.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Fundamentmerkmal.Spreizklaue.Wert > 0)
+                if (tierbewertung.Fundamentmerkmal.Spreizklaue.Wert > 0)
                 {
-                    sb.Append(g.Fundamentmerkmal.Spreizklaue.Wert + ";");
+                    sb.Append(tierbewertung.Fundamentmerkmal.Spreizklaue.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Fundamentmerkmal.Limax.Wert > 0)
+                if (tierbewertung.Fundamentmerkmal.Limax.Wert > 0)
                 {
-                    sb.Append(g.Fundamentmerkmal.Limax.Wert + ";");
+                    sb.Append(tierbewertung.Fundamentmerkmal.Limax.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Fundamentmerkmal.NiedrigeTrachtenhoehe.Wert > 0)
+                if (tierbewertung.Fundamentmerkmal.NiedrigeTrachtenhoehe.Wert > 0)
                 {
-                    sb.Append(g.Fundamentmerkmal.NiedrigeTrachtenhoehe.Wert + ";");
+                    sb.Append(tierbewertung.Fundamentmerkmal.NiedrigeTrachtenhoehe.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Eutermerkmal.Vordereuterlastig.Wert > 0)
+                if (tierbewertung.Eutermerkmal.Vordereuterlastig.Wert > 0)
                 {
-                    sb.Append(g.Eutermerkmal.Vordereuterlastig.Wert + ";");
+                    sb.Append(tierbewertung.Eutermerkmal.Vordereuterlastig.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Eutermerkmal.EuterGestuft.Wert > 0)
+                if (tierbewertung.Eutermerkmal.EuterGestuft.Wert > 0)
                 {
-                    sb.Append(g.Eutermerkmal.EuterGestuft.Wert + ";");
+                    sb.Append(tierbewertung.Eutermerkmal.EuterGestuft.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Eutermerkmal.VordereStricheNichtSenkrecht.Wert > 0)
+                if (tierbewertung.Eutermerkmal.VordereStricheNichtSenkrecht.Wert > 0)
                 {
-                    sb.Append(g.Eutermerkmal.VordereStricheNichtSenkrecht.Wert + ";");
+                    sb.Append(tierbewertung.Eutermerkmal.VordereStricheNichtSenkrecht.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Eutermerkmal.HintereStricheNichtSenkrecht.Wert > 0)
+                if (tierbewertung.Eutermerkmal.HintereStricheNichtSenkrecht.Wert > 0)
                 {
-                    sb.Append(g.Eutermerkmal.HintereStricheNichtSenkrecht.Wert + ";");
+                    sb.Append(tierbewertung.Eutermerkmal.HintereStricheNichtSenkrecht.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Eutermerkmal.DuenneStriche.Wert > 0)
+                if (tierbewertung.Eutermerkmal.DuenneStriche.Wert > 0)
                 {
-                    sb.Append(g.Eutermerkmal.DuenneStriche.Wert + ";");
+                    sb.Append(tierbewertung.Eutermerkmal.DuenneStriche.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Eutermerkmal.Strichfistel.Wert > 0)
+                if (tierbewertung.Eutermerkmal.Strichfistel.Wert > 0)
                 {
-                    sb.Append(g.Eutermerkmal.Strichfistel.Wert + ";");
+                    sb.Append(tierbewertung.Eutermerkmal.Strichfistel.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Eutermerkmal.HintereStricheZuWeitHinten.Wert > 0)
+                if (tierbewertung.Eutermerkmal.HintereStricheZuWeitHinten.Wert > 0)
                 {
-                    sb.Append(g.Eutermerkmal.HintereStricheZuWeitHinten.Wert + ";");
+                    sb.Append(tierbewertung.Eutermerkmal.HintereStricheZuWeitHinten.Wert + ";");
                 }
                 else
                 {
                     sb.Append(";");
                 }
-                if (g.Eutermerkmal.KurzeStricheHinten.Wert > 0)
+                if (tierbewertung.Eutermerkmal.KurzeStricheHinten.Wert > 0)
                 {
-                    sb.Append(g.Eutermerkmal.KurzeStricheHinten.Wert + ";");
+                    sb.Append(tierbewertung.Eutermerkmal.KurzeStricheHinten.Wert + ";");
                 }
                 else
                 {
@@ -399,228 +399,228 @@ namespace WettbewerbPortable.Core.Helper
 
             _logger.LogDebug("starte EinzelnenMerkmale zu ermitteln");
 
-            foreach (var g in tierbewertungen)
+            foreach (var tierbewertung in tierbewertungen)
             {
                 var sb = new StringBuilder();
 
                 // A real rating gives 27 fields: for each of the four trait groups, the single
                 // traits followed by the group total. A placeholder gets the same 27 empty fields,
                 // so later cows stay in their columns.
-                if (g.Id != "Dummy")
+                if (tierbewertung.Id != "Dummy")
                 {
                     // A value of zero or below is written as an empty field, so a zero score
                     // cannot be told apart from one that was not entered.
-                    if (g.Milchtypmerkmal.Milchcharakter.Wert > 0)
+                    if (tierbewertung.Milchtypmerkmal.Milchcharakter.Wert > 0)
                     {
-                        sb.Append(g.Milchtypmerkmal.Milchcharakter.Wert + ";");
+                        sb.Append(tierbewertung.Milchtypmerkmal.Milchcharakter.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Milchtypmerkmal.Harmonie.Wert > 0)
+                    if (tierbewertung.Milchtypmerkmal.Harmonie.Wert > 0)
                     {
-                        sb.Append(g.Milchtypmerkmal.Harmonie.Wert + ";");
+                        sb.Append(tierbewertung.Milchtypmerkmal.Harmonie.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Milchtypmerkmal.Rippenauspraegung.Wert > 0)
+                    if (tierbewertung.Milchtypmerkmal.Rippenauspraegung.Wert > 0)
                     {
-                        sb.Append(g.Milchtypmerkmal.Rippenauspraegung.Wert + ";");
+                        sb.Append(tierbewertung.Milchtypmerkmal.Rippenauspraegung.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Milchtypmerkmal.Skelett.Wert > 0)
+                    if (tierbewertung.Milchtypmerkmal.Skelett.Wert > 0)
                     {
-                        sb.Append(g.Milchtypmerkmal.Skelett.Wert + ";");
+                        sb.Append(tierbewertung.Milchtypmerkmal.Skelett.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.GesamtMilchtyp > 0)
+                    if (tierbewertung.GesamtMilchtyp > 0)
                     {
-                        sb.Append(g.GesamtMilchtyp + ";");
+                        sb.Append(tierbewertung.GesamtMilchtyp + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Koerpermerkmal.Groesse.Wert > 0)
+                    if (tierbewertung.Koerpermerkmal.Groesse.Wert > 0)
                     {
-                        sb.Append(g.Koerpermerkmal.Groesse.Wert + ";");
+                        sb.Append(tierbewertung.Koerpermerkmal.Groesse.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Koerpermerkmal.Koerpertiefe.Wert > 0)
+                    if (tierbewertung.Koerpermerkmal.Koerpertiefe.Wert > 0)
                     {
-                        sb.Append(g.Koerpermerkmal.Koerpertiefe.Wert + ";");
+                        sb.Append(tierbewertung.Koerpermerkmal.Koerpertiefe.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Koerpermerkmal.Staerke.Wert > 0)
+                    if (tierbewertung.Koerpermerkmal.Staerke.Wert > 0)
                     {
-                        sb.Append(g.Koerpermerkmal.Staerke.Wert + ";");
+                        sb.Append(tierbewertung.Koerpermerkmal.Staerke.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Koerpermerkmal.Beckenneigung.Wert > 0)
+                    if (tierbewertung.Koerpermerkmal.Beckenneigung.Wert > 0)
                     {
-                        sb.Append(g.Koerpermerkmal.Beckenneigung.Wert + ";");
+                        sb.Append(tierbewertung.Koerpermerkmal.Beckenneigung.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Koerpermerkmal.Beckenbreite.Wert > 0)
+                    if (tierbewertung.Koerpermerkmal.Beckenbreite.Wert > 0)
                     {
-                        sb.Append(g.Koerpermerkmal.Beckenbreite.Wert + ";");
+                        sb.Append(tierbewertung.Koerpermerkmal.Beckenbreite.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Koerpermerkmal.BCS.Wert > 0)
+                    if (tierbewertung.Koerpermerkmal.BCS.Wert > 0)
                     {
-                        sb.Append(g.Koerpermerkmal.BCS.Wert + ";");
+                        sb.Append(tierbewertung.Koerpermerkmal.BCS.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.GesamtKoerper > 0)
+                    if (tierbewertung.GesamtKoerper > 0)
                     {
-                        sb.Append(g.GesamtKoerper + ";");
+                        sb.Append(tierbewertung.GesamtKoerper + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Fundamentmerkmal.Hinterbeinwinkelung.Wert > 0)
+                    if (tierbewertung.Fundamentmerkmal.Hinterbeinwinkelung.Wert > 0)
                     {
-                        sb.Append(g.Fundamentmerkmal.Hinterbeinwinkelung.Wert + ";");
+                        sb.Append(tierbewertung.Fundamentmerkmal.Hinterbeinwinkelung.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Fundamentmerkmal.Klauenwinkel.Wert > 0)
+                    if (tierbewertung.Fundamentmerkmal.Klauenwinkel.Wert > 0)
                     {
-                        sb.Append(g.Fundamentmerkmal.Klauenwinkel.Wert + ";");
+                        sb.Append(tierbewertung.Fundamentmerkmal.Klauenwinkel.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Fundamentmerkmal.Sprunggelenk.Wert > 0)
+                    if (tierbewertung.Fundamentmerkmal.Sprunggelenk.Wert > 0)
                     {
-                        sb.Append(g.Fundamentmerkmal.Sprunggelenk.Wert + ";");
+                        sb.Append(tierbewertung.Fundamentmerkmal.Sprunggelenk.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Fundamentmerkmal.Hinterbeinstellung.Wert > 0)
+                    if (tierbewertung.Fundamentmerkmal.Hinterbeinstellung.Wert > 0)
                     {
-                        sb.Append(g.Fundamentmerkmal.Hinterbeinstellung.Wert + ";");
+                        sb.Append(tierbewertung.Fundamentmerkmal.Hinterbeinstellung.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Fundamentmerkmal.Bewegung.Wert > 0)
+                    if (tierbewertung.Fundamentmerkmal.Bewegung.Wert > 0)
                     {
-                        sb.Append(g.Fundamentmerkmal.Bewegung.Wert + ";");
+                        sb.Append(tierbewertung.Fundamentmerkmal.Bewegung.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.GesamtFundament > 0)
+                    if (tierbewertung.GesamtFundament > 0)
                     {
-                        sb.Append(g.GesamtFundament + ";");
+                        sb.Append(tierbewertung.GesamtFundament + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Eutermerkmal.Hintereuterhoehe.Wert > 0)
+                    if (tierbewertung.Eutermerkmal.Hintereuterhoehe.Wert > 0)
                     {
-                        sb.Append(g.Eutermerkmal.Hintereuterhoehe.Wert + ";");
+                        sb.Append(tierbewertung.Eutermerkmal.Hintereuterhoehe.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Eutermerkmal.Zentralband.Wert > 0)
+                    if (tierbewertung.Eutermerkmal.Zentralband.Wert > 0)
                     {
-                        sb.Append(g.Eutermerkmal.Zentralband.Wert + ";");
+                        sb.Append(tierbewertung.Eutermerkmal.Zentralband.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Eutermerkmal.StrichplatzierungVorne.Wert > 0)
+                    if (tierbewertung.Eutermerkmal.StrichplatzierungVorne.Wert > 0)
                     {
-                        sb.Append(g.Eutermerkmal.StrichplatzierungVorne.Wert + ";");
+                        sb.Append(tierbewertung.Eutermerkmal.StrichplatzierungVorne.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Eutermerkmal.StrichplatzierungHinten.Wert > 0)
+                    if (tierbewertung.Eutermerkmal.StrichplatzierungHinten.Wert > 0)
                     {
-                        sb.Append(g.Eutermerkmal.StrichplatzierungHinten.Wert + ";");
+                        sb.Append(tierbewertung.Eutermerkmal.StrichplatzierungHinten.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Eutermerkmal.Strichlaenge.Wert > 0)
+                    if (tierbewertung.Eutermerkmal.Strichlaenge.Wert > 0)
                     {
-                        sb.Append(g.Eutermerkmal.Strichlaenge.Wert + ";");
+                        sb.Append(tierbewertung.Eutermerkmal.Strichlaenge.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Eutermerkmal.VordereuterAufhaengung.Wert > 0)
+                    if (tierbewertung.Eutermerkmal.VordereuterAufhaengung.Wert > 0)
                     {
-                        sb.Append(g.Eutermerkmal.VordereuterAufhaengung.Wert + ";");
+                        sb.Append(tierbewertung.Eutermerkmal.VordereuterAufhaengung.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Eutermerkmal.EuterTiefe.Wert > 0)
+                    if (tierbewertung.Eutermerkmal.EuterTiefe.Wert > 0)
                     {
-                        sb.Append(g.Eutermerkmal.EuterTiefe.Wert + ";");
+                        sb.Append(tierbewertung.Eutermerkmal.EuterTiefe.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.Eutermerkmal.Eutertexture.Wert > 0)
+                    if (tierbewertung.Eutermerkmal.Eutertexture.Wert > 0)
                     {
-                        sb.Append(g.Eutermerkmal.Eutertexture.Wert + ";");
+                        sb.Append(tierbewertung.Eutermerkmal.Eutertexture.Wert + ";");
                     }
                     else
                     {
                         sb.Append(";");
                     }
-                    if (g.GesamtEuter > 0)
+                    if (tierbewertung.GesamtEuter > 0)
                     {
-                        sb.Append(g.GesamtEuter + ";");
+                        sb.Append(tierbewertung.GesamtEuter + ";");
                     }
                     else
                     {
@@ -652,9 +652,9 @@ namespace WettbewerbPortable.Core.Helper
             // birthday is still ahead this year therefore counts one year older in the header
             // range than in their own row.
             _jungsteAlter = DateTime.Now.Year - jungstesTeilnehmer.Geburtsdatum.Year;
-            Teilnehmer aeltetesTeilnehmer =
+            Teilnehmer aeltesterTeilnehmer =
                 _teilnehmerDesWettbewerbes.OrderBy(t => t.Geburtsdatum).FirstOrDefault();
-            _aeltesteAlter = DateTime.Now.Year - aeltetesTeilnehmer.Geburtsdatum.Year;
+            _aeltesteAlter = DateTime.Now.Year - aeltesterTeilnehmer.Geburtsdatum.Year;
         }
 
 

@@ -43,7 +43,7 @@ namespace WettbewerbPortable.Core.Presenter
             _fragmentAdministrator.WettbewerbsfreigabeAufhebenAngefordert +=
                 (wettbewerb) => WettbewerbsFreigabeAufheben(wettbewerb);
 
-            WebServiceErreignisseRegistrieren();
+            WebServiceEreignisseRegistrieren();
         }
 
         public event Action<Wettbewerb> FragmentNeuenWettbewerbAendernAngefordert;
@@ -121,7 +121,7 @@ namespace WettbewerbPortable.Core.Presenter
         /// Every handler hides the progress bar first, so a bar shown before a request never stays
         /// up, whether the request succeeds or fails.
         /// </summary>
-        private void WebServiceErreignisseRegistrieren()
+        private void WebServiceEreignisseRegistrieren()
         {
             _webServiceManager.WettbewerbWurdeGeloescht += (erfolg) =>
             {

@@ -30,14 +30,14 @@ namespace WettbewerbPortable.Core.Presenter
             _fragmentAnmeldung.FragmentRegionenAuswahlAngefordert += () => FragmentRegionenAngefordert?.Invoke();
             _fragmentAnmeldung.FragmentAdministratorAnmeldungAngefordert += FragmentAdministratorAnmeldungAnzeigen;
             _fragmentAnmeldung.FragmentWettbewerbeAuswahlAngefordert += WettbewerbeAuswahlAnzeigen;
-            WebServiceReigistrieren();
+            WebServiceEreignisseRegistrieren();
         }
 
         /// <summary>
         /// A success leads to the administrator view. A rejected password and a transport failure
         /// show different messages, and both hide the progress bar first.
         /// </summary>
-        private void WebServiceReigistrieren()
+        private void WebServiceEreignisseRegistrieren()
         {
             _webServiceManager.FehlerBeiAnmeldungFuerRegionAusgefuehrt += (fehler) =>
             {

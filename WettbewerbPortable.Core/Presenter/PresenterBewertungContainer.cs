@@ -36,7 +36,7 @@ namespace WettbewerbPortable.Core.Presenter
         private readonly IRegionRepository _regionRepository;
         private readonly ITierbewertungRepository _tierbewertungRepository;
         private readonly IWettbewerbRepository _wettbewerbRepository;
-        public event Action ZuruckZurTierbewertungAnsicht;
+        public event Action ZurueckZurTierbewertungAnsicht;
 
         /// <summary>
         /// The view's events are wired here, but nothing is loaded until the view raises
@@ -100,7 +100,7 @@ namespace WettbewerbPortable.Core.Presenter
         private void BewertungAbbrechen()
         {
             // The save call itself already closes the keyboard and raises
-            // ZuruckZurTierbewertungAnsicht when it succeeds.
+            // ZurueckZurTierbewertungAnsicht when it succeeds.
             if (!BewertungseintraegeInDieDatenbankSpeichern())
             {
                 // On failure the user stays on the screen and the entries remain in the view.
@@ -373,7 +373,7 @@ namespace WettbewerbPortable.Core.Presenter
                         {
                             _logger.LogDebug("Bewertung wurde gespeichert");
                             _fragmentBewertungContainer.TastaturFuerFokusiertesEditTextSchliessen();
-                            ZuruckZurTierbewertungAnsicht?.Invoke();
+                            ZurueckZurTierbewertungAnsicht?.Invoke();
                             return true;
                         }
                         // Failure is only logged here; callers decide what the user sees.
@@ -386,7 +386,7 @@ namespace WettbewerbPortable.Core.Presenter
                         {
                             _logger.LogDebug("Bewertung wurde gespeichert");
                             _fragmentBewertungContainer.TastaturFuerFokusiertesEditTextSchliessen();
-                            ZuruckZurTierbewertungAnsicht?.Invoke();
+                            ZurueckZurTierbewertungAnsicht?.Invoke();
                             return true;
                         }
                         _logger.LogError("Fehler bei der Speicherung der Bewertung");
@@ -615,7 +615,7 @@ namespace WettbewerbPortable.Core.Presenter
             switch (_kategorieArt)
             {
                 case Bewertungskategorie.Milchtyp:
-                    NotenvorschlagMilchtype();
+                    NotenvorschlagMilchtyp();
                     break;
                 case Bewertungskategorie.Koerper:
                     NotenvorschlagKoerper();
@@ -723,13 +723,13 @@ namespace WettbewerbPortable.Core.Presenter
         /// <summary>
         /// Same pattern for Milchtyp.
         /// </summary>
-        private void NotenvorschlagMilchtype()
+        private void NotenvorschlagMilchtyp()
         {
             _aktuelleTierbewertung.Milchtypmerkmal.Harmonie.Wert = _fragmentBewertungContainer.Harmonie;
             _aktuelleTierbewertung.Milchtypmerkmal.Milchcharakter.Wert = _fragmentBewertungContainer.Milchcharakter;
             _aktuelleTierbewertung.Milchtypmerkmal.Rippenauspraegung.Wert = _fragmentBewertungContainer.Rippenauspraegung;
             _aktuelleTierbewertung.Milchtypmerkmal.Skelett.Wert = _fragmentBewertungContainer.Skelett;
-            var note = _notenvorschlagsrechner.NotenVorschlagMilchtype(_aktuelleTierbewertung.Milchtypmerkmal);
+            var note = _notenvorschlagsrechner.NotenVorschlagMilchtyp(_aktuelleTierbewertung.Milchtypmerkmal);
             if (note > 0)
             {
                 _fragmentBewertungContainer.MilchtypGesamt = note;

@@ -30,11 +30,11 @@ namespace WettbewerbPortable.Core.Presenter
             // runs when the view signals it is initialised, and not earlier.
             _fragmentNeuenWettbewerbViewErfassen.FragmentInitialisiert += DefaultWerteSetzen;
             _fragmentNeuenWettbewerbViewErfassen.AltersgruppeOhneGesetzt += AltersgruppeOhneWurdeGesetzt;
-            _fragmentNeuenWettbewerbViewErfassen.WettebwerbsNameWurdeGeandert += WettbewerbnameUeberpruefen;
-            _fragmentNeuenWettbewerbViewErfassen.WettebewerbsOrtWurdeGeandert += WettbewerbsOrtUeberpruefen;
+            _fragmentNeuenWettbewerbViewErfassen.WettbewerbsNameWurdeGeaendert += WettbewerbnameUeberpruefen;
+            _fragmentNeuenWettbewerbViewErfassen.WettbewerbsOrtWurdeGeaendert += WettbewerbsOrtUeberpruefen;
             _fragmentNeuenWettbewerbViewErfassen.AltersgruppeJungAltGesetzt += AltersgruppeJungAltWurdeGesetzt;
             _fragmentNeuenWettbewerbViewErfassen.WettbewerbSpeichernAngefordert += WettbewerbSpeichern;
-            WebServiceErreigniseRegistrieren();
+            WebServiceEreignisseRegistrieren();
         }
 
         #region -- Fields --
@@ -192,7 +192,7 @@ namespace WettbewerbPortable.Core.Presenter
         /// Attaches callbacks for the web service replies. Every path hides the progress bar first,
         /// so the view cannot stay blocked after a reply.
         /// </summary>
-        private void WebServiceErreigniseRegistrieren()
+        private void WebServiceEreignisseRegistrieren()
         {
             // Delegates setzen
             // Anfrage zum Erstellen/-Aktualisieren des Wenbewerbs

@@ -30,7 +30,7 @@ namespace WettbewerbPortable.Core.Presenter
         #region --Fields--
         private readonly IViewRegionenAuswahl _fragmentRegionenAuswahl;
         private readonly IRegionRepository _regionRepository;
-        private List<Region> _verfuegbareRegione;
+        private List<Region> _verfuegbareRegionen;
         private readonly WebServiceManager _webServiceManager;
         #endregion
 
@@ -45,7 +45,7 @@ namespace WettbewerbPortable.Core.Presenter
         /// </summary>
         private void AusgewaehlteRegionAufAktivSetzen(int regionNummer)
         {
-            var ausgewaehlteRegion = _verfuegbareRegione.FirstOrDefault(r => r.Nummer == regionNummer);
+            var ausgewaehlteRegion = _verfuegbareRegionen.FirstOrDefault(r => r.Nummer == regionNummer);
 
             // Prüfen, ob Region noch nicht auf dem aktuellen Ger
             //ät gespreichert ist, falls nicht, wird ausgewählte Region  gespeichert
@@ -114,7 +114,7 @@ namespace WettbewerbPortable.Core.Presenter
             }
 
             // Liste wird im Presenter gemerkt, um diese beim Event des Frontends schneller finden zu können.
-            _verfuegbareRegione = regionen;
+            _verfuegbareRegionen = regionen;
 
             // Übergabe für die Listanzeige
             _fragmentRegionenAuswahl.RegionenAnzeigen(regionen);

@@ -77,12 +77,12 @@ namespace WettbewerbPortable.Core.Presenter
             
             _fragmentTeilnehmerErfassen.AnmeldenTeilnehmerAngefordert += TeilnehmerAnmelden;
             _fragmentTeilnehmerErfassen.FragmentInitialisiert += DefaultWerteSetzen;
-            _fragmentTeilnehmerErfassen.ManschaftKurzValidierenAnfordern += MannschaftKurzValidieren;
+            _fragmentTeilnehmerErfassen.MannschaftKurzValidierenAnfordern += MannschaftKurzValidieren;
             _fragmentTeilnehmerErfassen.NamenWurdeGeaendert += NamenseingabeUeberpruefen;
-            _fragmentTeilnehmerErfassen.VornameWurdeGeandert += VornamenseingabeUeberpruefen;
+            _fragmentTeilnehmerErfassen.VornameWurdeGeaendert += VornamenseingabeUeberpruefen;
             _fragmentTeilnehmerErfassen.MannschaftsInfoAngefordert += MannschaftsInfoAnzeigen;
-            _fragmentTeilnehmerErfassen.ZurueckZurTeilnehmerHaupansicht +=
-                () => { FragmentTeilnehmerHaupansichtAnzeigen?.Invoke(_aktiveWettbewerb); };
+            _fragmentTeilnehmerErfassen.ZurueckZurTeilnehmerHauptansicht +=
+                () => { FragmentTeilnehmerHauptansichtAnzeigen?.Invoke(_aktiveWettbewerb); };
             // Removing before adding keeps the handler from being attached twice to the same view.
             // A second subscription would run the password check twice per request.
             _fragmentTeilnehmerErfassen.VergleichswettbewerberAnmeldungAngefordert -= VergleichswettbewerberAnmelden;
@@ -112,7 +112,7 @@ namespace WettbewerbPortable.Core.Presenter
                     {
                         _fragmentTeilnehmerErfassen.NachrichtAnzeigen("Info",
                             "Bei der Vornamenseingabe sind sind keine Umlaute erlaubt, da diese Infos als Verzeichnis- bzw. Dateinamen Verwendung finden.");
-                        // Writing the field back may raise VornameWurdeGeandert again. The cleaned
+                        // Writing the field back may raise VornameWurdeGeaendert again. The cleaned
                         // text has no umlauts left, so the second pass finds no match and stops.
                         _fragmentTeilnehmerErfassen.Vorname = EingabeVonSonderzeichenBereinigen(vorname);
                     }
@@ -165,7 +165,7 @@ namespace WettbewerbPortable.Core.Presenter
         /// <summary>
         ///     Wird ausgelöst, wenn ein Navigieren zur Teilnehmeransicht erwünscht ist
         /// </summary>
-        public event Action<Wettbewerb> FragmentTeilnehmerHaupansichtAnzeigen;
+        public event Action<Wettbewerb> FragmentTeilnehmerHauptansichtAnzeigen;
 
         /// <summary>
         ///     Information Holen
@@ -199,7 +199,7 @@ namespace WettbewerbPortable.Core.Presenter
             // repository returns. The next line dereferences it without a check.
             _aktiveWettbewerb = _wettbewerbRepository.AktiverWettbewerbFuerRegion(_aktiveRegion.Nummer);
             _fragmentTeilnehmerErfassen.Wettbewerbsname = _aktiveWettbewerb.Name;
-            _fragmentTeilnehmerErfassen.Wettebwerbsdatum = _aktiveWettbewerb.Datum.ToString("dd.MM.yyyy");
+            _fragmentTeilnehmerErfassen.Wettbewerbsdatum = _aktiveWettbewerb.Datum.ToString("dd.MM.yyyy");
             if (_aktiveWettbewerb.Manschaftsbewertung)
             {
                 _fragmentTeilnehmerErfassen.MannschaftLangAnzeigen(true);
@@ -304,7 +304,7 @@ namespace WettbewerbPortable.Core.Presenter
 
                 // The entry is not sent directly. Saving runs only after the server reports that
                 // the competition is still open; see WebServiceMethodenRegistrieren.
-                _webServiceManager.IstWettbewerbAbgeschlossenAnfodern(_aktiveWettbewerb);
+                _webServiceManager.IstWettbewerbAbgeschlossenAnfordern(_aktiveWettbewerb);
             }
         }
 
@@ -379,7 +379,7 @@ namespace WettbewerbPortable.Core.Presenter
             if (_fragmentTeilnehmerErfassen.Strasse.Length <= 0)
             {
                 _fragmentTeilnehmerErfassen.NachrichtAnzeigen("Warnung", "Bitte Strasse und Hausnummer eingeben!");
-                _fragmentTeilnehmerErfassen.FocusAufStraseSetzen();
+                _fragmentTeilnehmerErfassen.FocusAufStrasseSetzen();
                 _fragmentTeilnehmerErfassen.TastaturFuerFokusiertesEditTextOeffnen();
                 return false;
             }
@@ -417,7 +417,7 @@ namespace WettbewerbPortable.Core.Presenter
             }
             // Navigation back happens only on success. After a local error the form stays open.
             _fragmentTeilnehmerErfassen.TastaturFuerFokusiertesEditTextSchliessen();
-            FragmentTeilnehmerHaupansichtAnzeigen?.Invoke(_aktiveWettbewerb);
+            FragmentTeilnehmerHauptansichtAnzeigen?.Invoke(_aktiveWettbewerb);
         }
 
         /// <summary>
@@ -435,7 +435,7 @@ namespace WettbewerbPortable.Core.Presenter
                 return;
             }
             _fragmentTeilnehmerErfassen.TastaturFuerFokusiertesEditTextSchliessen();
-            FragmentTeilnehmerHaupansichtAnzeigen?.Invoke(_aktiveWettbewerb);
+            FragmentTeilnehmerHauptansichtAnzeigen?.Invoke(_aktiveWettbewerb);
         }
 
         /// <summary>
@@ -504,7 +504,7 @@ namespace WettbewerbPortable.Core.Presenter
                             },
                             () =>
                             {
-                                FragmentTeilnehmerHaupansichtAnzeigen?.Invoke(_aktiveWettbewerb);
+                                FragmentTeilnehmerHauptansichtAnzeigen?.Invoke(_aktiveWettbewerb);
                             }
                             );
 
@@ -563,7 +563,7 @@ namespace WettbewerbPortable.Core.Presenter
 
             // This mirrors TeilnehmerWurdeErstellt for comparison judges. Success also stores the
             // entry through TeilnehmerInDerLokalenDatenbankErstellen.
-            _webServiceManager.VergleichbewerterErstellen += result =>
+            _webServiceManager.VergleichsbewerterWurdeErstellt += result =>
             {
                 _fragmentTeilnehmerErfassen.ProgressBarVerstecken();
 
@@ -598,7 +598,7 @@ namespace WettbewerbPortable.Core.Presenter
                 _logger.LogDebug("FehlerBeiVergleichbewerterErstellen:Teilnehmer konnte nicht erstellt werden ex:" + fehlerMeldung);
             };
 
-            _webServiceManager.VergleichbewerterAktualisieren += result =>
+            _webServiceManager.VergleichsbewerterWurdeAktualisiert += result =>
             {
                 _fragmentTeilnehmerErfassen.ProgressBarVerstecken();
                 switch (result)
@@ -617,7 +617,7 @@ namespace WettbewerbPortable.Core.Presenter
                             },
                             () =>
                             {
-                                FragmentTeilnehmerHaupansichtAnzeigen?.Invoke(_aktiveWettbewerb);
+                                FragmentTeilnehmerHauptansichtAnzeigen?.Invoke(_aktiveWettbewerb);
                             }
                             );
                         break;

@@ -22,13 +22,13 @@ namespace WettbewerbPortable.Core.Presenter
     {
         private Region _aktiveRegion;
         private readonly Wettbewerb _aktiverWettbewerb;
-        private Teilnehmer _ausgewahlterTeilnehmer;
+        private Teilnehmer _ausgewaehlterTeilnehmer;
         private readonly IRegionRepository _repositoryRegion;
         private readonly IWettbewerbRepository _repositoryWettbewerb;
         private List<Teilnehmer> _teilnehmerAktiverWettbewerb;
         private readonly IViewTeilnehmerHauptansicht _teilnehmerHauptansichtView;
         private readonly ITeilnehmerRepository _repositoryTeilnehmer;
-        private readonly ITierbewertungRepository _repositoryTierbwertungen;
+        private readonly ITierbewertungRepository _repositoryTierbewertungen;
         private readonly WebServiceManager _webServiceManager;
         private bool _vergleichsbewerterNavigationAnfordern;
         private Teilnehmer _aktuellerVergleichsbewerter;
@@ -46,7 +46,7 @@ namespace WettbewerbPortable.Core.Presenter
             _repositoryRegion = new RegionRepositorySqlite();
             _repositoryWettbewerb = new WettbewerbeRepositorySqlite();
             _repositoryTeilnehmer = new TeilnehmerRepositorySqlite();
-            _repositoryTierbwertungen = new TierbewertungRepositorySqlite();
+            _repositoryTierbewertungen = new TierbewertungRepositorySqlite();
             _teilnehmerAktiverWettbewerb = new List<Teilnehmer>();
 
             _teilnehmerHauptansichtView.FragmentInitialisiert += DefaultWerteSetzen;
@@ -67,14 +67,14 @@ namespace WettbewerbPortable.Core.Presenter
         {
             _webServiceManager.TeilnehmerWurdeGeloescht += erfolg =>
             {
-                // Relies on _ausgewahlterTeilnehmer still holding the participant passed to
+                // Relies on _ausgewaehlterTeilnehmer still holding the participant passed to
                 // TeilnehmerLoeschen, because the server reply carries only a status code.
                 if (TeilnehmerWurdeGeloeschtEvaluieren(erfolg))
                 {
                     // The local row is removed only after the server returned 0. The same
                     // evaluation is reused for the integer returned by the repository, so only a
                     // local result of 0 counts as success there too.
-                    int response = _repositoryTeilnehmer.Loeschen(_ausgewahlterTeilnehmer);
+                    int response = _repositoryTeilnehmer.Loeschen(_ausgewaehlterTeilnehmer);
                     if (TeilnehmerWurdeGeloeschtEvaluieren(response))
                     {
                         _teilnehmerAktiverWettbewerb = _repositoryTeilnehmer.AlleTeilnehmerOhneFremdVergleichsbewerterWettbewerbHolen(_aktiverWettbewerb);
@@ -99,11 +99,11 @@ namespace WettbewerbPortable.Core.Presenter
                     // reference judge (flag set, TeilnehmerArt 1) or the results button. The flag
                     // picks the path, so it must be reset before navigating or a later results
                     // request would be routed as a navigation.
-                    if (_vergleichsbewerterNavigationAnfordern && _ausgewahlterTeilnehmer.TeilnehmerArt == 1)
+                    if (_vergleichsbewerterNavigationAnfordern && _ausgewaehlterTeilnehmer.TeilnehmerArt == 1)
                     {
                         _teilnehmerHauptansichtView.ProgressBarVerstecken();
                         _vergleichsbewerterNavigationAnfordern = false;                        
-                        TierbewertungenErgebnisseAnzeigen(_ausgewahlterTeilnehmer);
+                        TierbewertungenErgebnisseAnzeigen(_ausgewaehlterTeilnehmer);
                     }
                     else
                     {
@@ -120,17 +120,17 @@ namespace WettbewerbPortable.Core.Presenter
                 {
                     // Competition not closed yet: a tapped reference judge opens the scoring
                     // screen instead of the result report.
-                    if (_vergleichsbewerterNavigationAnfordern && _ausgewahlterTeilnehmer.TeilnehmerArt == 1)
+                    if (_vergleichsbewerterNavigationAnfordern && _ausgewaehlterTeilnehmer.TeilnehmerArt == 1)
                     {
                         _teilnehmerHauptansichtView.ProgressBarVerstecken();
                         _vergleichsbewerterNavigationAnfordern = false;
                         // ist gesetzt wenn auf Auswertung gedrückt wurde und noch eine Bewertung nachgeholt werden muss
-                        if (_ausgewahlterTeilnehmer.Bewertungsstatus == 5)
+                        if (_ausgewaehlterTeilnehmer.Bewertungsstatus == 5)
                         {
-                            _ausgewahlterTeilnehmer.Bewertungsstatus = 0;
+                            _ausgewaehlterTeilnehmer.Bewertungsstatus = 0;
                         }
-                        _repositoryTeilnehmer.Aktualisieren(_ausgewahlterTeilnehmer);
-                        TierbewertungenErfassen(_ausgewahlterTeilnehmer);
+                        _repositoryTeilnehmer.Aktualisieren(_ausgewaehlterTeilnehmer);
+                        TierbewertungenErfassen(_ausgewaehlterTeilnehmer);
                     }
                     else
                     {
@@ -160,7 +160,7 @@ namespace WettbewerbPortable.Core.Presenter
                         // a judge. Otherwise evaluation runs on what is already in the database.
                         if (_aktuellerVergleichsbewerter != null)
                         {
-                            if (!_repositoryTierbwertungen.TierbewertungenMitBewertungseigenschaftenErstellenOderAktualisieren(vergleichsbewerterErgebnisse))
+                            if (!_repositoryTierbewertungen.TierbewertungenMitBewertungseigenschaftenErstellenOderAktualisieren(vergleichsbewerterErgebnisse))
                             {
                                 _teilnehmerHauptansichtView.NachrichtAnzeigen("Ergebnisse anfordern", "Die Ergebnisse konnten nicht angefordert werden. Versuchen Sie es später noch einmal.");
                                 _logger.LogError("Die Ergebnisse des Vergleichsbewerters konnten nicht in der DB gespeichert werden!");
@@ -321,38 +321,38 @@ namespace WettbewerbPortable.Core.Presenter
 
         private void TeilnehmerAusgewaehlt(Teilnehmer teilnehmer)
         {
-            _ausgewahlterTeilnehmer = teilnehmer;
+            _ausgewaehlterTeilnehmer = teilnehmer;
             #region Routingbereich
 
             // Routing by TeilnehmerArt: 2 always opens scoring. For 0, status 3 opens the PDF
             // report, status 0 opens scoring, and any other status asks the user to request
             // results first. 1 first asks the server whether the competition is closed. A null
             // selection does nothing.
-            if (_ausgewahlterTeilnehmer?.TeilnehmerArt == 2)
+            if (_ausgewaehlterTeilnehmer?.TeilnehmerArt == 2)
             {
-                BewertungsAnsichtAnzeigen(_ausgewahlterTeilnehmer);
+                BewertungsAnsichtAnzeigen(_ausgewaehlterTeilnehmer);
             }
-            else if (_ausgewahlterTeilnehmer?.TeilnehmerArt == 0)
+            else if (_ausgewaehlterTeilnehmer?.TeilnehmerArt == 0)
             {
-                if (_ausgewahlterTeilnehmer?.Bewertungsstatus == 3)
+                if (_ausgewaehlterTeilnehmer?.Bewertungsstatus == 3)
                 {
-                    PDFErgebnisseAnzeigen(_ausgewahlterTeilnehmer);
+                    PDFErgebnisseAnzeigen(_ausgewaehlterTeilnehmer);
                 }
-                else if (_ausgewahlterTeilnehmer?.Bewertungsstatus == 0)
+                else if (_ausgewaehlterTeilnehmer?.Bewertungsstatus == 0)
                 {
-                    BewertungsAnsichtAnzeigen(_ausgewahlterTeilnehmer);
+                    BewertungsAnsichtAnzeigen(_ausgewaehlterTeilnehmer);
                 }
                 else
                 {
                     _teilnehmerHauptansichtView.NachrichtAnzeigen("Info","Bitte zuerst Ergebnisse anfordern!");
                 }
             }
-            else if (_ausgewahlterTeilnehmer?.TeilnehmerArt == 1)
+            else if (_ausgewaehlterTeilnehmer?.TeilnehmerArt == 1)
             {
                 // Set before the request so the closed-status handler takes the navigation path.
                 _vergleichsbewerterNavigationAnfordern = true;
                 _teilnehmerHauptansichtView.ProgressBarAnzeigen("Wettbewerbsstatus wird überprüft...");
-                _webServiceManager.IstWettbewerbAbgeschlossenAnfodern(_aktiverWettbewerb);
+                _webServiceManager.IstWettbewerbAbgeschlossenAnfordern(_aktiverWettbewerb);
             }
 
             #endregion
@@ -394,7 +394,7 @@ namespace WettbewerbPortable.Core.Presenter
         {
             // Resets only the demo participant's scores. The list is not reloaded here.
             Teilnehmer demoTeilnehmer = _repositoryTeilnehmer.GebeDemoTeilnehmerFuerWettbewerb(_aktiverWettbewerb);
-            bool angepasst = _repositoryTierbwertungen.DemoBewertungenZuruecksetzen(_aktiverWettbewerb, demoTeilnehmer);
+            bool angepasst = _repositoryTierbewertungen.DemoBewertungenZuruecksetzen(_aktiverWettbewerb, demoTeilnehmer);
             if (angepasst)
             {
                 _teilnehmerHauptansichtView.NachrichtAnzeigen("Achtung", "Die Bewertungen des Demoteilnehmer wurden zurückgesetzt.");
@@ -405,7 +405,7 @@ namespace WettbewerbPortable.Core.Presenter
         {
             // Remembered for the delete reply handler, which reads it to delete locally and to
             // build messages.
-            _ausgewahlterTeilnehmer = teilnehmer;
+            _ausgewaehlterTeilnehmer = teilnehmer;
             _teilnehmerHauptansichtView.ProgressBarAnzeigen("Teilnehmer auf dem Server loeschen...");
             _webServiceManager.TeilnehmerLoeschen(teilnehmer, _aktiverWettbewerb);
 
@@ -416,8 +416,8 @@ namespace WettbewerbPortable.Core.Presenter
             // The report pairs the participant's scores with those of the reference judge stored
             // for this competition.
             Teilnehmer vergleichsbewerter = _repositoryTeilnehmer.GebeVergleichbewerter(_aktiverWettbewerb);
-            List<Tierbewertung> tempTeilnehmerTierbewertungen = _repositoryTierbwertungen.GebeAlleTierbewertungenFuerTeilnehmer(teilnehmer, _aktiverWettbewerb);
-            List<Tierbewertung> tempVergleichsbewerterTierbewertungen = _repositoryTierbwertungen.GebeAlleTierbewertungenFuerTeilnehmer(vergleichsbewerter, _aktiverWettbewerb);
+            List<Tierbewertung> tempTeilnehmerTierbewertungen = _repositoryTierbewertungen.GebeAlleTierbewertungenFuerTeilnehmer(teilnehmer, _aktiverWettbewerb);
+            List<Tierbewertung> tempVergleichsbewerterTierbewertungen = _repositoryTierbewertungen.GebeAlleTierbewertungenFuerTeilnehmer(vergleichsbewerter, _aktiverWettbewerb);
             string pdfDatei = _teilnehmerHauptansichtView.ErgebnisprotokollErstellen(teilnehmer, _aktiverWettbewerb, tempTeilnehmerTierbewertungen,
                 tempVergleichsbewerterTierbewertungen);
             // An empty path from the view means no report was created. The file is opened only
@@ -442,7 +442,7 @@ namespace WettbewerbPortable.Core.Presenter
         private void WettbewerbsAuswertungenAnfordern()
         {
             _teilnehmerHauptansichtView.ProgressBarAnzeigen("Ergebnisse anfordern...");
-            _webServiceManager.IstWettbewerbAbgeschlossenAnfodern(_aktiverWettbewerb);
+            _webServiceManager.IstWettbewerbAbgeschlossenAnfordern(_aktiverWettbewerb);
         }
 
         /// <summary>
@@ -460,12 +460,12 @@ namespace WettbewerbPortable.Core.Presenter
                     // Teilnehmer wurde nicht in der DB gefunden
                 case 2:
                     _teilnehmerHauptansichtView.NachrichtAnzeigen("Fehler",
-                        $"Teilnehmer {_ausgewahlterTeilnehmer.Nachname} wurde in der Datenbank nicht gefunden!");
+                        $"Teilnehmer {_ausgewaehlterTeilnehmer.Nachname} wurde in der Datenbank nicht gefunden!");
                     break;
                     // Teilnehmer Löschung war nicht erfolgreich
                 case 1:
                     _teilnehmerHauptansichtView.NachrichtAnzeigen("Fehler",
-                        $"Beim löschen des Teilnehmers{_ausgewahlterTeilnehmer.Nachname} ist ein Fehler aufgetreten!");
+                        $"Beim löschen des Teilnehmers{_ausgewaehlterTeilnehmer.Nachname} ist ein Fehler aufgetreten!");
                     break;
                     // Teilnehmer wurde erfolgreich gelöscht
                 case 0:

@@ -57,7 +57,7 @@ namespace WettbewerbPortable.Core.Presenter
                 BewertungFuerTierStarten(tierbewertung);
             };
 
-            _fragmentTierBewertungHauptansicht.VergleichbewerterFreigebeAngefordert +=
+            _fragmentTierBewertungHauptansicht.VergleichbewerterFreigabeAngefordert +=
               WettbewerbFreigebenAngefordert;
 
             _fragmentTierBewertungHauptansicht.VergleichbewerterSendetBewertungenAngefordert +=
@@ -138,7 +138,7 @@ namespace WettbewerbPortable.Core.Presenter
             // Each sheet gets a fresh GUID and is stored right away without scoring details.
             // Generating twice for the same participant therefore produces separate rows, and only
             // the existence check in the display method prevents that.
-            var Tierbewertung = new Tierbewertung
+            var tierbewertung = new Tierbewertung
             {
                 Id = Guid.NewGuid().ToString(),
                 TeilnehmerId = _aktiverTeilnehmer.Id,
@@ -147,8 +147,8 @@ namespace WettbewerbPortable.Core.Presenter
                 Tiernummer = tiernummer,
                 TeilnehmerArt = _aktiverTeilnehmer.TeilnehmerArt
             };
-            tierListe.Add(Tierbewertung);
-            _tierBewertungRepository.TierbewertungOhneBewertungseigenschaftenSpeichern(Tierbewertung);
+            tierListe.Add(tierbewertung);
+            _tierBewertungRepository.TierbewertungOhneBewertungseigenschaftenSpeichern(tierbewertung);
         }
 
         private void BewertungenAnzahlTiere(List<Tierbewertung> tierListe, int anzahlTiereFuerTeilnehmer)
@@ -171,7 +171,7 @@ namespace WettbewerbPortable.Core.Presenter
             if (SindBewertungenVollstaendig())
             {
                 _fragmentTierBewertungHauptansicht.ProgressBarAnzeigen("Bewertungen senden anfordern...");
-                _webServiceManager.IstWettbewerbAbgeschlossenAnfodern(_aktiveWettbewerb);
+                _webServiceManager.IstWettbewerbAbgeschlossenAnfordern(_aktiveWettbewerb);
             }
         }
 
@@ -216,13 +216,13 @@ namespace WettbewerbPortable.Core.Presenter
             // This assumes the lookup finds an entry for the participant's status, for the same
             // reason.
             _fragmentTierBewertungHauptansicht.BewertungsStatus = BewertungsstatusAttributeZugriff.BewertungsstatusAttributeByIdHolen(_aktiverTeilnehmer.Bewertungsstatus).Name;
-            TiereBewertungenFuerTeilnhemerAnzeigen();
+            TiereBewertungenFuerTeilnehmerAnzeigen();
         }
 
         private void TierbewertungenAnsichtVorbereiten()
         {
             // Completeness is checked before any sheets are generated in
-            // TiereBewertungenFuerTeilnhemerAnzeigen. On the first visit it is therefore always
+            // TiereBewertungenFuerTeilnehmerAnzeigen. On the first visit it is therefore always
             // false.
             var alleBewertungenFuerTeilnehmerVorhanden = SindBewertungenVollstaendig();
             if (_aktiverTeilnehmer.TeilnehmerArt == (int)TeilnehmerArt.Demo)
@@ -369,7 +369,7 @@ namespace WettbewerbPortable.Core.Presenter
             BewertungenAltersKategorieAlt(tierListe);
         }
 
-        private void TiereBewertungenFuerTeilnhemerAnzeigen()
+        private void TiereBewertungenFuerTeilnehmerAnzeigen()
         {
             var savedBewertungen = new List<Tierbewertung>();
 
@@ -446,9 +446,9 @@ namespace WettbewerbPortable.Core.Presenter
                 }
             };
 
-            _webServiceManager.FehlerBeiIstWettbewerbAbgeschlossenCompleted += result =>
+            _webServiceManager.FehlerBeiIstWettbewerbAbgeschlossenCompleted += fehler =>
             {
-                _logger.LogError(result);
+                _logger.LogError(fehler);
                 _fragmentTierBewertungHauptansicht.ProgressBarVerstecken();
                 _fragmentTierBewertungHauptansicht.NachrichtAnzeigen(
                                     "Fehler",
@@ -557,7 +557,7 @@ namespace WettbewerbPortable.Core.Presenter
                 HauptTeilnehmerAnsichtAngefordert?.Invoke(_aktiveWettbewerb);
             };
 
-            _webServiceManager.FehlerBeiRegisitrierungAufgetreten += fehler =>
+            _webServiceManager.FehlerBeiRegistrierungAufgetreten += fehler =>
             {
                 _fragmentTierBewertungHauptansicht.ProgressBarVerstecken();
                 _logger.LogError("Fehler bei Registrierung des Gerätes:"+fehler);

@@ -14,27 +14,27 @@ namespace WettbewerbPortable.Core.Presenter
     public class PresenterWettbewerbsserverAdministrieren : PresenterBase
     {
         private Region _aktiveRegion;
-        private readonly IViewWettbewerbsserverAdministrieren _fragmentWerbsserverAdministrieren;
+        private readonly IViewWettbewerbsserverAdministrieren _fragmentWettbewerbsserverAdministrieren;
 
         private readonly IRegionRepository _repositoryRegion;
         private readonly WebServiceManager _webServiceManager;
 
         public PresenterWettbewerbsserverAdministrieren(IViewWettbewerbsserverAdministrieren view) : base("PresenterWettbewerbsserverAdministrieren")
         {
-            _fragmentWerbsserverAdministrieren = view;
+            _fragmentWettbewerbsserverAdministrieren = view;
             _repositoryRegion = new RegionRepositorySqlite();
             _webServiceManager = new WebServiceManager();
 
-            _fragmentWerbsserverAdministrieren.FragmentInitialisiert += DefaultWerteSetzen;
-            _fragmentWerbsserverAdministrieren.ZentralserverGesetzt += ZentralserverWurdeGesetzt;
-            _fragmentWerbsserverAdministrieren.RegionalserverGesetzt += RegionalserverWurdeGesetzt;
-            _fragmentWerbsserverAdministrieren.UebernehmeWettbewerbsserverDatenAngefordert += UebernehmeWettbewerbsserverdaten;
-            _fragmentWerbsserverAdministrieren.FragmentAdministratorAngefordert += FragmentAdministratorAnzeigen;
+            _fragmentWettbewerbsserverAdministrieren.FragmentInitialisiert += DefaultWerteSetzen;
+            _fragmentWettbewerbsserverAdministrieren.ZentralserverGesetzt += ZentralserverWurdeGesetzt;
+            _fragmentWettbewerbsserverAdministrieren.RegionalserverGesetzt += RegionalserverWurdeGesetzt;
+            _fragmentWettbewerbsserverAdministrieren.UebernehmeWettbewerbsserverDatenAngefordert += UebernehmeWettbewerbsserverdaten;
+            _fragmentWettbewerbsserverAdministrieren.FragmentAdministratorAngefordert += FragmentAdministratorAnzeigen;
 
-            WebServiceErreignisseRegistrieren();
+            WebServiceEreignisseRegistrieren();
         }
 
-        private void WebServiceErreignisseRegistrieren()
+        private void WebServiceEreignisseRegistrieren()
         {
            
             // Whatever the server returns replaces the locally read region, so the later update
@@ -47,19 +47,19 @@ namespace WettbewerbPortable.Core.Presenter
 
             _webServiceManager.FehlerBeiRegionGeholt += fehlerMeldung =>
             {
-                _fragmentWerbsserverAdministrieren.ProgressBarVerstecken();
-                _fragmentWerbsserverAdministrieren.NachrichtAnzeigen("Fehler", "Beim Abruf der Region ist ein Fehler aufgetreten!");
+                _fragmentWettbewerbsserverAdministrieren.ProgressBarVerstecken();
+                _fragmentWettbewerbsserverAdministrieren.NachrichtAnzeigen("Fehler", "Beim Abruf der Region ist ein Fehler aufgetreten!");
                 _logger?.LogError($"Beim Abruf der Region ist ein Fehler aufgetreten: {fehlerMeldung}...");
 
             };
 
             _webServiceManager.RegionAktualisiert += ErgebnisDerRegionAktualisierung;
 
-            _webServiceManager.FehlerBeiRegionAktualisiert += errrorString =>
+            _webServiceManager.FehlerBeiRegionAktualisiert += fehlerMeldung =>
             {
-                _fragmentWerbsserverAdministrieren.ProgressBarVerstecken();
-                _fragmentWerbsserverAdministrieren.NachrichtAnzeigen("Fehler", "Die Aktualisierung der Servereinstellungen ist fehlgeschlagen");
-                _logger.LogDebug($"Fehler bei Aktualisierung der Wettbewerbservereinstellungen exception:{errrorString}");
+                _fragmentWettbewerbsserverAdministrieren.ProgressBarVerstecken();
+                _fragmentWettbewerbsserverAdministrieren.NachrichtAnzeigen("Fehler", "Die Aktualisierung der Servereinstellungen ist fehlgeschlagen");
+                _logger.LogDebug($"Fehler bei Aktualisierung der Wettbewerbservereinstellungen exception:{fehlerMeldung}");
 
             };
         }
@@ -68,14 +68,14 @@ namespace WettbewerbPortable.Core.Presenter
 
         private void AktiviereRegionalserverTexte()
         {
-            _fragmentWerbsserverAdministrieren.AktiviereTextURL();
-            _fragmentWerbsserverAdministrieren.AktiviereTextVerzeichnis();
+            _fragmentWettbewerbsserverAdministrieren.AktiviereTextURL();
+            _fragmentWettbewerbsserverAdministrieren.AktiviereTextVerzeichnis();
         }
 
         private void DeaktiviereRegionalserverTexte()
         {
-            _fragmentWerbsserverAdministrieren.DeaktiviereTextURL();
-            _fragmentWerbsserverAdministrieren.DeaktiviereTextVerzeichnis();
+            _fragmentWettbewerbsserverAdministrieren.DeaktiviereTextURL();
+            _fragmentWettbewerbsserverAdministrieren.DeaktiviereTextVerzeichnis();
         }
 
         private void DefaultWerteSetzen()
@@ -88,8 +88,8 @@ namespace WettbewerbPortable.Core.Presenter
                 return;
             }
 
-            _fragmentWerbsserverAdministrieren.ZeigeRegion(_aktiveRegion.Name);
-            _fragmentWerbsserverAdministrieren.ProgressBarAnzeigen("Region wird geladen...");
+            _fragmentWettbewerbsserverAdministrieren.ZeigeRegion(_aktiveRegion.Name);
+            _fragmentWettbewerbsserverAdministrieren.ProgressBarAnzeigen("Region wird geladen...");
 
             _webServiceManager.RegionHolen(_aktiveRegion.Nummer);
         }
@@ -104,7 +104,7 @@ namespace WettbewerbPortable.Core.Presenter
         /// </summary>
         private void RegionAnzeigen(Region region)
         {
-            _fragmentWerbsserverAdministrieren.ProgressBarVerstecken();
+            _fragmentWettbewerbsserverAdministrieren.ProgressBarVerstecken();
             if (region == null) return;
 
             _aktiveRegion = region;
@@ -122,7 +122,7 @@ namespace WettbewerbPortable.Core.Presenter
 
         private void SetzeRegionalserverEigenschaften()
         {
-            _fragmentWerbsserverAdministrieren.AktiviereRegionalServer();
+            _fragmentWettbewerbsserverAdministrieren.AktiviereRegionalServer();
             AktiviereRegionalserverTexte();
             SetzeRegionalserverTexte();
         }
@@ -133,13 +133,13 @@ namespace WettbewerbPortable.Core.Presenter
             {
                 return;
             }
-            _fragmentWerbsserverAdministrieren.SetzeWebserviceURL(_aktiveRegion.WebServiceURL);
-            _fragmentWerbsserverAdministrieren.SetzeFTPVerzeichnis(_aktiveRegion.FTPFilesDirectory);
+            _fragmentWettbewerbsserverAdministrieren.SetzeWebserviceURL(_aktiveRegion.WebServiceURL);
+            _fragmentWettbewerbsserverAdministrieren.SetzeFTPVerzeichnis(_aktiveRegion.FTPFilesDirectory);
         }
 
         private void SetzeZentralserverEigenschaften()
         {
-            _fragmentWerbsserverAdministrieren.AktiviereZentralServer();
+            _fragmentWettbewerbsserverAdministrieren.AktiviereZentralServer();
             DeaktiviereRegionalserverTexte();
         }
 
@@ -147,22 +147,22 @@ namespace WettbewerbPortable.Core.Presenter
         /// Server codes: 0 means updated, 1 not updated, 2 region not found; any other value shows
         /// nothing.
         /// </summary>
-        private void ErgebnisDerRegionAktualisierung(int serverAntowrt)
+        private void ErgebnisDerRegionAktualisierung(int serverAntwort)
         {
-            _fragmentWerbsserverAdministrieren.ProgressBarVerstecken();
+            _fragmentWettbewerbsserverAdministrieren.ProgressBarVerstecken();
 
-            switch (serverAntowrt)
+            switch (serverAntwort)
             {
                 case 0:
                     // Confirming the success dialog raises FragmentAdministratorAngefordert to
                     // return to the administrator view.
-                    _fragmentWerbsserverAdministrieren.DialogMitOkAnzeigen("Meldung", "Region wurde erfolgreich aktualisiert !",FragmentAdministratorAngefordert);
+                    _fragmentWettbewerbsserverAdministrieren.DialogMitOkAnzeigen("Meldung", "Region wurde erfolgreich aktualisiert !",FragmentAdministratorAngefordert);
                     break;
                 case 1:
-                    _fragmentWerbsserverAdministrieren.NachrichtAnzeigen("Meldung", "Region konnte nicht aktualisiert werden !");
+                    _fragmentWettbewerbsserverAdministrieren.NachrichtAnzeigen("Meldung", "Region konnte nicht aktualisiert werden !");
                     break;
                 case 2:
-                    _fragmentWerbsserverAdministrieren.NachrichtAnzeigen("Meldung", "Region konnte nicht gefunden werden !");
+                    _fragmentWettbewerbsserverAdministrieren.NachrichtAnzeigen("Meldung", "Region konnte nicht gefunden werden !");
                     break;
                 default:
                     return;
@@ -182,16 +182,16 @@ namespace WettbewerbPortable.Core.Presenter
         {
             if (_aktiveRegion == null)
             {
-                _fragmentWerbsserverAdministrieren.NachrichtAnzeigen("Meldung", "Keine gültige Region !");
+                _fragmentWettbewerbsserverAdministrieren.NachrichtAnzeigen("Meldung", "Keine gültige Region !");
                 return;
             }
 
             if (SindEingabewerteGueltig() == false) return;
 
-            _aktiveRegion.ZentralServer = _fragmentWerbsserverAdministrieren.GebeAngabeServer();
-            _aktiveRegion.WebServiceURL = _fragmentWerbsserverAdministrieren.GebeAngabeURL();
-            _aktiveRegion.FTPFilesDirectory = _fragmentWerbsserverAdministrieren.GebeAngabeFTPVerzeichnis();
-            _fragmentWerbsserverAdministrieren.ProgressBarAnzeigen("Daten werden aktualisiert...");
+            _aktiveRegion.ZentralServer = _fragmentWettbewerbsserverAdministrieren.GebeAngabeServer();
+            _aktiveRegion.WebServiceURL = _fragmentWettbewerbsserverAdministrieren.GebeAngabeURL();
+            _aktiveRegion.FTPFilesDirectory = _fragmentWettbewerbsserverAdministrieren.GebeAngabeFTPVerzeichnis();
+            _fragmentWettbewerbsserverAdministrieren.ProgressBarAnzeigen("Daten werden aktualisiert...");
             _webServiceManager.RegionAktualisieren(_aktiveRegion);
         }
 
@@ -207,20 +207,20 @@ namespace WettbewerbPortable.Core.Presenter
         private bool SindEingabewerteGueltig()
         {
             //Bei Zentralserver können bestimmte Angaben leer gelassen werden, bei Regionalserver müssen URL und Verzeichnis angegeben werden
-            if (_fragmentWerbsserverAdministrieren.GebeAngabeServer())
+            if (_fragmentWettbewerbsserverAdministrieren.GebeAngabeServer())
             {
                 return true;
             }
 
-            if (_fragmentWerbsserverAdministrieren.GebeAngabeURL().Length < 1)
+            if (_fragmentWettbewerbsserverAdministrieren.GebeAngabeURL().Length < 1)
             {
-                _fragmentWerbsserverAdministrieren.NachrichtAnzeigen("Hinweis", "Bitte eine gültige URL für den Regionalserver eintragen !");
+                _fragmentWettbewerbsserverAdministrieren.NachrichtAnzeigen("Hinweis", "Bitte eine gültige URL für den Regionalserver eintragen !");
                 return false;
             }
 
-            if (_fragmentWerbsserverAdministrieren.GebeAngabeFTPVerzeichnis().Length < 1)
+            if (_fragmentWettbewerbsserverAdministrieren.GebeAngabeFTPVerzeichnis().Length < 1)
             {
-                _fragmentWerbsserverAdministrieren.NachrichtAnzeigen("Hinweis", "Bitte ein gültiges Verzeichnis eintragen !");
+                _fragmentWettbewerbsserverAdministrieren.NachrichtAnzeigen("Hinweis", "Bitte ein gültiges Verzeichnis eintragen !");
                 return false;
             }
 

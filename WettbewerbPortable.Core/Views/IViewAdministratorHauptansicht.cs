@@ -43,7 +43,7 @@ namespace WettbewerbPortable.Core.Views
         /// Re-attaches the event handlers of the new-competition controls; it is a separate step
         /// from NeueButtonZuruecksetzen.
         /// </summary>
-        void EreigniseNeueSetzen();
+        void EreignisseNeueSetzen();
         
     }
 }

@@ -73,8 +73,8 @@ namespace WettbewerbPortable.Core.Views
 		/// <summary>
 		/// Raised with the new text on every change, so handlers can validate while the user types.
 		/// </summary>
-		event Action <String> WettebwerbsNameWurdeGeandert;
-		event Action <String> WettebewerbsOrtWurdeGeandert;
+		event Action <String> WettbewerbsNameWurdeGeaendert;
+		event Action <String> WettbewerbsOrtWurdeGeaendert;
         #endregion
     }
 }

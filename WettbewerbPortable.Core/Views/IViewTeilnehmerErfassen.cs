@@ -10,7 +10,7 @@ namespace WettbewerbPortable.Core.Views
 		/// <summary>
 		/// Held as a preformatted string, unlike Geburtsdatum, which is a DateTime.
 		/// </summary>
-		String Wettebwerbsdatum { set; get; }
+		String Wettbewerbsdatum { set; get; }
 		String Name { set; get; }
 		String Vorname { set; get; }
 		DateTime Geburtsdatum { set; get; }
@@ -33,7 +33,7 @@ namespace WettbewerbPortable.Core.Views
 		/// </summary>
 		void FocusAufNameSetzen();
         void FocusAufVornameSetzen();
-        void FocusAufStraseSetzen();
+        void FocusAufStrasseSetzen();
         void FocusAufPLZSetzen();
 		void FocusAufOrtSetzen();
 		#endregion
@@ -46,13 +46,13 @@ namespace WettbewerbPortable.Core.Views
 		/// judge.
 		/// </summary>
 		event Action <String> VergleichswettbewerberAnmeldungAngefordert;
-		event Action ZurueckZurTeilnehmerHaupansicht;
+		event Action ZurueckZurTeilnehmerHauptansicht;
 		/// <summary>
 		/// Asks the presenter to check the short team code before registration continues.
 		/// </summary>
-		event Action ManschaftKurzValidierenAnfordern;
+		event Action MannschaftKurzValidierenAnfordern;
 		event Action <String> NamenWurdeGeaendert;
-		event Action <String> VornameWurdeGeandert;
+		event Action <String> VornameWurdeGeaendert;
 		event Action MannschaftsInfoAngefordert;
 		#endregion
 	}

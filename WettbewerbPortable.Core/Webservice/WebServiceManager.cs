@@ -27,10 +27,10 @@ namespace WettbewerbPortable.Core.Webservice
         {
             GueltigeWebServiceURLSetzen();
             webReference.InnerChannel.OperationTimeout = new TimeSpan(0, 5, 0);
-            WebServiceErreignisseRegistrieren();
+            WebServiceEreignisseRegistrieren();
         }
 
-        private void TestMethodeTierbwertung()
+        private void TestMethodeTierbewertung()
         {
             webReference.TierbewertungFuerTeilnehmerHolenAsync("8a614d89-b88b-477f-aeaf-3e9ddc7bfb01", "5c5840f9-1d40-4dea-b201-e768d4682354");
 
@@ -102,7 +102,7 @@ namespace WettbewerbPortable.Core.Webservice
 
         public event Action<string> FehlerBeiRegionGeholt;
 
-        public event Action<string> FehlerBeiRegisitrierungAufgetreten;
+        public event Action<string> FehlerBeiRegistrierungAufgetreten;
 
         public event Action<string> FehlerBeiTeilnehmerAktualisieren;
 
@@ -146,9 +146,9 @@ namespace WettbewerbPortable.Core.Webservice
 
         public event Action<bool> TierbewertungenWurdenErstellt;
 
-        public event Action<int> VergleichbewerterAktualisieren;
+        public event Action<int> VergleichsbewerterWurdeAktualisiert;
 
-        public event Action<int> VergleichbewerterErstellen;
+        public event Action<int> VergleichsbewerterWurdeErstellt;
 
         public event Action<List<Tierbewertung>> VergleichsbewerterErgebnisseVorhanden;
 
@@ -189,7 +189,7 @@ namespace WettbewerbPortable.Core.Webservice
             webReference.GeraetRegistrierenAsync(anmeldung);
         }
 
-        public void IstWettbewerbAbgeschlossenAnfodern(Wettbewerb wettbewerb)
+        public void IstWettbewerbAbgeschlossenAnfordern(Wettbewerb wettbewerb)
         {
             webReference.IstWettbewerbAbgeschlossenAsync(wettbewerb.Id);
         }
@@ -252,7 +252,7 @@ namespace WettbewerbPortable.Core.Webservice
             webReference.VergleichsbewerterErstellenAsync(teilnehmer, wettbewerb);
         }
 
-        public void WebServiceErreignisseRegistrieren()
+        public void WebServiceEreignisseRegistrieren()
         {
             webReference.WettbewerbLoeschenCompleted +=
                 (s, e) =>
@@ -450,7 +450,7 @@ namespace WettbewerbPortable.Core.Webservice
                         return;
                     }
 
-                    VergleichbewerterAktualisieren?.Invoke(e.Result);
+                    VergleichsbewerterWurdeAktualisiert?.Invoke(e.Result);
                 };
 
             webReference.VergleichsbewerterErstellenCompleted +=
@@ -462,7 +462,7 @@ namespace WettbewerbPortable.Core.Webservice
                         return;
                     }
 
-                    VergleichbewerterErstellen?.Invoke(e.Result);
+                    VergleichsbewerterWurdeErstellt?.Invoke(e.Result);
                 };
 
             webReference.TeilnehmerErstellenCompleted +=
@@ -506,7 +506,7 @@ namespace WettbewerbPortable.Core.Webservice
                 {
                     if ((!string.IsNullOrEmpty(e?.Error?.Message)) || (e == null) || (e?.Result == null))
                     {
-                        FehlerBeiRegisitrierungAufgetreten?.Invoke("Wettbewerb konnte freigegeben werden! Fehler:" + e?.Error);
+                        FehlerBeiRegistrierungAufgetreten?.Invoke("Wettbewerb konnte freigegeben werden! Fehler:" + e?.Error);
                         return;
                     }
 

@@ -116,7 +116,7 @@ namespace WettbewerbPortable.Droid.Views
 
         //public methods
 
-        public void EreigniseNeueSetzen()
+        public void EreignisseNeueSetzen()
         {
             // Only the update, delete and withdraw-release events are cleared; view, new, server
             // and exit handlers stay subscribed.

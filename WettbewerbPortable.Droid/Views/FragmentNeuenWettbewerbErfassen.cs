@@ -66,8 +66,8 @@ namespace WettbewerbPortable.Droid.Views
         public event Action AltersgruppeOhneGesetzt;
         public event Action FragmentAdministratorAngefordert;
         public event Action FragmentInitialisiert;
-        public event Action<String> WettebewerbsOrtWurdeGeandert;
-        public event Action<String> WettebwerbsNameWurdeGeandert;
+        public event Action<String> WettbewerbsOrtWurdeGeaendert;
+        public event Action<String> WettbewerbsNameWurdeGeaendert;
         public event Action WettbewerbSpeichernAngefordert;
 
         //Eigenschaften
@@ -289,10 +289,10 @@ namespace WettbewerbPortable.Droid.Views
             _editTextWettbewerbName = _view.FindViewById<EditText>(Resource.Id.editTextWettbewerbName);
             // Text the presenter sets raises the event too; the presenter checks only after
             // loading the values.
-            _editTextWettbewerbName.AfterTextChanged += (s, e) => WettebwerbsNameWurdeGeandert?.Invoke(Name);
+            _editTextWettbewerbName.AfterTextChanged += (s, e) => WettbewerbsNameWurdeGeaendert?.Invoke(Name);
 
             _editTextOrt = _view.FindViewById<EditText>(Resource.Id.editTextOrt);
-            _editTextOrt.AfterTextChanged += (s, e) => WettebewerbsOrtWurdeGeandert?.Invoke(Ort);
+            _editTextOrt.AfterTextChanged += (s, e) => WettbewerbsOrtWurdeGeaendert?.Invoke(Ort);
 
             _buttonDatum = _view.FindViewById<Button>(Resource.Id.buttonDatum);
             _buttonDatum.Click += DatumsauswahldialogZeigen;

@@ -58,16 +58,16 @@ namespace WettbewerbPortable.Droid.Views {
 
         public event Action AnmeldenTeilnehmerAngefordert;
         public event Action FragmentInitialisiert;
-        public event Action ManschaftKurzValidierenAnfordern;
+        public event Action MannschaftKurzValidierenAnfordern;
         public event Action<String> VergleichswettbewerberAnmeldungAngefordert;
-        public event Action ZurueckZurTeilnehmerHaupansicht;
+        public event Action ZurueckZurTeilnehmerHauptansicht;
 
         /// <summary>
         /// Event kann vom Client genutzt werden, um direkt auf Änderungen der zu bearbeitenden Teilnehmer zu reagieren.
         /// </summary>
         public event Action<String> NamenWurdeGeaendert;
 
-        public event Action<String> VornameWurdeGeandert;
+        public event Action<String> VornameWurdeGeaendert;
         public event Action MannschaftsInfoAngefordert;
 
         #endregion Ereignisse
@@ -144,7 +144,7 @@ namespace WettbewerbPortable.Droid.Views {
             set { _textViewtWettbewerbName.Text = value; }
         }
 
-        public String Wettebwerbsdatum {
+        public String Wettbewerbsdatum {
             get { return _textViewWettbewerbDatum.Text; }
             set { _textViewWettbewerbDatum.Text = value; }
         }
@@ -178,7 +178,7 @@ namespace WettbewerbPortable.Droid.Views {
             _edittextPlz.RequestFocus();
         }
 
-        public void FocusAufStraseSetzen() {
+        public void FocusAufStrasseSetzen() {
             _edittextStrasse.RequestFocus();
         }
 
@@ -244,8 +244,8 @@ namespace WettbewerbPortable.Droid.Views {
 
             _edittextVorname = _view.FindViewById<EditText>(Resource.Id.TierBewertungErfassen_EditTextVorname);
             _edittextVorname.AfterTextChanged += (s, e) => {
-                if(VornameWurdeGeandert != null)
-                    VornameWurdeGeandert((s as EditText).Text);
+                if(VornameWurdeGeaendert != null)
+                    VornameWurdeGeaendert((s as EditText).Text);
             };
 
             _imageButtonDatePicker = _view.FindViewById<ImageButton>(Resource.Id.TierBewertungErfassen_ImageButtonDatePicker);
@@ -261,8 +261,8 @@ namespace WettbewerbPortable.Droid.Views {
             // AfterTextChanged fires on every change, including text set through the
             // MannschaftKurz setter, so validation also runs when the presenter fills the field.
             _edittextMannschaftKurz.AfterTextChanged += (s, e) => {
-                if(ManschaftKurzValidierenAnfordern != null)
-                    ManschaftKurzValidierenAnfordern();
+                if(MannschaftKurzValidierenAnfordern != null)
+                    MannschaftKurzValidierenAnfordern();
             };
 
             _edittextMannschaftLang = _view.FindViewById<EditText>(Resource.Id.TierBewertungErfassen_EditTextMannschaftLang);
@@ -332,7 +332,7 @@ namespace WettbewerbPortable.Droid.Views {
                     TastaturFuerFokusiertesEditTextSchliessen();
                     // Invoked without a null check, unlike the other events; with no subscriber
                     // this throws a NullReferenceException.
-                    ZurueckZurTeilnehmerHaupansicht();
+                    ZurueckZurTeilnehmerHauptansicht();
                     break;
 
                 case Resource.Id.mainmenu_action_info:

@@ -56,7 +56,7 @@ namespace WettbewerbPortable.Droid.Views {
 
         public event Action HauptTeilnehmerAnsichtAngefordert;
 
-        public event Action VergleichbewerterFreigebeAngefordert;
+        public event Action VergleichbewerterFreigabeAngefordert;
 
         public event Action VergleichbewerterSendetBewertungenAngefordert;
 
@@ -201,8 +201,8 @@ namespace WettbewerbPortable.Droid.Views {
             };
 
             _buttonErgebnisseFreigeben.Click += (s, e) => {
-                if(VergleichbewerterFreigebeAngefordert != null)
-                    VergleichbewerterFreigebeAngefordert();
+                if(VergleichbewerterFreigabeAngefordert != null)
+                    VergleichbewerterFreigabeAngefordert();
             };
 
             _buttonBewertungenBeenden.Click += (s, e) => {

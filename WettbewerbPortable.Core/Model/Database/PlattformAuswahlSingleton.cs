@@ -41,7 +41,7 @@ namespace WettbewerbPortable.Core.Model.Database
             set { _client = value; }
         }
 
-        public string ConnectionStringSetzen()
+        public string ConnectionStringHolen()
         {
             return ConnectionString;
         }

@@ -11,7 +11,7 @@ namespace WettbewerbPortable.Core.Model.Entity
     {
         private Bewertungseigenschaft _beckenbreite;
         private Bewertungseigenschaft _beckenneigung;
-        private Bewertungseigenschaft _bsc;
+        private Bewertungseigenschaft _bcs;
         private Bewertungseigenschaft _groesse;
         private Bewertungseigenschaft _koerpertiefe;
         private Bewertungseigenschaft _loseSchulter;
@@ -152,11 +152,11 @@ namespace WettbewerbPortable.Core.Model.Entity
 
         public Bewertungseigenschaft BCS
         {
-            get { return _bsc; }
+            get { return _bcs; }
             set
             {
-                _bsc = value;
-                BewertungseigenschaftUebernehmen(_bsc);
+                _bcs = value;
+                BewertungseigenschaftUebernehmen(_bcs);
             }
         }
 

@@ -33,9 +33,9 @@ namespace WettbewerbPortable.Core.Model.Entity {
     /// get the same deviation written back.
     /// </summary>
     public void AbweichungBerechnen(MerkmalBase merkmalVergleichsbewerter) {
-      foreach (Bewertungseigenschaft bewertungseigenschaftVerlgeichsbewerter in merkmalVergleichsbewerter.Bewertungseigenschaften) {
-        bewertungseigenschaftVerlgeichsbewerter.Abweichung = BewertungseigenschaftAbweichungBerechnen(bewertungseigenschaftVerlgeichsbewerter, Ddi2Bewertungseigenschaft[bewertungseigenschaftVerlgeichsbewerter.DDI]);
-        Ddi2Bewertungseigenschaft[bewertungseigenschaftVerlgeichsbewerter.DDI].Abweichung = bewertungseigenschaftVerlgeichsbewerter.Abweichung;
+      foreach (Bewertungseigenschaft bewertungseigenschaftVergleichsbewerter in merkmalVergleichsbewerter.Bewertungseigenschaften) {
+        bewertungseigenschaftVergleichsbewerter.Abweichung = BewertungseigenschaftAbweichungBerechnen(bewertungseigenschaftVergleichsbewerter, Ddi2Bewertungseigenschaft[bewertungseigenschaftVergleichsbewerter.DDI]);
+        Ddi2Bewertungseigenschaft[bewertungseigenschaftVergleichsbewerter.DDI].Abweichung = bewertungseigenschaftVergleichsbewerter.Abweichung;
       }
     }
 

@@ -16,7 +16,7 @@ namespace WettbewerbPortable.Core.Model.Entity.Interfaces
         bool AltersGruppeOhne { get; set; }
         int AnzahlTiere { get; set; }
         int WettbewerbTiereJungId { get; set; }
-        WettbewerbTiere WettbewebTiereJung { get; set; }
+        WettbewerbTiere WettbewerbTiereJung { get; set; }
         int WettbewerbTiereAltId { get; set; }
         WettbewerbTiere WettbewerbTiereAlt { get; set; }
         int Altersgrenze { get; set; }

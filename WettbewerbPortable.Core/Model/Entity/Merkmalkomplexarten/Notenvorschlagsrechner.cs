@@ -137,7 +137,7 @@ namespace WettbewerbPortable.Core.Model.Entity.Merkmalkomplexarten
 		/// Same scheme for 4 traits on a base of 87.0; for example, 87.0 - 0.7 - 0.8 + 0.0 + 0.0 =
 		/// 85.5 rounds to 86.
 		/// </summary>
-		public int NotenVorschlagMilchtype(Milchtypmerkmal milchtypmerkmal)
+		public int NotenVorschlagMilchtyp(Milchtypmerkmal milchtypmerkmal)
 		{
 			ResetValues();
 			NotenvorschlagMilchtyp(milchtypmerkmal.Harmonie);

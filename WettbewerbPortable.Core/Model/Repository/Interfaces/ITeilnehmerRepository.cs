@@ -41,7 +41,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Interfaces
         /// Changes the rating status of every participant of the competition in one call; the
         /// return value reports success of the whole operation.
         /// </summary>
-        bool BewertungsStatusFuerAlleTeilnehmerAendern(Wettbewerb _aktiverWettbewerb, Bewertungsstatus ergebnisLiegtVor);
+        bool BewertungsStatusFuerAlleTeilnehmerAendern(Wettbewerb _aktiverWettbewerb, Bewertungsstatus bewertungsStatus);
 
         /// <summary>
         /// Liste mit allen Teilnehmer die noch Tiere bewerten müssen ermitteln

@@ -74,6 +74,6 @@ namespace WettbewerbPortable.Core.Model.Repository.Interfaces
         /// Lookup by rating id only, without a competition, so the id has to be unique across all
         /// competitions.
         /// </summary>
-        Tierbewertung GebeTierbewertungMitId(string tierbwertungId);
+        Tierbewertung GebeTierbewertungMitId(string tierbewertungId);
     }
 }

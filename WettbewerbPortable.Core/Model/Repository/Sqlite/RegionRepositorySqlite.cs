@@ -25,8 +25,8 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         public int AktualisierenErweitert(Region entity)
         {
 
-            var vorhandenerAthlet = ConnectionSqlite.Table<Region>().Where(r => r.Nummer == entity.Nummer).FirstOrDefault();
-            if (vorhandenerAthlet == null)
+            var vorhandeneRegion = ConnectionSqlite.Table<Region>().Where(r => r.Nummer == entity.Nummer).FirstOrDefault();
+            if (vorhandeneRegion == null)
             {
                 return (int)ObjektAktualisieren.WurdeNichtGefunden;
             }
@@ -98,15 +98,15 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
 
         public bool WebServerUrlAendern(int regionNumber, string wsUrl)
         {
-            var vorhandereRegion = ConnectionSqlite.Table<Region>().Where(r => r.Nummer == regionNumber).FirstOrDefault();
+            var vorhandeneRegion = ConnectionSqlite.Table<Region>().Where(r => r.Nummer == regionNumber).FirstOrDefault();
 
-            if (vorhandereRegion == null)
+            if (vorhandeneRegion == null)
             {
                 return false;
             }
 
-            vorhandereRegion.WebServiceURL = wsUrl;
-            return ConnectionSqlite.Update(vorhandereRegion) == 1;
+            vorhandeneRegion.WebServiceURL = wsUrl;
+            return ConnectionSqlite.Update(vorhandeneRegion) == 1;
         }
     }
 }

@@ -441,10 +441,10 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         /// throws once it is reached. If two eigenschaften share a DDI, the later one in the list
         /// replaces the earlier one in that slot.
         /// </summary>
-        public void MerkmalEigenschaftenAktualisieren(List<Bewertungseigenschaft> bewertungseigenschaftten, Tierbewertung tier)
+        public void MerkmalEigenschaftenAktualisieren(List<Bewertungseigenschaft> bewertungseigenschaften, Tierbewertung tier)
         {
             //Zuordnung der Merkmale
-            foreach (Bewertungseigenschaft b in bewertungseigenschaftten)
+            foreach (Bewertungseigenschaft b in bewertungseigenschaften)
             {
                 //Eutermerkmal
                 if (b.DDI == tier.Eutermerkmal.Zentralband.DDI)
@@ -700,15 +700,15 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
 
 
 
-        public Tierbewertung GebeTierbewertungMitId(string tierbwertungId)
+        public Tierbewertung GebeTierbewertungMitId(string tierbewertungId)
         {
             // The eigenschaften are queried before the bewertung itself. An unknown id yields an
             // empty list here.
-            var eigenschaften = ConnectionSqlite.Table<Bewertungseigenschaft>().Where(b => b.TierbewertungId == tierbwertungId).ToList();
+            var eigenschaften = ConnectionSqlite.Table<Bewertungseigenschaft>().Where(b => b.TierbewertungId == tierbewertungId).ToList();
 
             // The id must exist. FirstOrDefault gives null for an unknown id, and the next line
             // then throws a NullReferenceException.
-            var tierbewertung = ConnectionSqlite.Table<Tierbewertung>().Where(testc => testc.Id == tierbwertungId).FirstOrDefault();
+            var tierbewertung = ConnectionSqlite.Table<Tierbewertung>().Where(t => t.Id == tierbewertungId).FirstOrDefault();
 
             //merkmale der Tierbewertung erstellen
             tierbewertung.Milchtypmerkmal = new Milchtypmerkmal(tierbewertung.Id);

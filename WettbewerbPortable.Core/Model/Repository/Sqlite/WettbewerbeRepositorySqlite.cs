@@ -254,12 +254,12 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
 
             // Duplicate check on Datum, Ort and Rasse only, across all regions, so the same event
             // cannot be created for a second region.
-            var allWettbewerbeMitEingegebenenDaten = ConnectionSqlite.Table<Wettbewerb>()
+            var vorhandenerWettbewerb = ConnectionSqlite.Table<Wettbewerb>()
                                 .Where(w => w.Datum == entity.Datum
                                             && w.Ort == entity.Ort
                                             && w.Rasse == entity.Rasse).FirstOrDefault();
 
-            if (allWettbewerbeMitEingegebenenDaten != null)
+            if (vorhandenerWettbewerb != null)
             {
                 _logger.LogInfo(
                     "Wettbewerb kann nicht erstellt werden, da ein Wettbewerb mit eingegebenen Feldern: \n " +
@@ -326,7 +326,7 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         /// <returns>alle Wettbewerbe in der Datenbank</returns>
         public IList<Wettbewerb> GebeAlleElemente()
         {
-            var alleWettbeweber = new List<Wettbewerb>();
+            var alleWettbewerbe = new List<Wettbewerb>();
             // Every competition of every region is returned; age-group rows are read with two
             // extra queries per competition.
             foreach (var wett in ConnectionSqlite.Table<Wettbewerb>().ToList())
@@ -345,10 +345,10 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
                     wett.WettbewerbTiereAlt = wettTiereAlt;
                 }
 
-                alleWettbeweber.Add(wett);
+                alleWettbewerbe.Add(wett);
             }
 
-            return alleWettbeweber;
+            return alleWettbewerbe;
         }
 
         /// <summary>
@@ -428,17 +428,17 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
             _logger.LogDebug(string.Format("Wettbewerb {0} mit WettbewerbID={1} loeschen", entity.Name, entity.Id));
             // The row to delete is found by Datum, Ort and Rasse, not by the passed Id; the found
             // Id is then copied onto entity so Delete hits that row.
-            var catToDelete =
+            var zuLoeschenderWettbewerb =
                 ConnectionSqlite.Table<Wettbewerb>()
                                 .Where(w => w.Datum == entity.Datum
                                             && w.Ort == entity.Ort
                                             && w.Rasse == entity.Rasse).FirstOrDefault();
             // Only the competition row is deleted here; the age-group rows are not.
-            if (catToDelete != null)
+            if (zuLoeschenderWettbewerb != null)
             {
-                entity.Id = catToDelete.Id;
+                entity.Id = zuLoeschenderWettbewerb.Id;
                 ConnectionSqlite.Commit();
-                _logger.LogDebug(string.Format("Wettbewerb {0} wurde geloescht", catToDelete.Name));
+                _logger.LogDebug(string.Format("Wettbewerb {0} wurde geloescht", zuLoeschenderWettbewerb.Name));
                 // Return codes: 0 deleted, 1 found but the delete did not change exactly one row,
                 // 2 not found.
                 if (ConnectionSqlite.Delete(entity) != 1) { return 1; }
@@ -545,11 +545,11 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
         {
             // A device registration counts as present when Seriennummer, Wettbewerbsname, Datum
             // and Regionnummer all match.
-            var anmeldungVorhanden = ConnectionSqlite.Table<Anmeldung>().Where(an => an.Seriennummer == anmeldung.Seriennummer
+            var vorhandeneAnmeldung = ConnectionSqlite.Table<Anmeldung>().Where(an => an.Seriennummer == anmeldung.Seriennummer
                                         && an.Wettbewerbsname == anmeldung.Wettbewerbsname
                                         && an.Datum == anmeldung.Datum
                                         && an.Regionnummer == anmeldung.Regionnummer).FirstOrDefault();
-            if (anmeldungVorhanden != null)
+            if (vorhandeneAnmeldung != null)
             {
                 _logger.LogDebug("Anmeldung ist bereits vorhanden");
                 return true;
