@@ -23,10 +23,8 @@ namespace WettbewerbPortable.Core.Helper
                 .ToBase64String(keypair
                     .ExportPublicKey(CryptographicPublicKeyBlobType.X509SubjectPublicKeyInfo));
             byte[] data = Encoding.UTF8.GetBytes(password);
-            byte[] signature = null;
-            byte[] encryptedData = WinRTCrypto.CryptographicEngine.Encrypt(keypair, data, signature);
-            string encrypted = Convert.ToBase64String(encryptedData);
-            return encrypted;
+            byte[] encryptedData = WinRTCrypto.CryptographicEngine.Encrypt(keypair, data, null);
+            return Convert.ToBase64String(encryptedData);
         }
 
         public static string DecryptPassword(string encpassword, bool administrator)
@@ -36,10 +34,8 @@ namespace WettbewerbPortable.Core.Helper
             var length = administrator ? 4096 : 2048;
             var keypair = Schluesselpaare.GetOrAdd(length, provider.CreateKeyPair);
             byte[] data = Convert.FromBase64String(encpassword);
-            byte[] signature = null;
-            byte[] clear = WinRTCrypto.CryptographicEngine.Decrypt(keypair, data, signature);
-            string decrypted = Encoding.UTF8.GetString(clear, 0, clear.Length);
-            return decrypted;
+            byte[] clear = WinRTCrypto.CryptographicEngine.Decrypt(keypair, data, null);
+            return Encoding.UTF8.GetString(clear, 0, clear.Length);
         }
     }
 }

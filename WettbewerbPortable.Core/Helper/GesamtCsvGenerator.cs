@@ -644,7 +644,7 @@ namespace WettbewerbPortable.Core.Helper
             // GenerateCSV catches this and returns what was appended so far. The list still
             // includes the reference judge, so its birth date counts toward the age range.
             _teilnehmerDesWettbewerbes = _teilnehmerRepository.AlleTeilnehmerAktuellesWettbewerbes(_wettbewerb);
-            // 3. JüngsteTeilnehmer ermmitteln
+            // JüngsteTeilnehmer ermmitteln
             //Teilnehmerliste sortieren
             Teilnehmer jungstesTeilnehmer =
                 _teilnehmerDesWettbewerbes.OrderByDescending(t => t.Geburtsdatum).FirstOrDefault();

@@ -63,15 +63,15 @@ namespace WettbewerbPortable.Core.Presenter
             {
                 // The messages read _ausgewaehlteWettbewerb, so it must still be set when the
                 // response arrives. WettbewerbLoeschen sets it before the request is sent.
-                case 2:
+                case (int)ObjektLoeschen.WurdeNichtGefunden:
                     _fragmentAdministrator.NachrichtAnzeigen("Fehler", $"Wettbewerb {_ausgewaehlteWettbewerb.Name} konnte nicht gelöscht werden!");
                     _logger.LogError("Der zu löschende Wettbewerb wurde auf der Server seite nicht gefunden.");
                     break;
-                case 1:
+                case (int)ObjektLoeschen.KonnteNichtGeloeschtWerden:
                     _fragmentAdministrator.NachrichtAnzeigen("Fehler", $"Wettbewerb {_ausgewaehlteWettbewerb.Name} konnte nicht gelöscht werden!");
                     _logger.LogError("Das Loeschen auf der Server seite konnte nicht erfolgreich abgeschlossen werden.");
                     break;
-                case 0:
+                case (int)ObjektLoeschen.WurdeGeloescht:
 
                     break;
             }

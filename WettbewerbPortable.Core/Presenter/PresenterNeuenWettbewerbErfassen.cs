@@ -206,13 +206,13 @@ namespace WettbewerbPortable.Core.Presenter
                 {
                     case -1:
                         break;
-                    case 1:
+                    case (int)WettbewerbErstellen.WettbewerbKonnteNichtErstelltWerden:
                         _fragmentNeuenWettbewerbViewErfassen.NachrichtAnzeigen("Fehler","Wettbewerb konnte nicht auf dem Server gespeichert werden!");
                         break;
-                    case 2:
+                    case (int)WettbewerbErstellen.WettbewerbsVerzeichnisWurdeNichtGefunden:
                         _fragmentNeuenWettbewerbViewErfassen.NachrichtAnzeigen("Fehler", "Ein Verzeichnis für Wettbewerb konnte nicht auf dem Server erstellt werden!");
                         break;
-                    case 0:
+                    case (int)WettbewerbErstellen.WettbewerbWurdeErstellt:
                         // On success the keyboard is closed before navigating to the admin screen.
                         // The event is null-checked because nobody may have subscribed to it.
                         _fragmentNeuenWettbewerbViewErfassen.TastaturFuerFokusiertesEditTextSchliessen();
@@ -230,15 +230,15 @@ namespace WettbewerbPortable.Core.Presenter
                 {
                     case -1:
                         break;
-                    case 2:
+                    case (int)ObjektAktualisieren.WurdeNichtGefunden:
                         _fragmentNeuenWettbewerbViewErfassen.NachrichtAnzeigen("Fehler", $"Wettbewerb {_fragmentNeuenWettbewerbViewErfassen.Name} konnte nicht aktualisiert werden, da diese auf dem Server nicht vorhanden ist!");
                         _logger.LogError("Der zu löschende Wettbewerb wurde auf der Server Seite nicht gefunden.");
                         break;
-                    case 1:
+                    case (int)ObjektAktualisieren.KonnteNichtAktualisiertWerden:
                         _fragmentNeuenWettbewerbViewErfassen.NachrichtAnzeigen("Fehler", $"Wettbewerb {_fragmentNeuenWettbewerbViewErfassen.Name} konnte nicht aktualisiert werden!");
                         _logger.LogError("Das Löschen auf der Serverseite konnte nicht erfolgreich abgeschlossen werden.");
                         break;
-                    case 0:
+                    case (int)ObjektAktualisieren.WurdeAktualisiert:
                         _fragmentNeuenWettbewerbViewErfassen.TastaturFuerFokusiertesEditTextSchliessen();
                         FragmentAdministratorAngefordert?.Invoke();
                         break;

@@ -243,8 +243,7 @@ namespace WettbewerbPortable.Core.Presenter
             if (_fragmentTeilnehmerErfassen.MannschaftKurz.Length > 8)
             {
                 _fragmentTeilnehmerErfassen.NachrichtAnzeigen("Warnung", "Mannschaftskürzel darf maximal 8-Stellen haben!");
-                var mannschaftkurz = _fragmentTeilnehmerErfassen.MannschaftKurz.Substring(0,8);
-                _fragmentTeilnehmerErfassen.MannschaftKurz = mannschaftkurz;
+                _fragmentTeilnehmerErfassen.MannschaftKurz = _fragmentTeilnehmerErfassen.MannschaftKurz.Substring(0,8);
             }
         }
 

@@ -2,6 +2,7 @@
 
 using System;
 using System.Collections.Generic;
+using WettbewerbPortable.Core.Constants;
 using WettbewerbPortable.Core.Helper;
 using WettbewerbPortable.Core.Model.Entity;
 using WettbewerbPortable.Core.Model.Repository.Interfaces;
@@ -99,7 +100,7 @@ namespace WettbewerbPortable.Core.Presenter
                     // reference judge (flag set, TeilnehmerArt 1) or the results button. The flag
                     // picks the path, so it must be reset before navigating or a later results
                     // request would be routed as a navigation.
-                    if (_vergleichsbewerterNavigationAnfordern && _ausgewaehlterTeilnehmer.TeilnehmerArt == 1)
+                    if (_vergleichsbewerterNavigationAnfordern && _ausgewaehlterTeilnehmer.TeilnehmerArt == (int)TeilnehmerArt.Vergleichsbewerter)
                     {
                         _teilnehmerHauptansichtView.ProgressBarVerstecken();
                         _vergleichsbewerterNavigationAnfordern = false;                        
@@ -120,14 +121,14 @@ namespace WettbewerbPortable.Core.Presenter
                 {
                     // Competition not closed yet: a tapped reference judge opens the scoring
                     // screen instead of the result report.
-                    if (_vergleichsbewerterNavigationAnfordern && _ausgewaehlterTeilnehmer.TeilnehmerArt == 1)
+                    if (_vergleichsbewerterNavigationAnfordern && _ausgewaehlterTeilnehmer.TeilnehmerArt == (int)TeilnehmerArt.Vergleichsbewerter)
                     {
                         _teilnehmerHauptansichtView.ProgressBarVerstecken();
                         _vergleichsbewerterNavigationAnfordern = false;
                         // ist gesetzt wenn auf Auswertung gedrückt wurde und noch eine Bewertung nachgeholt werden muss
-                        if (_ausgewaehlterTeilnehmer.Bewertungsstatus == 5)
+                        if (_ausgewaehlterTeilnehmer.Bewertungsstatus == (int)Bewertungsstatus.Freigegeben)
                         {
-                            _ausgewaehlterTeilnehmer.Bewertungsstatus = 0;
+                            _ausgewaehlterTeilnehmer.Bewertungsstatus = (int)Bewertungsstatus.ImWettbewerb;
                         }
                         _repositoryTeilnehmer.Aktualisieren(_ausgewaehlterTeilnehmer);
                         TierbewertungenErfassen(_ausgewaehlterTeilnehmer);
@@ -212,7 +213,7 @@ namespace WettbewerbPortable.Core.Presenter
                     // loaded with AlleTeilnehmerOhneFremdVergleichsbewerterWettbewerbHolen.
                     if (_repositoryTeilnehmer.IstTeilnehmerMitIdVorhanden(vergleichsbewerter.Id) == null)
                     {
-                        vergleichsbewerter.FremdVergleichsbewerter = 1;
+                        vergleichsbewerter.FremdVergleichsbewerter = (int)FremdVergleichsbewerter.JA;
                         _repositoryTeilnehmer.Erstellen(vergleichsbewerter);
                     }
 
@@ -328,17 +329,17 @@ namespace WettbewerbPortable.Core.Presenter
             // report, status 0 opens scoring, and any other status asks the user to request
             // results first. 1 first asks the server whether the competition is closed. A null
             // selection does nothing.
-            if (_ausgewaehlterTeilnehmer?.TeilnehmerArt == 2)
+            if (_ausgewaehlterTeilnehmer?.TeilnehmerArt == (int)TeilnehmerArt.Demo)
             {
                 BewertungsAnsichtAnzeigen(_ausgewaehlterTeilnehmer);
             }
-            else if (_ausgewaehlterTeilnehmer?.TeilnehmerArt == 0)
+            else if (_ausgewaehlterTeilnehmer?.TeilnehmerArt == (int)TeilnehmerArt.Wettbewerber)
             {
-                if (_ausgewaehlterTeilnehmer?.Bewertungsstatus == 3)
+                if (_ausgewaehlterTeilnehmer?.Bewertungsstatus == (int)Bewertungsstatus.ErgebnisLiegtVor)
                 {
                     PDFErgebnisseAnzeigen(_ausgewaehlterTeilnehmer);
                 }
-                else if (_ausgewaehlterTeilnehmer?.Bewertungsstatus == 0)
+                else if (_ausgewaehlterTeilnehmer?.Bewertungsstatus == (int)Bewertungsstatus.ImWettbewerb)
                 {
                     BewertungsAnsichtAnzeigen(_ausgewaehlterTeilnehmer);
                 }
@@ -347,7 +348,7 @@ namespace WettbewerbPortable.Core.Presenter
                     _teilnehmerHauptansichtView.NachrichtAnzeigen("Info","Bitte zuerst Ergebnisse anfordern!");
                 }
             }
-            else if (_ausgewaehlterTeilnehmer?.TeilnehmerArt == 1)
+            else if (_ausgewaehlterTeilnehmer?.TeilnehmerArt == (int)TeilnehmerArt.Vergleichsbewerter)
             {
                 // Set before the request so the closed-status handler takes the navigation path.
                 _vergleichsbewerterNavigationAnfordern = true;
@@ -380,7 +381,7 @@ namespace WettbewerbPortable.Core.Presenter
             {
                 foreach (Teilnehmer tempTeilnehmer in _teilnehmerAktiverWettbewerb)
                 {
-                    if ((tempTeilnehmer.Bewertungsstatus == 2) || (tempTeilnehmer.Bewertungsstatus == 3))
+                    if ((tempTeilnehmer.Bewertungsstatus == (int)Bewertungsstatus.Versendet) || (tempTeilnehmer.Bewertungsstatus == (int)Bewertungsstatus.ErgebnisLiegtVor))
                     {
                         result = true;
                         break;
@@ -458,17 +459,17 @@ namespace WettbewerbPortable.Core.Presenter
             switch (erfolg)
             {
                     // Teilnehmer wurde nicht in der DB gefunden
-                case 2:
+                case (int)Model.Entity.TeilnehmerLoeschen.TeilnehmerWurdeNichtGefunden:
                     _teilnehmerHauptansichtView.NachrichtAnzeigen("Fehler",
                         $"Teilnehmer {_ausgewaehlterTeilnehmer.Nachname} wurde in der Datenbank nicht gefunden!");
                     break;
                     // Teilnehmer Löschung war nicht erfolgreich
-                case 1:
+                case (int)Model.Entity.TeilnehmerLoeschen.TeilnehmerKonnteNichtGeloeschtWerden:
                     _teilnehmerHauptansichtView.NachrichtAnzeigen("Fehler",
                         $"Beim löschen des Teilnehmers{_ausgewaehlterTeilnehmer.Nachname} ist ein Fehler aufgetreten!");
                     break;
                     // Teilnehmer wurde erfolgreich gelöscht
-                case 0:
+                case (int)Model.Entity.TeilnehmerLoeschen.TeilnehmerWurdeGeloescht:
                     result = true;
                     break;
             }

@@ -257,9 +257,7 @@ namespace WettbewerbPortable.Core.Presenter
             // Age is the difference in calendar years only, so the birthday within the current
             // year is ignored. Example: born December 2010, checked January 2025, gives 15 even
             // though the person is 14. Equality with the limit still counts as young.
-            var alterGrenzeJungTiere = _aktiveWettbewerb.Altersgrenze;
-
-            if (DateTime.Now.Year - _aktiverTeilnehmer.Geburtsdatum.Year <= alterGrenzeJungTiere)
+            if (DateTime.Now.Year - _aktiverTeilnehmer.Geburtsdatum.Year <= _aktiveWettbewerb.Altersgrenze)
             {
                 return true;
             }
@@ -314,8 +312,7 @@ namespace WettbewerbPortable.Core.Presenter
         {
             if (_aktiveWettbewerb.AltersGruppeOhne)
             {
-                var anzahlTiereInWettbewerb = _aktiveWettbewerb.AnzahlTiere;
-                BewertungenAnzahlTiere(tierListe, anzahlTiereInWettbewerb);
+                BewertungenAnzahlTiere(tierListe, _aktiveWettbewerb.AnzahlTiere);
                 return;
             }
 
@@ -353,8 +350,7 @@ namespace WettbewerbPortable.Core.Presenter
         {
             if (_aktiveWettbewerb.AltersGruppeOhne)
             {
-                var anzahlTiereInWettbewerb = _aktiveWettbewerb.AnzahlTiere;
-                BewertungenAnzahlTiere(tierListe, anzahlTiereInWettbewerb);
+                BewertungenAnzahlTiere(tierListe, _aktiveWettbewerb.AnzahlTiere);
                 return;
             }
 
@@ -505,7 +501,7 @@ namespace WettbewerbPortable.Core.Presenter
                 // other value just hides the progress bar.
                 switch (result)
                 {
-                    case 0:
+                    case (int)WettbewerbFreigeben.Freigegeben:
                         _fragmentTierBewertungHauptansicht.NachrichtAnzeigen(
                             "Freigabe",
                             "Die Ergebnisse des Vergleichsbewerters erfolgreich freigegeben!");
@@ -521,13 +517,13 @@ namespace WettbewerbPortable.Core.Presenter
                         WechselZurHauptTeilnehmerAnsicht();
 
                         break;
-                    case 1:
+                    case (int)WettbewerbFreigeben.BereitsFreigegeben:
                         _fragmentTierBewertungHauptansicht.NachrichtAnzeigen(
                             "Freigabe",
                             "Die Freigabe konnte nicht übermittelt werden. Aktueller Wettbewerb ist bereits freigegeben. Wenden Sie sich bitte an Administrator!");
                         WechselZurHauptTeilnehmerAnsicht();
                         break;
-                    case 2:
+                    case (int)WettbewerbFreigeben.Fehler:
                         _fragmentTierBewertungHauptansicht.NachrichtAnzeigen("Fehler", "Die Freigabe konnte nicht übermittelt werden. Versuchen Sie es noch einmal!");
                         break;
                 }

@@ -153,15 +153,15 @@ namespace WettbewerbPortable.Core.Presenter
 
             switch (serverAntwort)
             {
-                case 0:
+                case (int)ObjektAktualisieren.WurdeAktualisiert:
                     // Confirming the success dialog raises FragmentAdministratorAngefordert to
                     // return to the administrator view.
                     _fragmentWettbewerbsserverAdministrieren.DialogMitOkAnzeigen("Meldung", "Region wurde erfolgreich aktualisiert !",FragmentAdministratorAngefordert);
                     break;
-                case 1:
+                case (int)ObjektAktualisieren.KonnteNichtAktualisiertWerden:
                     _fragmentWettbewerbsserverAdministrieren.NachrichtAnzeigen("Meldung", "Region konnte nicht aktualisiert werden !");
                     break;
-                case 2:
+                case (int)ObjektAktualisieren.WurdeNichtGefunden:
                     _fragmentWettbewerbsserverAdministrieren.NachrichtAnzeigen("Meldung", "Region konnte nicht gefunden werden !");
                     break;
                 default:

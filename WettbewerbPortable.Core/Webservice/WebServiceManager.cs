@@ -224,9 +224,7 @@ namespace WettbewerbPortable.Core.Webservice
             WettbewerbService.Tierbewertung[] array = new WettbewerbService.Tierbewertung[tierListe.Count];
             foreach (Tierbewertung tierbewertung in tierListe)
             {
-                WettbewerbService.Tierbewertung tierbewertungWebservice = tierbewertung;
-
-                array[tierListe.IndexOf(tierbewertung)] = tierbewertungWebservice;
+                array[tierListe.IndexOf(tierbewertung)] = tierbewertung;
             }
 
             webReference.TierbewertungenErstellenAsync(array);
@@ -341,8 +339,7 @@ namespace WettbewerbPortable.Core.Webservice
                     return;
                 }
 
-                Model.Entity.Region aktualisiertesRegion = e.Result;
-                RegionGeholt?.Invoke(aktualisiertesRegion);
+                RegionGeholt?.Invoke(e.Result);
             };
 
             webReference.AlleVerfuegbareRegionenHolenCompleted +=
@@ -563,9 +560,7 @@ namespace WettbewerbPortable.Core.Webservice
                     return;
                 }
 
-                WettbewerbService.Teilnehmer vergleichsbewerter = e.Result;
-
-                VergleichsbewerterVorhanden?.Invoke(vergleichsbewerter);
+                VergleichsbewerterVorhanden?.Invoke(e.Result);
             };
         }
 

@@ -306,12 +306,10 @@ namespace WettbewerbPortable.Core.Model.Database
         /// </summary>
         public bool GrundeinstellungenErstellen()
         {
-            var successfully = true;
-
             TabelleEinstellungenFuellen();
 
          
-            return successfully;
+            return true;
         }
 
         #region privateMethods

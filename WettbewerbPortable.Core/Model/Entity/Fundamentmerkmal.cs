@@ -31,7 +31,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Bewegung",
                 Kurzbezeichnung = "Bew",
                 DDI = "830126",
-                Bewertungskategorie = 2
+                Bewertungskategorie = (int)Bewertungskategorie.Fundament
             };
 
             Hinterbeinwinkelung = new Bewertungseigenschaft
@@ -41,7 +41,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Hinterbeinwinkel",
                 Kurzbezeichnung = "HWi",
                 DDI = "830028",
-                Bewertungskategorie = 2
+                Bewertungskategorie = (int)Bewertungskategorie.Fundament
             };
 
             Klauenwinkel = new Bewertungseigenschaft
@@ -51,7 +51,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Klauenwinkel",
                 Kurzbezeichnung = "KWi",
                 DDI = "830128",
-                Bewertungskategorie = 2
+                Bewertungskategorie = (int)Bewertungskategorie.Fundament
             };
 
             Limax = new Bewertungseigenschaft
@@ -61,7 +61,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Limax",
                 Kurzbezeichnung = "Lim",
                 DDI = "830061",
-                Bewertungskategorie = 2
+                Bewertungskategorie = (int)Bewertungskategorie.Fundament
             };
 
             Hinterbeinstellung = new Bewertungseigenschaft
@@ -71,7 +71,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Hint.Beinstellung",
                 Kurzbezeichnung = "HSt",
                 DDI = "830031",
-                Bewertungskategorie = 2
+                Bewertungskategorie = (int)Bewertungskategorie.Fundament
             };
 
             NiedrigeTrachtenhoehe = new Bewertungseigenschaft
@@ -81,7 +81,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "niedr.Tracht.-h",
                 Kurzbezeichnung = "nTh",
                 DDI = "830144",
-                Bewertungskategorie = 2
+                Bewertungskategorie = (int)Bewertungskategorie.Fundament
             };
 
             SpastischeParese = new Bewertungseigenschaft
@@ -91,7 +91,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "spast. Parese",
                 Kurzbezeichnung = "spPar",
                 DDI = "830138",
-                Bewertungskategorie = 2
+                Bewertungskategorie = (int)Bewertungskategorie.Fundament
             };
 
             Spreizklaue = new Bewertungseigenschaft
@@ -101,7 +101,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Spreizklaue",
                 Kurzbezeichnung = "SpK",
                 DDI = "830060",
-                Bewertungskategorie = 2
+                Bewertungskategorie = (int)Bewertungskategorie.Fundament
             };
 
             Sprunggelenk = new Bewertungseigenschaft
@@ -111,7 +111,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Sprunggelenk",
                 Kurzbezeichnung = "Spr",
                 DDI = "830030",
-                Bewertungskategorie = 2
+                Bewertungskategorie = (int)Bewertungskategorie.Fundament
             };
 
             Umdreherposition = new Bewertungseigenschaft
@@ -121,7 +121,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Umdreherpos",
                 Kurzbezeichnung = "Umdr",
                 DDI = "830136",
-                Bewertungskategorie = 2
+                Bewertungskategorie = (int)Bewertungskategorie.Fundament
             };
 
             VerstellteVorderbeine = new Bewertungseigenschaft
@@ -131,7 +131,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "verst. VoBeine",
                 Kurzbezeichnung = "vVo",
                 DDI = "830057",
-                Bewertungskategorie = 2
+                Bewertungskategorie = (int)Bewertungskategorie.Fundament
             };
 
             WeicheFessel = new Bewertungseigenschaft
@@ -141,7 +141,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "weiche Fessel",
                 Kurzbezeichnung = "wFe",
                 DDI = "830058",
-                Bewertungskategorie = 2
+                Bewertungskategorie = (int)Bewertungskategorie.Fundament
             };
         }
 

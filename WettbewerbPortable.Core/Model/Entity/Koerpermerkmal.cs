@@ -32,7 +32,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Größe",
                 Kurzbezeichnung = "Grö",
                 DDI = "830022",
-                Bewertungskategorie = 1
+                Bewertungskategorie = (int)Bewertungskategorie.Koerper
             };
 
             Koerpertiefe = new Bewertungseigenschaft
@@ -42,7 +42,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Körpertiefe",
                 Kurzbezeichnung = "KTi",
                 DDI = "830024",
-                Bewertungskategorie = 1
+                Bewertungskategorie = (int)Bewertungskategorie.Koerper
             };
 
             Staerke = new Bewertungseigenschaft
@@ -52,7 +52,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Stärke",
                 Kurzbezeichnung = "Stä",
                 DDI = "830025",
-                Bewertungskategorie = 1
+                Bewertungskategorie = (int)Bewertungskategorie.Koerper
             };
 
             Beckenneigung = new Bewertungseigenschaft
@@ -62,7 +62,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Beckenneigung",
                 Kurzbezeichnung = "BNe",
                 DDI = "830026",
-                Bewertungskategorie = 1
+                Bewertungskategorie = (int)Bewertungskategorie.Koerper
             };
 
             Beckenbreite = new Bewertungseigenschaft
@@ -72,7 +72,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Beckenbreite",
                 Kurzbezeichnung = "BBr",
                 DDI = "830027",
-                Bewertungskategorie = 1
+                Bewertungskategorie = (int)Bewertungskategorie.Koerper
             };
 
             BCS = new Bewertungseigenschaft
@@ -82,7 +82,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Body Con.Score",
                 Kurzbezeichnung = "BCS",
                 DDI = "830125",
-                Bewertungskategorie = 1
+                Bewertungskategorie = (int)Bewertungskategorie.Koerper
             };
 
             LoseSchulter = new Bewertungseigenschaft
@@ -92,7 +92,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Lose Schulter",
                 Kurzbezeichnung = "LSc",
                 DDI = "830055",
-                Bewertungskategorie = 1
+                Bewertungskategorie = (int)Bewertungskategorie.Koerper
             };
 
             WenigHerztiefe = new Bewertungseigenschaft
@@ -102,7 +102,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Wenig Herztiefe",
                 Kurzbezeichnung = "weHt",
                 DDI = "830067",
-                Bewertungskategorie = 1
+                Bewertungskategorie = (int)Bewertungskategorie.Koerper
             };
 
             WeicherRuecken = new Bewertungseigenschaft
@@ -112,7 +112,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Weicher Rücken",
                 Kurzbezeichnung = "wRü",
                 DDI = "830056",
-                Bewertungskategorie = 1
+                Bewertungskategorie = (int)Bewertungskategorie.Koerper
             };
 
             WeicheNiere = new Bewertungseigenschaft
@@ -122,7 +122,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Weiche Niere",
                 Kurzbezeichnung = "weNie",
                 DDI = "830068",
-                Bewertungskategorie = 1
+                Bewertungskategorie = (int)Bewertungskategorie.Koerper
             };
 
             TiefliegendeSchwanz = new Bewertungseigenschaft
@@ -132,7 +132,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "tiefl. Schwanz",
                 Kurzbezeichnung = "tieSch",
                 DDI = "830069",
-                Bewertungskategorie = 1
+                Bewertungskategorie = (int)Bewertungskategorie.Koerper
             };
 
             Senkscheide = new Bewertungseigenschaft
@@ -142,7 +142,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Senkscheide",
                 Kurzbezeichnung = "SSc",
                 DDI = "830122",
-                Bewertungskategorie = 1
+                Bewertungskategorie = (int)Bewertungskategorie.Koerper
             };
         }
 

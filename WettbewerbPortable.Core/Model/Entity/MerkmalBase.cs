@@ -20,10 +20,10 @@ namespace WettbewerbPortable.Core.Model.Entity {
     /// are ignored. A second rating with the same DDI replaces the first.
     /// </summary>
     public void BewertungseigenschaftUebernehmen(Bewertungseigenschaft bewertungseigenschaft) {
-      if (GetType() == typeof(Milchtypmerkmal) && bewertungseigenschaft.Bewertungskategorie == 0 ||
-        GetType() == typeof(Fundamentmerkmal) && bewertungseigenschaft.Bewertungskategorie == 2 ||
-        GetType() == typeof(Koerpermerkmal) && bewertungseigenschaft.Bewertungskategorie == 1 ||
-        GetType() == typeof(Eutermerkmal) && bewertungseigenschaft.Bewertungskategorie == 3) {
+      if (GetType() == typeof(Milchtypmerkmal) && bewertungseigenschaft.Bewertungskategorie == (int)Bewertungskategorie.Milchtyp ||
+        GetType() == typeof(Fundamentmerkmal) && bewertungseigenschaft.Bewertungskategorie == (int)Bewertungskategorie.Fundament ||
+        GetType() == typeof(Koerpermerkmal) && bewertungseigenschaft.Bewertungskategorie == (int)Bewertungskategorie.Koerper ||
+        GetType() == typeof(Eutermerkmal) && bewertungseigenschaft.Bewertungskategorie == (int)Bewertungskategorie.Euter) {
         Ddi2Bewertungseigenschaft[bewertungseigenschaft.DDI] = bewertungseigenschaft;
       }
     }

@@ -23,7 +23,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Milchcharakter",
                 Kurzbezeichnung = "MCh",
                 DDI = "830023",
-                Bewertungskategorie = 0
+                Bewertungskategorie = (int)Bewertungskategorie.Milchtyp
             };
 
             Harmonie = new Bewertungseigenschaft
@@ -33,7 +33,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Harmonie",
                 Kurzbezeichnung = "Har",
                 DDI = "830132",
-                Bewertungskategorie = 0
+                Bewertungskategorie = (int)Bewertungskategorie.Milchtyp
             };
 
             Rippenauspraegung = new Bewertungseigenschaft
@@ -43,7 +43,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Rippe",
                 Kurzbezeichnung = "Rip",
                 DDI = "830133",
-                Bewertungskategorie = 0
+                Bewertungskategorie = (int)Bewertungskategorie.Milchtyp
             };
 
             Skelett = new Bewertungseigenschaft
@@ -53,7 +53,7 @@ namespace WettbewerbPortable.Core.Model.Entity
                 Bezeichnung = "Skelett",
                 Kurzbezeichnung = "Ske",
                 DDI = "830134",
-                Bewertungskategorie = 0
+                Bewertungskategorie = (int)Bewertungskategorie.Milchtyp
             };
         }
 

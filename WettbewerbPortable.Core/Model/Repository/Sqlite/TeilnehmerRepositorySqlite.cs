@@ -152,16 +152,16 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
             {
                 if (ConnectionSqlite.Delete(entity) != 1)
                 {
-                    return 1;
+                    return (int)TeilnehmerLoeschen.TeilnehmerKonnteNichtGeloeschtWerden;
                 }
                 else
                 {
-                    return 0;
+                    return (int)TeilnehmerLoeschen.TeilnehmerWurdeGeloescht;
                 }
             }
             else
             {
-                return 2;
+                return (int)TeilnehmerLoeschen.TeilnehmerWurdeNichtGefunden;
             }
         }
 

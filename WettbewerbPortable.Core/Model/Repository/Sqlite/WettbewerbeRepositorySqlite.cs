@@ -441,14 +441,14 @@ namespace WettbewerbPortable.Core.Model.Repository.Sqlite
                 _logger.LogDebug(string.Format("Wettbewerb {0} wurde geloescht", zuLoeschenderWettbewerb.Name));
                 // Return codes: 0 deleted, 1 found but the delete did not change exactly one row,
                 // 2 not found.
-                if (ConnectionSqlite.Delete(entity) != 1) { return 1; }
-                return 0;     // der Datensatz wurde korrekt in der Datenbank gelöscht.
+                if (ConnectionSqlite.Delete(entity) != 1) { return (int)ObjektLoeschen.KonnteNichtGeloeschtWerden; }
+                return (int)ObjektLoeschen.WurdeGeloescht;     // der Datensatz wurde korrekt in der Datenbank gelöscht.
             }
             else
             {
                 ConnectionSqlite.Rollback();
                 _logger.LogDebug(string.Format("Wettbewerb {0} konnte nicht gefunden werden", entity.Name));
-                return 2;  // der zu löschende Datensatz wurde nicht in der Datenbank gefunden
+                return (int)ObjektLoeschen.WurdeNichtGefunden;  // der zu löschende Datensatz wurde nicht in der Datenbank gefunden
             }
         }
 
