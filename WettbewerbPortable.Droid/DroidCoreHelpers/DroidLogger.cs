@@ -70,16 +70,16 @@ namespace WettbewerbPortable.Droid.DroidCoreHelpers
             loggingConfiguration.LoggingRules.Add(releaseFatalRule);
 
             // The debug file gets Debug, Info, Warn, Error and Fatal, but not Trace.
-            var debugFatalRule = new NLog.Config.LoggingRule("*", LogLevel.Debug, debugTarget);
+            var debugDebugRule = new NLog.Config.LoggingRule("*", LogLevel.Debug, debugTarget);
+            loggingConfiguration.LoggingRules.Add(debugDebugRule);
+            var debugWarnRule = new NLog.Config.LoggingRule("*", LogLevel.Warn, debugTarget);
+            loggingConfiguration.LoggingRules.Add(debugWarnRule);
+            var debugErrorRule = new NLog.Config.LoggingRule("*", LogLevel.Error, debugTarget);
+            loggingConfiguration.LoggingRules.Add(debugErrorRule);
+            var debugFatalRule = new NLog.Config.LoggingRule("*", LogLevel.Fatal, debugTarget);
             loggingConfiguration.LoggingRules.Add(debugFatalRule);
-            var debugReleaseWarnRule = new NLog.Config.LoggingRule("*", LogLevel.Warn, debugTarget);
-            loggingConfiguration.LoggingRules.Add(debugReleaseWarnRule);
-            var debugReleaseErrorRule = new NLog.Config.LoggingRule("*", LogLevel.Error, debugTarget);
-            loggingConfiguration.LoggingRules.Add(debugReleaseErrorRule);
-            var debugReleaseFatalRule = new NLog.Config.LoggingRule("*", LogLevel.Fatal, debugTarget);
-            loggingConfiguration.LoggingRules.Add(debugReleaseFatalRule);
-            var debugReleaseInfoRule = new NLog.Config.LoggingRule("*", LogLevel.Info, debugTarget);
-            loggingConfiguration.LoggingRules.Add(debugReleaseInfoRule);
+            var debugInfoRule = new NLog.Config.LoggingRule("*", LogLevel.Info, debugTarget);
+            loggingConfiguration.LoggingRules.Add(debugInfoRule);
 
             // The fatal file also receives Error events.
             var fatalErrorRule = new NLog.Config.LoggingRule("*", LogLevel.Error, fatalTarget);
@@ -89,16 +89,16 @@ namespace WettbewerbPortable.Droid.DroidCoreHelpers
 
             // The name pattern is an NLog wildcard, one pattern per rule, so the repository and the
             // database loggers each get their own rules.
-            var dbVRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Debug, dbTarget);
-            loggingConfiguration.LoggingRules.Add(dbVRule);
-            var dbWRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Warn, dbTarget);
-            loggingConfiguration.LoggingRules.Add(dbWRule);
-            var dbEFRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Error, dbTarget);
-            loggingConfiguration.LoggingRules.Add(dbEFRule);
-            var dbFRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Fatal, dbTarget);
-            loggingConfiguration.LoggingRules.Add(dbFRule);
-            var dbIRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Info, dbTarget);
-            loggingConfiguration.LoggingRules.Add(dbIRule);
+            var dbDebugRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Debug, dbTarget);
+            loggingConfiguration.LoggingRules.Add(dbDebugRule);
+            var dbWarnRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Warn, dbTarget);
+            loggingConfiguration.LoggingRules.Add(dbWarnRule);
+            var dbErrorRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Error, dbTarget);
+            loggingConfiguration.LoggingRules.Add(dbErrorRule);
+            var dbFatalRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Fatal, dbTarget);
+            loggingConfiguration.LoggingRules.Add(dbFatalRule);
+            var dbInfoRule = new NLog.Config.LoggingRule("*Repository*", LogLevel.Info, dbTarget);
+            loggingConfiguration.LoggingRules.Add(dbInfoRule);
             var dbDatenbankRule = new NLog.Config.LoggingRule("*Datenbank*", LogLevel.Debug, LogLevel.Fatal, dbTarget);
             loggingConfiguration.LoggingRules.Add(dbDatenbankRule);
 

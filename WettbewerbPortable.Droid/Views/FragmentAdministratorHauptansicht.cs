@@ -25,7 +25,7 @@ namespace WettbewerbPortable.Droid.Views
         ImageButton _buttonAdminWettbewerbsserver;
         FloatingActionButton _buttonNeuerWettbewerb;
         ListAdapterFuerWettbewerbeadministrierung _listAdapter;
-        ListView _listViewWettbewewerbe;
+        ListView _listViewWettbewerbe;
         readonly MainActivity _mainActivity;
         IMenuItem _mainMenuItemExit;
         IMenuItem _mainMenuItemInfo;
@@ -79,7 +79,7 @@ namespace WettbewerbPortable.Droid.Views
             _buttonNeuerWettbewerb.Visibility = ViewStates.Visible;
             _buttonNeuerWettbewerb.Click += _buttonNeuerWettbewerb_Click;
 
-            _listViewWettbewewerbe = _view.FindViewById<ListView>(Resource.Id.ListView_wettbewerbe);
+            _listViewWettbewerbe = _view.FindViewById<ListView>(Resource.Id.ListView_wettbewerbe);
 
             // Raised only after the list view is looked up, so a handler may call ZeigeWettbewerbe
             // right away.
@@ -152,7 +152,7 @@ namespace WettbewerbPortable.Droid.Views
                 {
                     // The list is detached before the new adapter is built, so a failure below
                     // leaves it empty rather than showing the old entries.
-                    _listViewWettbewewerbe.Adapter = null;
+                    _listViewWettbewerbe.Adapter = null;
 
                     if (_listAdapter != null)
                     {
@@ -164,8 +164,8 @@ namespace WettbewerbPortable.Droid.Views
                     _listAdapter = new ListAdapterFuerWettbewerbeadministrierung(Activity, wettbewerbe);
                     _listAdapter.OnPopupActionSelected += _listAdapter_OnPopupActionSelected;
 
-                    _listViewWettbewewerbe.Adapter = _listAdapter;
-                    _listViewWettbewewerbe.ChoiceMode = ChoiceMode.Single;
+                    _listViewWettbewerbe.Adapter = _listAdapter;
+                    _listViewWettbewerbe.ChoiceMode = ChoiceMode.Single;
                 }
                 catch (Exception ex)
                 {

@@ -33,17 +33,17 @@ namespace WettbewerbPortable.Droid.Views {
         private IMenuItem _mainMenuItemInfo;
         private IMenuItem _mainMenuItemReturn;
         private TeilnehmerArt _teilnehmerArt;
-        private TextView _textViewManschaftInfo;
+        private TextView _textViewMannschaftInfo;
         private TextView _textViewTeilnehmerArt;
         private TextView _textViewTeilnehmerArtHint;
-        private TextView _textViewtWettbewerbName;
+        private TextView _textViewWettbewerbName;
         private TextView _textViewWettbewerbDatum;
         private TextView _textViewTeilnehmerVorName;
         private TextView _textViewTeilnehmerNachname;
         private View _view;
 
         //Standard: 01.01.1970 = Min.Date artet in einer Exception aus
-        private DateTime _datePicker = DateTime.Now.AddYears(-5);
+        private DateTime _geburtsdatum = DateTime.Now.AddYears(-5);
 
         #endregion Felder
 
@@ -75,9 +75,9 @@ namespace WettbewerbPortable.Droid.Views {
         #region Eigenschaften
 
         public DateTime Geburtsdatum {
-            get { return _datePicker; }
+            get { return _geburtsdatum; }
             set {
-                _datePicker = value;
+                _geburtsdatum = value;
                 // DateTime.MinValue clears the field instead of showing a date; any other value is
                 // shown day-first, e.g. 3 March 2015 as "03.03.2015".
                 _edittextGeburtsdatum.Text = value.Equals(DateTime.MinValue) ? String.Empty : value.ToString("dd.MM.yyyy");
@@ -140,8 +140,8 @@ namespace WettbewerbPortable.Droid.Views {
         }
 
         public String Wettbewerbsname {
-            get { return _textViewtWettbewerbName.Text; }
-            set { _textViewtWettbewerbName.Text = value; }
+            get { return _textViewWettbewerbName.Text; }
+            set { _textViewWettbewerbName.Text = value; }
         }
 
         public String Wettbewerbsdatum {
@@ -227,11 +227,11 @@ namespace WettbewerbPortable.Droid.Views {
                 _view = inflater.Inflate(Resource.Layout.FragmentTierBewertungErfassen, container, false);
             }
 
-            _textViewtWettbewerbName = _view.FindViewById<TextView>(Resource.Id.TierBewertungErfassen_TextViewWettbewerbName);
+            _textViewWettbewerbName = _view.FindViewById<TextView>(Resource.Id.TierBewertungErfassen_TextViewWettbewerbName);
             _textViewWettbewerbDatum = _view.FindViewById<TextView>(Resource.Id.TierBewertungErfassen_TextViewWettbewerbDatum);
             _textViewTeilnehmerArt = _view.FindViewById<TextView>(Resource.Id.TierBewertungErfassen_TextViewTeilnehmerArt);
 
-            _textViewManschaftInfo = _view.FindViewById<TextView>(Resource.Id.TierBewertungErfassen_TextViewMannschaftInfo);
+            _textViewMannschaftInfo = _view.FindViewById<TextView>(Resource.Id.TierBewertungErfassen_TextViewMannschaftInfo);
 
             _textViewTeilnehmerArtHint = _view.FindViewById<TextView>(Resource.Id.TierBewertungErfassen_TextViewTeilnehmerArtHint);
 
@@ -294,7 +294,7 @@ namespace WettbewerbPortable.Droid.Views {
 
             _imageButtonDatePicker.Click += DatumsauswahldialogZeigen;
 
-            _textViewManschaftInfo.Click += (s, e) => {
+            _textViewMannschaftInfo.Click += (s, e) => {
                 if(MannschaftsInfoAngefordert != null)
                     MannschaftsInfoAngefordert();
             };
@@ -302,7 +302,7 @@ namespace WettbewerbPortable.Droid.Views {
             _textViewTeilnehmerVorName = _view.FindViewById<TextView>(Resource.Id.TierBewertungErfassen_TextViewTeilnehmerVorname);
             _textViewTeilnehmerNachname = _view.FindViewById<TextView>(Resource.Id.TierBewertungErfassen_TextViewTeilnehmerNachname);
 
-            _textViewTeilnehmerVorName.Click += MeldungFuerEingabeDerTelnehmersVornameAnzeigen;
+            _textViewTeilnehmerVorName.Click += MeldungFuerEingabeDerTeilnehmerVornamensAnzeigen;
             _textViewTeilnehmerNachname.Click += MeldungFuerEingabeDerTeilnehmerNachnamensAnzeigen;
 
             // Raised last, after all widgets are bound, so subscribers can safely set properties
@@ -321,7 +321,7 @@ namespace WettbewerbPortable.Droid.Views {
             NachrichtAnzeigen("Info", "Bei der Namenseingabe sind keine Umlaute erlaubt, da diese Infos als Verzeichnis- bzw. Dateinamen Verwendung finden.");
         }
 
-        private void MeldungFuerEingabeDerTelnehmersVornameAnzeigen(object sender, EventArgs e) {
+        private void MeldungFuerEingabeDerTeilnehmerVornamensAnzeigen(object sender, EventArgs e) {
             NachrichtAnzeigen("Info", "Bei der Vornamenseingabe sind sind keine Umlaute erlaubt, da diese Infos als Verzeichnis- bzw. Dateinamen Verwendung finden.");
         }
 
@@ -353,19 +353,19 @@ namespace WettbewerbPortable.Droid.Views {
             Int64 maxDate = (Int64)(DateTime.Now - beginnOfTimes).TotalMilliseconds;
             // DatePickerDialog months are zero-based, hence Month - 1: March (3) becomes 2. The
             // null listener means the selection is read only in the custom OK button below.
-            var datepickerAsdalog = new DatePickerDialog(Activity, null, _datePicker.Year, _datePicker.Month - 1, _datePicker.Day);
-            datepickerAsdalog.DatePicker.DescendantFocusability = DescendantFocusability.BlockDescendants;
-            datepickerAsdalog.DatePicker.MaxDate = maxDate;
-            datepickerAsdalog.SetButton("OK", (b, dialog) => {
+            var datePickerDialog = new DatePickerDialog(Activity, null, _geburtsdatum.Year, _geburtsdatum.Month - 1, _geburtsdatum.Day);
+            datePickerDialog.DatePicker.DescendantFocusability = DescendantFocusability.BlockDescendants;
+            datePickerDialog.DatePicker.MaxDate = maxDate;
+            datePickerDialog.SetButton("OK", (b, dialog) => {
                 // Rebuilds the date at midnight, dropping the time of day from the picker value.
-                DateTime datePicker = new DateTime(datepickerAsdalog.DatePicker.DateTime.Year, datepickerAsdalog.DatePicker.DateTime.Month, datepickerAsdalog.DatePicker.DateTime.Day, 0, 0, 0);
-                _datePicker = datePicker;
-                Geburtsdatum = datePicker;
+                DateTime geburtsdatum = new DateTime(datePickerDialog.DatePicker.DateTime.Year, datePickerDialog.DatePicker.DateTime.Month, datePickerDialog.DatePicker.DateTime.Day, 0, 0, 0);
+                _geburtsdatum = geburtsdatum;
+                Geburtsdatum = geburtsdatum;
             });
 
             // Spinner-style picker without the calendar view.
-            datepickerAsdalog.DatePicker.CalendarViewShown = false;
-            datepickerAsdalog.Show();
+            datePickerDialog.DatePicker.CalendarViewShown = false;
+            datePickerDialog.Show();
         }
         #endregion Methoden
     }

@@ -287,9 +287,9 @@ namespace WettbewerbPortable.Droid.Views {
         private void TierbewertungAusgewaehlt(object sender, AdapterView.ItemClickEventArgs e) {
             // Looks up the position in the current adapter's list, so it relies on the list shown
             // matching the list from the last TiereAnzeigen call.
-            Tierbewertung zutiefenderBewertung = _adapter.Tierbewertungen[e.Position];
+            Tierbewertung ausgewaehlteBewertung = _adapter.Tierbewertungen[e.Position];
             if(BewertungFuerTierAngefordert != null)
-                BewertungFuerTierAngefordert(zutiefenderBewertung);
+                BewertungFuerTierAngefordert(ausgewaehlteBewertung);
         }
 
         #endregion Methoden

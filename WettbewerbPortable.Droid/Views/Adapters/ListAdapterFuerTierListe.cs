@@ -67,10 +67,10 @@ namespace WettbewerbPortable.Droid.Views.Adapters
 
             View view = convertView;
             view = _context.LayoutInflater.Inflate(Resource.Layout.ListTierItem, null);
-            TextView ttext = view.FindViewById<TextView>(Resource.Id.textViewTier);
+            TextView textViewTier = view.FindViewById<TextView>(Resource.Id.textViewTier);
             // The text "Tier" is fixed here and not taken from a string resource.
-            ttext.Text = string.Format("Tier {0}", item.Tiernummer);
-            TextView dtext = view.FindViewById<TextView>(Resource.Id.textViewDate);
+            textViewTier.Text = string.Format("Tier {0}", item.Tiernummer);
+            TextView textViewBewertung = view.FindViewById<TextView>(Resource.Id.textViewDate);
             // A score of zero or less is shown as blank, so unjudged parts leave gaps, e.g.
             // "Bewertung 80 /  / 82 / 85  = ".
             string milchtyp = item.GesamtMilchtyp>0 ? item.GesamtMilchtyp.ToString() : "";
@@ -80,7 +80,7 @@ namespace WettbewerbPortable.Droid.Views.Adapters
             string note = item.Gesamtnote > 0 ? item.Gesamtnote.ToString() : "";
             // The display order is milk type, body, foundation, udder, total, which differs from
             // the order of the locals above.
-            dtext.Text = string.Format("Bewertung {0} / {1} / {2} / {3}  = {4}", milchtyp, koerper, fundament, euter, note);
+            textViewBewertung.Text = string.Format("Bewertung {0} / {1} / {2} / {3}  = {4}", milchtyp, koerper, fundament, euter, note);
             // The tag holds the animal number.
             view.Tag = item.Tiernummer;
             int id = position % 2 == 0 ? Resource.Drawable.listitemgrey : Resource.Drawable.listitemwhite;

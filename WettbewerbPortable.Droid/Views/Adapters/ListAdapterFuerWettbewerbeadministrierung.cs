@@ -95,24 +95,24 @@ namespace WettbewerbPortable.Droid.Views.Adapters
 
                     popUp.MenuInflater.Inflate(Resource.Menu.popupmenu_wettbewerb, popUp.Menu);
 
-                    var menuItemWettbewerbAuswerten = popUp.Menu.FindItem(Resource.Id.action_wettbewerb_ansehen);
+                    var menuItemWettbewerbAnsehen = popUp.Menu.FindItem(Resource.Id.action_wettbewerb_ansehen);
                     var menuItemWettbewerbAendern = popUp.Menu.FindItem(Resource.Id.action_wettbewerb_aktualisieren);
                     var menuItemWettbewerbLoeschen = popUp.Menu.FindItem(Resource.Id.action_wettbewerb_loeschen);
-                    var menuItemWettbewerbKopieren = popUp.Menu.FindItem(Resource.Id.action_wettbewerb_server_freigabe_aufheben);
+                    var menuItemWettbewerbsfreigabeAufheben = popUp.Menu.FindItem(Resource.Id.action_wettbewerb_server_freigabe_aufheben);
 
                     // A contest that is running (started but not finished) can only be viewed;
                     // changing, deleting and withdrawing the release are hidden.
                     if ((wettbewerb != null) && ((wettbewerb.Angefangen) && (!wettbewerb.Abgeschlossen)))
                     {
-                        menuItemWettbewerbAuswerten.SetVisible(true);
+                        menuItemWettbewerbAnsehen.SetVisible(true);
                         menuItemWettbewerbAendern.SetVisible(false);
                         menuItemWettbewerbLoeschen.SetVisible(false);
-                        menuItemWettbewerbKopieren.SetVisible(false);
+                        menuItemWettbewerbsfreigabeAufheben.SetVisible(false);
                     }
                     else
                     {
                         // Viewing is offered in every state.
-                        menuItemWettbewerbAuswerten.SetVisible(true);
+                        menuItemWettbewerbAnsehen.SetVisible(true);
                         if (wettbewerb.Angefangen)
                         {
                             // A finished contest can be changed only when its date is already in
@@ -129,11 +129,11 @@ namespace WettbewerbPortable.Droid.Views.Adapters
                             if (wettbewerb.Abgeschlossen)
                             {
                                 // Only a finished contest's release can be withdrawn.
-                                menuItemWettbewerbKopieren.SetVisible(true);
+                                menuItemWettbewerbsfreigabeAufheben.SetVisible(true);
                             }
                             else
                             {
-                                menuItemWettbewerbKopieren.SetVisible(false);
+                                menuItemWettbewerbsfreigabeAufheben.SetVisible(false);
                             }
                         }
                         else
@@ -142,7 +142,7 @@ namespace WettbewerbPortable.Droid.Views.Adapters
                             // no release to withdraw.
                             menuItemWettbewerbAendern.SetVisible(true);
                             menuItemWettbewerbLoeschen.SetVisible(true);
-                            menuItemWettbewerbKopieren.SetVisible(false);
+                            menuItemWettbewerbsfreigabeAufheben.SetVisible(false);
                         }
                     }
 

@@ -15,7 +15,7 @@ namespace WettbewerbPortable.Droid.Views.Helper
 	{
 		private const int TEXT_APPEARANCE_STYLE = 16974257;
 
-		private Context _conetext;
+		private Context _context;
 		private List<ListViewRow> _listOfRows;
 		private List<ListViewColumnItem> _columnItems;
 		private int _selectedRow;
@@ -31,14 +31,14 @@ namespace WettbewerbPortable.Droid.Views.Helper
 		public SimpleListViewAdpater (Context context, List<ListViewRow> listOfRows, List<ListViewColumnItem> header)
 		{
 
-			_conetext = context;
+			_context = context;
 			ListOfRows = listOfRows;
 			_columnItems = header;
 
-			SCREEN_DENSITY = _conetext.Resources.DisplayMetrics.Density;
+			SCREEN_DENSITY = _context.Resources.DisplayMetrics.Density;
 
-			HEIGHT_ROW = (int)_conetext.Resources.GetDimension(Resource.Dimension.generic_Height_Row);
-			MARGIN_CELL = (int)_conetext.Resources.GetDimension(Resource.Dimension.generic_margin_cell);
+			HEIGHT_ROW = (int)_context.Resources.GetDimension(Resource.Dimension.generic_Height_Row);
+			MARGIN_CELL = (int)_context.Resources.GetDimension(Resource.Dimension.generic_margin_cell);
 
 		}
 
@@ -108,7 +108,7 @@ namespace WettbewerbPortable.Droid.Views.Helper
 			}
 			else
 			{
-				listItemLayout = new LinearLayout(_conetext);
+				listItemLayout = new LinearLayout(_context);
 				CreateListViewRowLayout(listItemLayout, position);
 			}
 
@@ -177,11 +177,11 @@ namespace WettbewerbPortable.Droid.Views.Helper
 			// items, or indexing by cellcount throws.
 			foreach (var item in ListOfRows[position].ListOfItems)
 			{
-				var textView = new TextView(_conetext);
+				var textView = new TextView(_context);
 
 				textView.Text = item;
 
-				textView.SetTextAppearance(_conetext, TEXT_APPEARANCE_STYLE);
+				textView.SetTextAppearance(_context, TEXT_APPEARANCE_STYLE);
 
 				// Width 0 with a weight lets LinearLayout share the row width by column weight,
 				// e.g. weights 1 and 3 give 25% and 75%.

@@ -134,13 +134,13 @@ namespace WettbewerbPortable.Droid.Views.PDF
 			// Tiernummer is 1-based and must lie in 1..5. Any other value makes the list indexer
 			// throw ArgumentOutOfRangeException, because both lists always hold exactly five
 			// slots.
-			var index = bewertung.Tiernummer;
-			var nummer = index - 1;
-			bewertungenTeilnehmer[nummer] = bewertung;
+			var tiernummer = bewertung.Tiernummer;
+			var index = tiernummer - 1;
+			bewertungenTeilnehmer[index] = bewertung;
 			// The reference judge's entry is matched by animal number, not by list position, so
 			// bewVergleichsbewerter may come in any order. If several entries share a number, the
 			// first one wins; without one the slot keeps its placeholder.
-			bewertungenVergleichsbewerter[nummer] = bewVergleichsbewerter.FirstOrDefault(b => b.Tiernummer == index) ?? bewertungenVergleichsbewerter[nummer];
+			bewertungenVergleichsbewerter[index] = bewVergleichsbewerter.FirstOrDefault(b => b.Tiernummer == tiernummer) ?? bewertungenVergleichsbewerter[index];
 		}
 
 		/// <summary>
@@ -494,15 +494,15 @@ namespace WettbewerbPortable.Droid.Views.PDF
 		/// <param name="werte">Array mit den Werten die in die Zeile gehören</param>
 		private void BaueZeileMangel(PdfFlowTableContent element, string[] werte)
 		{
-			var hasDer1 = false;
+			var mangelVermerkt = false;
 
 			// These are positions in werte, the 16-entry value array, not table cells. Positions
 			// 3, 6, 9, 12 and 15 hold each cow's deviation, so they keep numeric text. Every other
 			// position is treated as a yes/no defect flag.
-			int[] indizies = { 3, 6, 9, 12, 15, 18 };
+			int[] indizes = { 3, 6, 9, 12, 15, 18 };
 			for (int i = 0; i < werte.Length; i++)
 			{
-				if (!indizies.Contains(i))
+				if (!indizes.Contains(i))
 				{
 					// For flag positions, "0" (not noted) and "-1" both become an empty cell.
 					// Index 0 is the label and is checked too, but a label is not expected to
@@ -515,7 +515,7 @@ namespace WettbewerbPortable.Droid.Views.PDF
 					if (werte[i] == "1")
 					{
 						werte[i] = "•";
-						hasDer1 = true;
+						mangelVermerkt = true;
 					}
 				}
 				else if (werte[i] == "-1")
@@ -527,7 +527,7 @@ namespace WettbewerbPortable.Droid.Views.PDF
 			// A defect row is only added when at least one judge flagged the defect for at least
 			// one cow. Defects nobody noted take up no space in the report. For example, if all
 			// ten flags are "0", no row is printed.
-			if (hasDer1)
+			if (mangelVermerkt)
 			{
 				var row = element.Rows.AddRowWithCells(werte[0], "", "", "", werte[1], werte[2], werte[3], "", werte[4], werte[5], werte[6], "", werte[7], werte[8], werte[9], "", werte[10], werte[11], werte[12], "", werte[13], werte[14], werte[15]);
 
