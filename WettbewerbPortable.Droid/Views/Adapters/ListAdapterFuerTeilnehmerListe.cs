@@ -113,7 +113,7 @@ namespace WettbewerbPortable.Droid.Views.Adapters
                     PopupMenu popUp = new PopupMenu(_context, imageButtonOptions);
                     popUp.MenuInflater.Inflate(Resource.Menu.popupmenu_teilnehmer, popUp.Menu);
 
-                    var menuItemClassifizieren = popUp.Menu.FindItem(Resource.Id.classifyAnimal); ;
+                    var menuItemClassifizieren = popUp.Menu.FindItem(Resource.Id.classifyAnimal);
                     var menuItemEntfernen = popUp.Menu.FindItem(Resource.Id.removeTeilnehmer);
                     var menuItemLoeschen = popUp.Menu.FindItem(Resource.Id.deleteTeilnehmer);
 

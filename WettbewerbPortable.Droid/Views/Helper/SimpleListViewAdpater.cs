@@ -185,7 +185,7 @@ namespace WettbewerbPortable.Droid.Views.Helper
 
 				// Width 0 with a weight lets LinearLayout share the row width by column weight,
 				// e.g. weights 1 and 3 give 25% and 75%.
-				var textLayout = new LinearLayout.LayoutParams(0, ViewGroup.LayoutParams.MatchParent, (float)_columnItems[cellcount].Weight);
+				var textLayout = new LinearLayout.LayoutParams(0, ViewGroup.LayoutParams.MatchParent, _columnItems[cellcount].Weight);
 
 
 				textLayout.SetMargins(MARGIN_CELL, 0, MARGIN_CELL, 0);

@@ -466,7 +466,7 @@ namespace WettbewerbPortable.Droid.Views.PDF
 			for(int i = 0; i < werte.Length; i++)
 			{
 				if (werte[i] == "-1")
-					werte[i] = "-";
+					werte[i] = NULL_REPLACE;
 			}
 
 			// Spreads the 16 values over the 23 table columns. Column 0 is the label and columns
@@ -507,20 +507,20 @@ namespace WettbewerbPortable.Droid.Views.PDF
 					// For flag positions, "0" (not noted) and "-1" both become an empty cell.
 					// Index 0 is the label and is checked too, but a label is not expected to
 					// equal these strings.
-					if (werte[i] == "0" | werte[i] == "-1")
+					if (werte[i] == NULL_VALUE | werte[i] == "-1")
 					{
 						werte[i] = string.Empty;
 					}
 					// A flag of "1" is shown as a bullet, and the row is marked as worth printing.
 					if (werte[i] == "1")
 					{
-						werte[i] = "•";
+						werte[i] = VALUE_POINT;
 						mangelVermerkt = true;
 					}
 				}
 				else if (werte[i] == "-1")
 				{
-					werte[i] = "-";
+					werte[i] = NULL_REPLACE;
 				}
 			}
 
